@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using EvtaVel.Localization;
-using EvtaVel.DEXml;
 
 namespace EvtaVel {
 	public partial class Form1 : Form {

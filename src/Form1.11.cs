@@ -10,7 +10,6 @@ namespace EvtaVel {
     using System.Threading;
     using System.Windows.Forms;
     using Microsoft.Win32;
-    using PritatraData;
 
     public partial class Form1 : System.Windows.Forms.Form {
 

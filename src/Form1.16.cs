@@ -32,12 +32,10 @@ namespace EvtaVel
 		private bool bUpdatesAuto; // option: automatic update check feature
 		private bool bShowUpgradeInfo; // option: show price upgrade info at calculation table
 		private bool bAnderesProvVersandkosten; // option: commission applicable to customer pays shipping
-		private bool bCSVdelimiter; // option: CSV field delimiter setting
 		private sbyte csvFieldDelimiter; // option: CSV field delimiter setting
 		private bool bMarkInput; // option: mark input after mouse click
 		private bool bShowDimension; // option: show longest side field
 		private bool bAutoAdjustColWidth; // option: automatically optimize column width
-		private bool bCsvImportPref; // option: prefer CSV import over load current
 		private bool bPrintLandscape; // option: print landscape
 		private bool bSearchField; // option: show Search text box
 		// Application state
@@ -84,8 +82,6 @@ namespace EvtaVel
 		private Point FieldSelectDlgLocation;
 		private Point CalcStatusDlgLocation;
 		// Dialog states
-		private int[] CalcTableFieldWidth;
-		private bool[] CalcTableFieldVisible;
 
 		// Array list of folders
 		public readonly ArrayList Angebotsordner;

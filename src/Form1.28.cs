@@ -18,7 +18,6 @@ namespace EvtaVel
 	using System.Windows.Forms;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;
-	using EproLibaryUsage;
 
 
 	public partial class Form1 : Form

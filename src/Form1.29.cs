@@ -604,7 +604,6 @@ namespace EvtaVel
 		}
 
 		
-		delegate void NewRange(MemoryRange range);
 		private void DoLoadComboBoxAngebote(MemoryRange range)
 		{
 			string[] toAdd =null;

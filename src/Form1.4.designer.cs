@@ -16,29 +16,13 @@ namespace EvtaVel
 
     public partial class Form1 : Form
     {
-        public HelpProvider helpProvider1;
-        private MenuStrip menuStrip1;
-        private Button buttonSpeichern;
-        private TextBox tbNote;
-        private ContextMenuStrip contextMenuStripNote;
-        private ToolStripMenuItem toolStripMenuItemUndo;
-        private ToolStripMenuItem toolStripMenuItemCut;
-        private ToolStripMenuItem toolStripMenuItemCopy;
-        private ToolStripMenuItem toolStripMenuItemPaste;
-        private ToolStripMenuItem toolStripMenuItemDelete;
-        private ToolStripMenuItem toolStripItemDeleteNote;
-        private ToolStripMenuItem toolStripMenuItemSelectAll;
-        readonly MemoryUsage memUsage;
-        string defImportFilePath;   // letzter Importpfad mit Vorgabe im OpenFileDialog
         bool bCSVdelimiter = false;
-        sbyte csvFieldDelimiter;
         bool bCsvImportPref = false;
 
         bool bHelpRequest = false;
         bool bHelpFlagNote = false;
         bool bHelpFlag = false;
         
-        string sReplaceNotiz;
 
         static decimal[] threshold = new decimal[] {0,50,250};
 

@@ -83,11 +83,9 @@ namespace EvtaVel
   private ToolStripButton toolStripSearch;
   private ToolStripButton toolStripSpeichern;
   private ToolStripButton toolStripLöschen;
-  private ToolStripComboBox toolStripAngebotsordner;
   private ToolStripButton toolStripRenameFolder;
   private GroupBox groupBoxEbayDE;
   private GroupBox groupBoxEbayAT;
-  private GroupBox groupBoxMCFVersand;
   private GroupBox groupBoxAmazon;
   private Button buttonEbayDEon;
   private Button buttonEbayDEoff;
@@ -686,7 +684,6 @@ namespace EvtaVel
   // MemoryUsage dialog
   private readonly MemoryUsage memUsage;
 
-  private string sName;
   private string sStartordner;
   private string sNotiz;
   /// <summary>
@@ -745,7 +742,6 @@ namespace EvtaVel
   private decimal dIntGebühr;
 
   private decimal roi;
-  private string defImportFilePath;
   private string defCalcFilePath;
   private decimal dEinkaufskostenVorgabe;
   private string sVersandkostenProfilVorgabe;
@@ -1069,36 +1065,23 @@ namespace EvtaVel
   private bool bBeschleunigterVersand;
   private bool bEnablePayPal;
   private bool bEnableGraphic;
-  private bool bToolTips;
   private bool bLoadExtern;
-  private bool bOptionsgebührManuell;
   private bool bMultiInstance;
   private bool bSmallLayout;
-  private bool bPlatinShopDiscount;
   private bool bAnzeigerabatt;
-  private bool bEnableEbay;
-  private bool bEnableEbayAustria;
-  private bool bEnableAmazon;
-  private bool bAmazonMCF;
 
-  private bool bProvNetBase;
-  private bool bSortList;
 
   // additional parameters
-  private bool bSonderertrag;
   private bool bVorgaben6stellig;
   private bool bRegistrated;
   private bool bUpdate;
   private int nUpdateCount;
   private object objUpdate;
-  private bool bUpdatesAuto;
   private bool bRecalcRequest;
   private bool bDisableLockedMsg;
-  private bool bShowUpgradeInfo;
   private bool bUpgradeInfoUserSized;
   private bool bWindowStateMaximized;
   private bool bShowLogo;
-  private bool bAnderesProvVersandkosten;
   private bool bNoOp;
   private bool bKonstanteRendite;
   private bool bConstEbayProvRate;
@@ -1110,29 +1093,13 @@ namespace EvtaVel
   private bool bUStSonstigeKosten;
   private bool bUStAuktionsgebühr;
   private bool bUStSonderertrag;
-  private bool bEbayNetto;
 
   /// <summary>
   /// The static key array is shared by all instances and starts out null until it is assigned.
   /// </summary>
   private static byte[] arrKey;
-  private decimal dUStEinkaufskosten;
-  private decimal dUStVerkauf;
-  private decimal dUStVersandkosten;
-  private decimal dUStVerpackung;
-  private decimal dUStSonstigeKosten;
-  private decimal dUStVerkaufsgebühr;
-  private decimal dUStSonderertrag;
-  private decimal dPayPalProzent;
-  private decimal dPayPalFix;
-  private decimal dEbayGarantieRabatt;
-  private decimal dEbayVolumenrabatt;
-  private decimal dEbayWachstumsrabatt;
   private decimal dEbayProvDiscount;
   private decimal dProvDiscount;
-  private decimal dAndereProvRate;
-  private decimal dAndereProvMin;
-  private decimal dAndereProvMax;
   private decimal dAmazonProvRate1;
   private decimal dAmazonProvRate2;
   private decimal dAmazonThreshold;
@@ -1143,7 +1110,6 @@ namespace EvtaVel
   private decimal dCalcAngebotsgebühr;
   private decimal dCalcProv;
   private decimal dCalcProvKVK;
-  private decimal dGBP_EUR_ExchangeRate;
   private decimal epMinRendite;
   private decimal dGewichtsgebühr;
   private bool bSmallRange;
@@ -1164,22 +1130,17 @@ namespace EvtaVel
   private decimal ep21;
 
   private bool bExpired;
-  private bool bCSVdelimiter;
   /// <summary>
   /// The delimiter is held as an sbyte, so only character codes from 0 to 127 fit. A wider
   /// character would overflow the cast.
   /// </summary>
-  private sbyte csvFieldDelimiter;
   /// <summary>
   /// Same range limit as the export delimiter: the import separator must be a single character with
   /// a code from 0 to 127.
   /// </summary>
   private sbyte importFieldDelimiter;
 
-  private bool bMarkInput;
-  private bool bShowDimension;
   private bool bExportDimension;
-  private bool bAutoAdjustColWidth;
   private bool bStartEmptyFolder;
   private bool bCalcTotalOverwrite;
 
@@ -1187,8 +1148,6 @@ namespace EvtaVel
   private bool bPreemptyFolder;
 
   private bool bNewCalcFolder;
-  private bool bCsvImportPref;
-  private bool bPrintLandscape;
   /// <summary>
   /// The bitmap holds unmanaged GDI memory. Dispose the old image before assigning a new one, or
   /// memory grows with each print.
@@ -1198,16 +1157,12 @@ namespace EvtaVel
   private int printCopyCount;
 
   // search mode settings
-  private bool bSearchField;
   private bool bNoXmlSearchField;
 
-  private bool bHelpRequest;
   private bool bHelpFlagPretax;
-  private bool bHelpFlagNote;
   private bool bHelpFlagTextbox;
   private bool bHelpFlagProfile;
   private bool bHelpFlagPlusAngebot;
-  private bool bHelpFlag;
   /// <summary>
   /// The field holds whichever pretax checkbox is current. It may be null until one has been
   /// assigned.
@@ -1346,7 +1301,6 @@ namespace EvtaVel
 
   private bool bUseMasterCalc;
 
-  private bool bCsvSerialMode;
 
   private bool bAddCsvHeader;
 
@@ -1382,7 +1336,6 @@ namespace EvtaVel
   private bool bShowStartpreis;
   private bool bShowMindestpreis;
 
-  private int nColumnPadding;
   private bool bCombine;
 
   // version data
@@ -1410,22 +1363,13 @@ namespace EvtaVel
   /// start time is assigned would be huge.
   /// </summary>
   private DateTime dtCalcStart;
-  private Size CalcFolderSize;
-  private Point CalcFolderLocation;
-  private Size EditDialogSize;
-  private Point EditDialogLocation;
   private Point SetupDialogLocation;
-  private Point ChargeWndLocation;
-  private Point MassCalcDlgLocation;
 
   // export dialog data
-  private Point CalcExportDlgLocation;
 
   // field select options
-  private Point FieldSelectDlgLocation;
 
   // processing status
-  private Point CalcStatusDlgLocation;
 
   // upgrade info
   private Size UpgradeInfoSize;
@@ -1439,15 +1383,9 @@ namespace EvtaVel
   /// The threshold and scale tables are static and null until they are filled. Readers need them
   /// populated first, and index pairs should line up between the two.
   /// </summary>
-  private static decimal[] threshold;
   private static decimal[] scalePara;
 
   // reference lists
-  private System.Collections.ArrayList SetpointsReturnVK;
-  private System.Collections.ArrayList SetpointsReturnEK;
-  private System.Collections.ArrayList SetpointsProfitVK;
-  private System.Collections.ArrayList SetpointsProfitEK;
-  private System.Collections.ArrayList PriceRulesArray;
 
   // preset fields
   private string sPresetScaleReturnsVK;
@@ -1496,7 +1434,6 @@ namespace EvtaVel
 
   // Preisziel
   private bool bUsePriceRules;
-  private bool bUncondPriceRules;
 
   // import counter
   private int nImportLineCount;
@@ -1505,19 +1442,10 @@ namespace EvtaVel
   // CalcFolder filter/sort settings
   private int nOverwrite;
   private int nNoOverwrite;
-  private int nFilterMode;
-  private int nFilterOp;
-  private int nFilterCalcBase;
-  private int nFilterProfile;
-  private int nFilterAmazonWeightRange;
-  private decimal dFilterLimit1;
-  private decimal dFilterLimit2;
   private int nLoadFolderStart;
   private int nStartIndex;
 
   // date/time data
-  private DateTime dtLetztesUpdate;
-  private DateTime dtLetzteUpdateSuche;
   private DateTime dtInstallation;
   private DateTime dtRegistration;
 
@@ -1525,7 +1453,6 @@ namespace EvtaVel
   /// These assignment arrays start out null and are only usable once they have been allocated
   /// elsewhere. Check for null before indexing them.
   /// </summary>
-  private int[] fieldAssignment;
   private int[] importFieldAssign;
   private int[] exportFieldAssign;
   private int[] auxFieldAssign;
@@ -1573,12 +1500,10 @@ namespace EvtaVel
   /// readonly fixes only the reference: the folder list itself can still be added to and cleared.
   /// The ArrayList is non-generic, so each item has to be cast when read.
   /// </summary>
-  public readonly System.Collections.ArrayList Angebotsordner;
   /// <summary>
   /// Same rule as the folder list: the reference is fixed but the contents can change. Items come
   /// back as object and need a cast.
   /// </summary>
-  public readonly System.Collections.ArrayList Angebote;
   private Dataset[] LoadAngebote;
   private string[] Ordnernamen;
   private string[] IOrdnernamen;
@@ -1717,11 +1642,6 @@ namespace EvtaVel
   /// The field-name tables are static and null until they are assigned. There is one table for all
   /// fields and one for each platform view.
   /// </summary>
-  private static string[] Fieldnames_all;
-  private static string[] Fieldnames_ebay;
-  private static string[] Fieldnames_amazon;
-  private static string[] Fieldnames_webshop;
-  private static string[] Fieldnames_multichannel;
 
   /// <summary>
   /// This overload passes wParam and lParam as 32-bit ints, so it only suits plain numeric message

@@ -9,38 +9,8 @@ namespace EvtaVel
 {
 	public partial class Form1 : Form
 	{
-		public System.Windows.Forms.HelpProvider helpProvider1;
-		internal System.Windows.Forms.ToolStripComboBox toolStripAngebot;
-		private System.Windows.Forms.ToolStripComboBox toolStripAngebotsordner;
-		private System.Windows.Forms.ComboBox cbVersandkostenprofil;
-		private System.Windows.Forms.ContextMenuStrip contextMenuStripVersandprofil;
-		private System.Windows.Forms.ToolStripMenuItem toolStripItemExportProfile;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemPresetProfile;
-		private readonly MemoryUsage memUsage;
 
-		private string defImportFilePath;
-		private int iFolderID;
-		private int iAngebot;
-		private bool bToolTips;
-		private bool bEnableAmazon;
-		private bool bUpdate;
-		private int nUpdateCount;
-		private object objUpdate;
-		private bool bCsvImportPref; 
-		private bool bPrintLandscape;
-		private bool bSearchField;
-		private bool bHelpRequest;
-		private bool bHelpFlagProfile;
-		private bool bHelpFlag;
-		private string sReplaceWeitereKosten1;
-		private string sReplaceWeitereKosten2;
-		private bool bAngeboteDirty;
-		private int PreloadProfileCount;
-        public readonly ArrayList Angebotsordner;
-		public readonly ArrayList Angebote;
-		private string[] InFolder;
 
-		private readonly ArrayList ShipCostProfileArray;
 
 
 		private void toolStripItemVersandprofil_Click(object sender, EventArgs e)

@@ -5,7 +5,6 @@ namespace EvtaVel
         /// <summary>
         /// Benötigte Designervariable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Vom Windows Form-Designer generierter Code
 
@@ -1607,94 +1606,5 @@ namespace EvtaVel
 
         #endregion
 
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.Label lbNote;
-        private System.Windows.Forms.SplitContainer splitContainer2;
-        private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Label lbScaleList;
-        private System.Windows.Forms.Label lbExtraChargeEuro;
-        private System.Windows.Forms.Label lbToll;
-        private System.Windows.Forms.Label lbOverweightFees;
-        private System.Windows.Forms.Label lbExtraChargeProcent;
-        private System.Windows.Forms.Label lbOverwriteBase;
-        private System.Windows.Forms.Label lbFuelSurcharge;
-        private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.Button buttonLeftmost;
-        private System.Windows.Forms.Button buttonLeft;
-        private System.Windows.Forms.Button buttonRight;
-        private System.Windows.Forms.Button buttonDelete;
-        private System.Windows.Forms.Panel panelNote;
-        private System.Windows.Forms.TextBox tbNote;
-        private System.Windows.Forms.TextBox tbToll;
-        private System.Windows.Forms.Panel panelToll;
-        private System.Windows.Forms.Panel panelTollBase;
-        private System.Windows.Forms.TextBox tbTollBase;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Panel panelFuelSurcharge;
-        private System.Windows.Forms.TextBox tbFuelSurcharge;
-        private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Panel panelExtraChargeEuro;
-        private System.Windows.Forms.TextBox tbExtraChargeEuro;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Panel panelExtraChargeProcent;
-        private System.Windows.Forms.TextBox tbExtraChargeProcent;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label10;
-        private System.Windows.Forms.Label lbPro;
-        private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Panel panelOverweightBase;
-        private System.Windows.Forms.TextBox tbOverweightBase;
-        private System.Windows.Forms.Panel panelOverweightFees;
-        private System.Windows.Forms.TextBox tbOverweightFees;
-        private System.Windows.Forms.Button buttonNewProfile;
-        private System.Windows.Forms.Panel panelOverweight;
-        private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTextbox;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemUndo;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemCut;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemCopy;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemPaste;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemDelete;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemSelectAll;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripTable;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDeleteRow;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDeleteAll;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemInsertRow;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSort;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripDecimal;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemUndo2;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemCut2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemCopy2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemPasteDecimal;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemDelete2;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemSelectAll2;
-        private System.Windows.Forms.GroupBox groupBoxOptions;
-        private System.Windows.Forms.Panel panelTax;
-        private System.Windows.Forms.CheckBox cbTaxFree;
-        private System.Windows.Forms.ComboBox cbProfile;
-        private System.Windows.Forms.CheckBox cbPresetTax;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripDelete;
-        private System.Windows.Forms.ToolStripMenuItem toolStripItemDeleteAllProfiles;
-        private System.Windows.Forms.Panel panelProfile;
-        private System.Windows.Forms.Button buttonSaveAs;
-        private System.Windows.Forms.HelpProvider helpProvider1;
-        public System.Windows.Forms.Button buttonPrint;
-        private System.Windows.Forms.Timer timerMouseOver;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnWeight;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnCost;
-        private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.Panel panelExtraChargeBase;
-        private System.Windows.Forms.ComboBox cbExtraChargeBase;
-        private System.Windows.Forms.Panel panelFuelSurchargeBase;
-        private System.Windows.Forms.ComboBox cbFuelSurchargeBase;
-        private System.Windows.Forms.Button buttonRightmost;
     }
 }
