@@ -170,6 +170,7 @@ namespace EvtaVel
 					// after SalesFeesControl therefore sees any change made to bEbayNetto in
 					// between.
 					bool oldeBayNetto = bEbayNetto;
+					bEbayNetto = setupDlg.bEbayNetto;
 					if (dPayPalProzent != setupDlg.dPayPalPercent || dPayPalFix != setupDlg.dPayPalFix)
 					{
 						dPayPalProzent = setupDlg.dPayPalPercent;
