@@ -113,12 +113,12 @@ namespace EvtaVel
 				ScaleReturnVK ev = new ScaleReturnVK();
 				try
 				{
-					// The dialog edits a static list. The arrays are added by reference, so both
-					// lists hold the same double[] objects. They are copied back only on OK, while
+					// The dialog edits a static list. The tables are added by reference, so both
+					// lists hold the same ScaleRateArray objects. They are copied back only on OK, while
 					// the print orientation is taken whatever the result.
 					ScaleReturnVK.SetpointsReturnVK.Clear();
 					for (int ndx = 0; ndx < SetpointsReturnVK.Count; ndx += 1)
-						ScaleReturnVK.SetpointsReturnVK.Add((double[])SetpointsReturnVK[ndx]);
+						ScaleReturnVK.SetpointsReturnVK.Add((ScaleRateArray)SetpointsReturnVK[ndx]);
 					ev.sPresetScaleReturnsVK = sPresetScaleReturnsVK;
 					ev.sReplaceEinstellpreis = sReplaceEinstellpreis;
 					ev.sReplaceUmsatzrendite = sReplaceUmsatzrendite;
@@ -136,7 +136,7 @@ namespace EvtaVel
 					{
 						SetpointsReturnVK.Clear();
 						for (int i = 0; i < ScaleReturnVK.SetpointsReturnVK.Count; i += 1)
-							SetpointsReturnVK.Add((double[])ScaleReturnVK.SetpointsReturnVK[i]);
+							SetpointsReturnVK.Add((ScaleRateArray)ScaleReturnVK.SetpointsReturnVK[i]);
 						sPresetScaleReturnsVK = ev.sPresetScaleReturnsVK;
 					}
 					bPrintLandscape = ev.bPrintLandscape;
@@ -167,7 +167,7 @@ namespace EvtaVel
 					// on OK.
 					ScaleReturnEK.SetpointsReturnEK.Clear();
 					for (int ndx = 0; ndx < SetpointsReturnEK.Count; ndx += 1)
-						ScaleReturnEK.SetpointsReturnEK.Add((double[])SetpointsReturnEK[ndx]);
+						ScaleReturnEK.SetpointsReturnEK.Add((ScaleRateArray)SetpointsReturnEK[ndx]);
 					ev.sPresetScaleReturnsEK = sPresetScaleReturnsEK;
 					ev.sReplaceUmsatzrendite = sReplaceUmsatzrendite;
 					ev.bPremiumVersion = bPremiumVersion;
@@ -182,7 +182,7 @@ namespace EvtaVel
 					{
 						SetpointsReturnEK.Clear();
 						for (int i = 0; i < ScaleReturnEK.SetpointsReturnEK.Count; i += 1)
-							SetpointsReturnEK.Add((double[])ScaleReturnEK.SetpointsReturnEK[i]);
+							SetpointsReturnEK.Add((ScaleRateArray)ScaleReturnEK.SetpointsReturnEK[i]);
 						sPresetScaleReturnsEK = ev.sPresetScaleReturnsEK;
 					}
 					bPrintLandscape = ev.bPrintLandscape;
