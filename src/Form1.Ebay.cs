@@ -1,0 +1,998 @@
+using System;
+using System.Windows.Forms;
+
+namespace EvtaVel
+{
+	/// <summary>
+	/// eBay.de / eBay.at / web shop: the calculation dispatchers, the option handlers, the
+	/// category index maps and the builders of the fee tables.
+	/// </summary>
+	public partial class Form1 : Form
+	{
+		#region Gebührentabellen
+
+		/// <summary>
+		/// Price steps of the fee tables; the same steps as in EbayRateTableSingleCat.
+		/// </summary>
+		private static readonly decimal[] ebayStaffelPreise = new decimal[]
+		{
+			0m, 2m, 10m, 25m, 50m, 100m, 200m, 500m, 1500m, 4000m, 20000m, 200000m, 2000000m, 10000000m
+		};
+
+		/// <summary>
+		/// Fee table of one category: pp1 percent of the amount up to grenze, pp2 percent of the
+		/// part above it. 14 rows at the price steps; the row at grenze and row 0 are CalcLimit
+		/// rows, row 12 holds the fee at the limit (read as the cap).
+		/// </summary>
+		private static EbayRates[] EbayStaffel(decimal pp1, decimal grenze, decimal pp2)
+		{
+			EbayRates[] table = new EbayRates[14];
+			decimal fixGrenze = grenze * pp1 / 100m;
+			int row = 0;
+			int step = 0;
+			while (row < table.Length && ebayStaffelPreise[step] < grenze)
+			{
+				table[row] = new EbayRates(ebayStaffelPreise[step], 0m, 0m, pp1, pp1, false, row == 0);
+				row++;
+				step++;
+			}
+			if (row < table.Length)
+			{
+				table[row] = new EbayRates(grenze, grenze, fixGrenze, pp2, pp1, false, row != table.Length - 1);
+				row++;
+			}
+			while (row < table.Length)
+			{
+				if (ebayStaffelPreise[step] == grenze)
+				{
+					step++;
+				}
+				table[row] = new EbayRates(ebayStaffelPreise[step], grenze, fixGrenze, pp2, pp1, false, false);
+				row++;
+				step++;
+			}
+			return table;
+		}
+
+		/// <summary>
+		/// Fee table of a flat fee per sale (vehicles): every row charges fix, row 0 is the only
+		/// CalcLimit row.
+		/// </summary>
+		private static EbayRates[] EbayStaffelFix(decimal fix)
+		{
+			EbayRates[] table = new EbayRates[14];
+			for (int row = 0; row < table.Length; row++)
+			{
+				table[row] = new EbayRates(ebayStaffelPreise[row], 0m, fix, 0m, 0m, false, row == 0);
+			}
+			return table;
+		}
+
+		/// <summary>
+		/// Fee table of the sneaker campaign: pp1 percent below 100 (whole amount), pp2 percent
+		/// from 100 on.
+		/// </summary>
+		private static EbayRates[] EbayStaffelSneaker(decimal pp1, decimal pp2)
+		{
+			EbayRates[] table = new EbayRates[14];
+			for (int row = 0; row < table.Length; row++)
+			{
+				decimal start = ebayStaffelPreise[row];
+				if (start < 100m)
+				{
+					table[row] = new EbayRates(start, 0m, 0m, pp1, pp1, false, row == 0);
+				}
+				else
+				{
+					table[row] = new EbayRates(start, 0m, 0m, pp2, pp1, false, start == 100m);
+				}
+			}
+			return table;
+		}
+
+		/// <summary>
+		/// Builds rates12, the table the calculation of a commercial eBay offer reads, from the
+		/// tables of both categories: the category with the higher fee decides (like
+		/// Rendite / MassCalc), its rows get CalcBase2 when it is the second one.
+		/// </summary>
+		private void EbayRateTable12()
+		{
+			EbayRates[] table = rates1;
+			bool cat2 = false;
+			if (iKategorie2Index > 0 && rates2 != null && rates2[0] != null && table != null && table[0] != null)
+			{
+				if (rates2[0].ProvProzent > table[0].ProvProzent
+					|| rates2[0].ProvProzent == table[0].ProvProzent && rates2[12].ProvFix > table[12].ProvFix)
+				{
+					table = rates2;
+					cat2 = true;
+				}
+			}
+			if (table == null || table[0] == null)
+			{
+				rates12 = null;
+				return;
+			}
+			rates12 = new EbayRates[table.Length];
+			for (int i = 0; i < table.Length; i++)
+			{
+				rates12[i] = new EbayRates(table[i], table[i].ProvProzentKVK, cat2, table[i].CalcLimit);
+			}
+			// Prices where the fee changes its slope (for CalcMinReturn).
+			epm1 = 0m;
+			epm2 = 0m;
+			ep12 = 0m;
+			ep21 = 0m;
+			for (int i = 1; i < rates12.Length - 1; i++)
+			{
+				if (rates12[i].CalcLimit)
+				{
+					if (epm1 == 0m)
+					{
+						epm1 = rates12[i].Startbetrag;
+					}
+					else if (epm2 == 0m)
+					{
+						epm2 = rates12[i].Startbetrag;
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Prepares a copy of a fee table for a calculation on price + buyer shipping: the base of
+		/// each tier is moved down by the buyer shipping (the fee is charged on the total), and
+		/// limit tiers that the item price cannot reach any more (the next tier starts at or below
+		/// the buyer shipping) are dropped. Returns the remaining number of limit tiers.
+		/// </summary>
+		private int EbayDeRateKVK(int[] iLimit, int nLimit, EbayRates[] rates)
+		{
+			for (int i = 0; i < rates.Length; i++)
+			{
+				if (rates[i] != null)
+				{
+					rates[i].Bemessungsgrenze = rates[i].Bemessungsgrenze - dKäuferVersandkosten;
+				}
+			}
+			int n = 0;
+			for (int i = 0; i < nLimit; i++)
+			{
+				if (i < nLimit - 1 && rates[iLimit[i + 1]].Startbetrag - dKäuferVersandkosten <= 0m)
+				{
+					continue;
+				}
+				iLimit[n++] = iLimit[i];
+			}
+			for (int i = n; i < nLimit; i++)
+			{
+				iLimit[i] = -1;
+			}
+			return n;
+		}
+
+		#endregion Gebührentabellen
+
+		#region Kategorien und Optionen
+
+		/// <summary>
+		/// List row of the category combo -> category index (the index the fee tables use).
+		/// </summary>
+		private int EbayCategoryIndex(int idx)
+		{
+			return idx < 0 ? -1 : idx;
+		}
+
+		/// <summary>
+		/// Inverse of EbayCategoryIndex.
+		/// </summary>
+		private int EbayListboxIndex(int idx)
+		{
+			return idx < 0 ? -1 : idx;
+		}
+
+		/// <summary>
+		/// Chooses the fee tables for the current category, shop and service status, and the fixed
+		/// fees (listing fee, fee per order).
+		/// </summary>
+		private void EbayRateSetup()
+		{
+			bTickets1 = bAutoSport1 = bSportBoote1 = bAutoTeile1 = bMedien1 = bReifen1 = false;
+			bPCGames1 = bPCGamesEx1 = bMotorrad1 = bTechnik1 = bSneaker1 = bNFT1 = false;
+			bTickets2 = bAutoSport2 = bSportBoote2 = bAutoTeile2 = bMedien2 = bReifen2 = false;
+			bPCGames2 = bPCGamesEx2 = bMotorrad2 = bTechnik2 = bSneaker2 = bNFT2 = false;
+			bTernaryRate1 = bTernaryRate2 = false;
+			bInserat = false;
+			nInserat = 0;
+			bImmobilien = false;
+			if (bEnableEbayAustria)
+			{
+				EbayAtRateTables();
+			}
+			else
+			{
+				EbayDeRateTables();
+			}
+			bSneaker = bSneaker1 || bSneaker2;
+			if (rates1 == null || rates1[0] == null)
+			{
+				rates1 = bEnableEbayAustria ? defRatesAllAustria : defRatesAll;
+			}
+			if (rates2 == null || rates2[0] == null)
+			{
+				rates2 = rates1;
+			}
+			EbayRateTable12();
+
+			// Fixed fees (gross): listing fee per category for commercial sellers without shop,
+			// fee per order (net) with eBay's payment processing.
+			decimal ust = 1m + dUStVerkaufsgebühr / 100m;
+			decimal angebot = 0m;
+			if (bGewerblich && !bInserat && !bKeineAngebotsgebühr && iShopIndex == 0)
+			{
+				angebot = 0.35m * ust;
+			}
+			dAngebotsgebührFix1 = angebot;
+			dAngebotsgebührFix2 = iKategorie2Index > 0 ? angebot : 0m;
+			dEbayProvFixInit = (bGewerblich && !bInserat && bEnableEbayPayProc) ? 0.35m : 0m;
+			decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
+			dEbayProvFix = dEbayProvFixInit * disc;
+			if (!bNetto || !bEbayNetto)
+			{
+				dEbayProvFix = dEbayProvFix * ust;
+			}
+			dEbayFix = dEbayProvFix;
+		}
+
+		/// <summary>
+		/// eBay.de: option fees from the option controls (the gross sum goes to dOptionsgebühr).
+		/// </summary>
+		private void EbayOptions()
+		{
+			bUntertitel = cbUntertitel.Checked;
+			bStartzeit = cbStartzeit.Checked;
+			bPrivatliste = cbPrivatliste.Checked;
+			bGaleriePlus = rbGaleriePlus.Checked;
+			iBilder = (int)numBilderUpDown.Value;
+			iArtikel = (int)numArtikelUpDown.Value;
+			bMindestpreis = cbMindestpreis.Checked;
+			EbayOptionsFee();
+		}
+
+		/// <summary>
+		/// eBay.at: option fees from the Austrian option controls.
+		/// </summary>
+		private void EbayOptionsAustria()
+		{
+			bUntertitel = cbUntertitelAustria.Checked;
+			bStartzeit = cbStartzeitAustria.Checked;
+			bVorlagen = cbVorlagenAustria.Checked;
+			bPrivatliste = cbPrivatlisteAustria.Checked;
+			bXXL = cbXXLAustria.Checked;
+			iBilder = (int)numBilderUpDownAustria.Value;
+			iArtikel = (int)numArtikelUpDownAustria.Value;
+			bMindestpreis = cbMindestpreisAustria.Checked;
+			EbayOptionsFee();
+		}
+
+		/// <summary>
+		/// Option fees of a stored data set (mass calculation), eBay.de.
+		/// </summary>
+		private void MassCalcEbayOptions()
+		{
+			EbayOptionsFee();
+		}
+
+		/// <summary>
+		/// Option fees of a stored data set (mass calculation), eBay.at.
+		/// </summary>
+		private void MassCalcEbayOptionsAustria()
+		{
+			EbayOptionsFee();
+		}
+
+		/// <summary>
+		/// Sums the option fees of the set flags: subtitle, scheduled start, private listing,
+		/// gallery plus, more than 12 pictures (eBay.at: templates, XXL pictures); reserve price
+		/// for auctions. Fees are charged per category. Manually entered option fees stay.
+		/// </summary>
+		private void EbayOptionsFee()
+		{
+			if (bOptionsgebührManuell)
+			{
+				return;
+			}
+			decimal fee = 0m;
+			if (!bInserat)
+			{
+				if (bUntertitel)
+				{
+					fee += bFestpreis ? 1.00m : 0.50m;
+				}
+				if (bStartzeit)
+				{
+					fee += 0.10m;
+				}
+				if (bPrivatliste)
+				{
+					fee += 0.10m;
+				}
+				if (bGaleriePlus)
+				{
+					fee += bFestpreis ? 1.00m : 0.50m;
+				}
+				if (bVorlagen)
+				{
+					fee += 0.10m;
+				}
+				if (bXXL)
+				{
+					fee += 0.50m;
+				}
+				if (iBilder > 12)
+				{
+					fee += (iBilder - 12) * 0.15m;
+				}
+				if (!bFestpreis && bMindestpreis)
+				{
+					dMindestpreisGebühr1 = Math.Max(2m, Math.Min(dMindestpreis * 0.04m, 200m));
+					fee += dMindestpreisGebühr1;
+				}
+				if (iKategorie2Index > 0)
+				{
+					fee += fee;
+				}
+			}
+			if (bGewerblich)
+			{
+				fee = fee * (1m + dUStVerkaufsgebühr / 100m);
+			}
+			dOptionsgebühr = fee;
+		}
+
+		/// <summary>
+		/// eBay.de: an option, the category, shop, runtime or service status changed; the fee
+		/// tables are chosen again and the offer is recalculated. bUser: changed by the user (the
+		/// offer is marked changed).
+		/// </summary>
+		private void OptionChanged(bool bUser)
+		{
+			if (!bEnableEbay && !bEnableEbayAustria)
+			{
+				if (!bEnableAmazon)
+				{
+					rates12 = WebshopRateTable();
+				}
+				Berechnung();
+				return;
+			}
+			if (bEnableEbayAustria)
+			{
+				OptionChangedAustria(bUser);
+				return;
+			}
+			iKategorie1Index = EbayCategoryIndex(cbKategorie1.SelectedIndex);
+			iKategorie2Index = cbKategorie2.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2.SelectedIndex);
+			iShopIndex = Math.Max(0, cbShop.SelectedIndex);
+			iServicestatus = Math.Max(0, cbServicestatus.SelectedIndex);
+			iShopLaufzeitIndex = cbRuntime.SelectedIndex;
+			EbayRateSetup();
+			EbayOptions();
+			Berechnung();
+			if (bUser)
+			{
+				SetUpdate();
+			}
+		}
+
+		/// <summary>
+		/// eBay.at counterpart of OptionChanged.
+		/// </summary>
+		private void OptionChangedAustria(bool bUser)
+		{
+			if (!bEnableEbayAustria)
+			{
+				OptionChanged(bUser);
+				return;
+			}
+			iKategorie1Index = EbayCategoryIndex(cbKategorie1Austria.SelectedIndex);
+			iKategorie2Index = cbKategorie2Austria.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2Austria.SelectedIndex);
+			iShopIndex = Math.Max(0, cbShopAustria.SelectedIndex);
+			iServicestatus = Math.Max(0, cbServicestatusAustria.SelectedIndex);
+			iShopLaufzeitIndex = cbRuntimeAustria.SelectedIndex;
+			EbayRateSetup();
+			EbayOptionsAustria();
+			Berechnung();
+			if (bUser)
+			{
+				SetUpdate();
+			}
+		}
+
+		/// <summary>
+		/// Handler of the option controls (check boxes, picture count, category, shop, runtime,
+		/// service status).
+		/// </summary>
+		private void cbOptions_Changed(object sender, EventArgs e)
+		{
+			bool bUser = sender is Control && ((Control)sender).Focused;
+			if (bEnableEbayAustria)
+			{
+				OptionChangedAustria(bUser);
+			}
+			else
+			{
+				OptionChanged(bUser);
+			}
+		}
+
+		private void cbKategorie2_Changed(object sender, EventArgs e)
+		{
+			OptionChanged(sender is Control && ((Control)sender).Focused);
+		}
+
+		private void cbKategorie2Austria_Changed(object sender, EventArgs e)
+		{
+			OptionChangedAustria(sender is Control && ((Control)sender).Focused);
+		}
+
+		/// <summary>
+		/// Tool tip of the international fee box: the rate in use.
+		/// </summary>
+		private void IntFeeTooltip()
+		{
+			string tip = "";
+			if ((bEnableEbay || bEnableEbayAustria) && dIntTarif != 0m)
+			{
+				tip = "Internationale Gebühr: " + StringConvert(dIntTarif) + "% von Preis + Versand"
+					+ (bGewerblich ? (bNetto && bEbayNetto ? " (netto)" : " (inkl. USt)") : "");
+			}
+			toolTip1.SetToolTip(tbCountryFee, tip);
+		}
+
+		/// <summary>
+		/// Tool tip of the ad fee box: the ad rate in use.
+		/// </summary>
+		private void AnzeigenGebührTooltip()
+		{
+			string tip = "";
+			if (bEnableEbay && bAnzeigen && dAnzeigenTarif >= 1m)
+			{
+				tip = "Anzeigengebühr: " + StringConvert(dAnzeigenTarif) + "% vom Artikelpreis"
+					+ (bGewerblich ? (bNetto && bEbayNetto ? " (netto)" : " (inkl. USt)") : "");
+			}
+			toolTip1.SetToolTip(tbAnzeigenGebühr, tip);
+		}
+
+		#endregion Kategorien und Optionen
+
+		#region Berechnung
+
+		/// <summary>
+		/// Revenue (net when bNetto) at list price ep, including extra revenue; as in Rendite.
+		/// </summary>
+		private decimal UmsatzBeiPreis(decimal ep)
+		{
+			decimal a = ep + dKäuferVersandkosten;
+			if (bNetto)
+			{
+				a *= 100m / (100m + dUStVerkauf);
+			}
+			if (bSonderertrag)
+			{
+				decimal se = dSonderertrag;
+				if (bNetto && bUStSonderertrag)
+				{
+					se *= 100m / (100m + dUStSonderertrag);
+				}
+				a += se;
+			}
+			return a;
+		}
+
+		/// <summary>
+		/// Return (erlös false) or profit (erlös true) at list price ep.
+		/// </summary>
+		private decimal ZielwertBeiPreis(decimal ep, bool erlös)
+		{
+			decimal r = Rendite(ep);
+			return erlös ? r * UmsatzBeiPreis(ep) : r;
+		}
+
+		/// <summary>
+		/// Finds the list price at which the return (erlös false, ziel as fraction) or the profit
+		/// (erlös true) reaches ziel, by halving the interval 0 .. 10,000,000 on Rendite, the
+		/// program's own fee model. -1: not reachable.
+		/// </summary>
+		private decimal EinstellpreisLösen(decimal ziel, bool erlös)
+		{
+			decimal lo = 0m;
+			decimal hi = 10000000m;
+			if (ZielwertBeiPreis(hi, erlös) < ziel)
+			{
+				return -1m;
+			}
+			if (ZielwertBeiPreis(lo, erlös) >= ziel)
+			{
+				// Reached at any price: no price below 0,01 (0 without bRenditeFlag means none).
+				return bRenditeFlag || erlös ? 0m : -1m;
+			}
+			for (int i = 0; i < 200 && hi - lo > 0.0000001m; i++)
+			{
+				decimal mid = (lo + hi) / 2m;
+				if (ZielwertBeiPreis(mid, erlös) >= ziel)
+				{
+					hi = mid;
+				}
+				else
+				{
+					lo = mid;
+				}
+			}
+			return hi;
+		}
+
+		/// <summary>
+		/// Tiered fee of a table on amount (top-down search by Startbetrag).
+		/// </summary>
+		private static decimal StaffelGebühr(EbayRates[] table, decimal amount)
+		{
+			if (table == null)
+			{
+				return 0m;
+			}
+			for (int i = table.Length - 1; i >= 0; i--)
+			{
+				if (table[i] != null && amount >= table[i].Startbetrag)
+				{
+					return table[i].ProvFix + (amount - table[i].Bemessungsgrenze) * table[i].ProvProzent / 100m;
+				}
+			}
+			return 0m;
+		}
+
+		/// <summary>
+		/// The commission at list price ep (gross as displayed: dProvision, dProvisionKVK,
+		/// dEbayProvFix) and the same in the dCalc... fields, in the fee model of Rendite.
+		/// </summary>
+		private void ProvisionBeiPreis(decimal ep)
+		{
+			decimal ust = dUStVerkaufsgebühr / 100m;
+			decimal total = ep + dKäuferVersandkosten;
+			decimal prov = 0m;
+			decimal provKVK = 0m;
+			decimal disc = 1m;
+			dProvDiscount = 0m;
+			if (bEnableAmazon)
+			{
+				AmazonRates[] table = AmazonRateTable();
+				decimal b = 0m;
+				switch (nAmazonProvMode)
+				{
+					case 0:
+						b = total * dAmazonProvRate1 / 100m;
+						break;
+					case 1:
+						b = (total > dAmazonThreshold ? dAmazonProvRate2 : dAmazonProvRate1) * total / 100m;
+						break;
+					case 2:
+						b = total <= dAmazonThreshold ? total * dAmazonProvRate1 / 100m
+							: dAmazonThreshold * dAmazonProvRate1 / 100m + (total - dAmazonThreshold) * dAmazonProvRate2 / 100m;
+						break;
+				}
+				prov = Math.Max(dAmazonProvMin, b);
+				prov += prov * ust;
+			}
+			else if (bEnableEbay || bEnableEbayAustria)
+			{
+				if (bInserat)
+				{
+					prov = 0m;
+				}
+				else if (bEnableEbay && !bGewerblich)
+				{
+					if (bEnableEbayPayProc)
+					{
+						int k = privatRatesEbayPay.Length - 1;
+						prov = total <= privatRatesEbayPay[k].Bemessungsgrenze ? total * privatRatesEbayPay[0].ProvProzent / 100m
+							: privatRatesEbayPay[k].ProvFix + (total - privatRatesEbayPay[k].Bemessungsgrenze) * privatRatesEbayPay[k].ProvProzent / 100m;
+					}
+					else
+					{
+						prov = Math.Min(ep * privatRates[0].ProvProzent / 100m, privatRates[12].ProvFix);
+					}
+				}
+				else if (bEnableEbayAustria && !bGewerblich)
+				{
+					if (bAutoSport1 || bSportBoote1 || bAutoSport2 || bSportBoote2 || bMotorrad1 || bMotorrad2)
+					{
+						prov = 49.65m;
+					}
+					else if (bEnableEbayPayProc)
+					{
+						prov = StaffelGebühr(privatRatesPaymentAustria, total) + (total < 10m ? 0.05m : 0.35m);
+					}
+					else
+					{
+						prov = Math.Min(privatRatesAustria[0].ProvFix + ep * privatRatesAustria[0].ProvProzent / 100m, privatRatesAustria[12].ProvFix);
+					}
+				}
+				else if (bEnableEbay)
+				{
+					disc = EbayDeDiscountFactor();
+					if (bEnableEbayPayProc)
+					{
+						if (bSneaker)
+						{
+							EbayRates[] rates = (iServicestatus == 2) ? sneakerRatesCompaignBad : sneakerRatesCompaign;
+							prov = StaffelGebühr(rates, total);
+						}
+						else
+						{
+							prov = StaffelGebühr(rates12, total);
+						}
+						prov += prov * ust;
+					}
+					else
+					{
+						decimal db = (!bAutoSport1 && !bSportBoote1) ? dEbayProvFix : rates1[0].ProvFix;
+						decimal dv = rates1[0].ProvProzent / 100m;
+						prov = Math.Min(db + ep * dv, rates1[12].ProvFix);
+						provKVK = dKäuferVersandkosten * dv;
+						if (iKategorie2Index != -1)
+						{
+							decimal db2 = (!bAutoSport2 && !bSportBoote2) ? dEbayProvFix : rates2[0].ProvFix;
+							decimal dv2 = rates2[0].ProvProzent / 100m;
+							decimal p2 = Math.Min(db2 + ep * dv2, rates2[12].ProvFix);
+							if (p2 > prov)
+							{
+								prov = p2;
+								provKVK = dKäuferVersandkosten * dv2;
+							}
+						}
+						prov += prov * ust;
+						provKVK += provKVK * ust;
+					}
+					dProvDiscount = prov - prov * disc;
+					prov *= disc;
+				}
+				else
+				{
+					prov = StaffelGebühr(rates12, total);
+					prov += prov * ust;
+					if (!(bAutoSport1 || bAutoSport2 || bMotorrad1 || bMotorrad2 || bSportBoote1 || bSportBoote2))
+					{
+						disc = EbayAtDiscountFactor();
+						dProvDiscount = prov - prov * disc;
+						prov *= disc;
+					}
+				}
+			}
+			else
+			{
+				// Web shop / other platform: rate, minimum and maximum as in Rendite, shown gross.
+				decimal r = dAndereProvRate / 100m;
+				decimal y = dAndereProvMin;
+				decimal p = dAndereProvMax;
+				if (!bNetto && !bProvNetBase)
+				{
+					r += r * ust;
+					y += y * ust;
+					p += p * ust;
+				}
+				else if (bNetto && bProvNetBase)
+				{
+					decimal f = 100m / (100m + dUStVerkaufsgebühr);
+					r *= f;
+					y *= f;
+					p *= f;
+				}
+				prov = Math.Max(y, ep * r);
+				if (p > 0m)
+				{
+					prov = Math.Min(prov, p);
+				}
+				provKVK = bAnderesProvVersandkosten ? dKäuferVersandkosten * r : 0m;
+				if (bNetto)
+				{
+					// SummeGebühren takes the commission as gross and removes the tax in net mode.
+					decimal g = 1m + ust;
+					prov *= g;
+					provKVK *= g;
+				}
+			}
+			dProvision = prov;
+			dProvisionKVK = provKVK;
+			dCalcProv = prov;
+			dCalcProvKVK = provKVK;
+			dCalcAngebotsgebühr = dAngebotsgebühr;
+			dEbayFix = dEbayProvFix;
+		}
+
+		/// <summary>
+		/// The fixed fees in force before a calculation.
+		/// </summary>
+		private void GebührenVorBerechnung()
+		{
+			if (bEnableEbay || bEnableEbayAustria)
+			{
+				dAngebotsgebühr = dAngebotsgebührFix1 + dAngebotsgebührFix2;
+				decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
+				dEbayProvFix = dEbayProvFixInit * disc;
+				if (!bNetto || !bEbayNetto)
+				{
+					dEbayProvFix += dEbayProvFix * dUStVerkaufsgebühr / 100m;
+				}
+				dEbayFix = dEbayProvFix;
+			}
+			else if (!bEnableAmazon && (rates12 == null || rates12[0] == null))
+			{
+				rates12 = WebshopRateTable();
+			}
+		}
+
+		/// <summary>
+		/// Price from target return (rendProzent in percent). -1: no price reaches it. The fees at
+		/// that price are left in dCalcProv, dCalcProvKVK, dEbayFix, dCalcAngebotsgebühr.
+		/// </summary>
+		private decimal EinstellpreisMitRendite(decimal rendProzent)
+		{
+			GebührenVorBerechnung();
+			decimal ep = EinstellpreisLösen(rendProzent / 100m, false);
+			if (ep != -1m)
+			{
+				ProvisionBeiPreis(ep);
+			}
+			return ep;
+		}
+
+		/// <summary>
+		/// Price given: commission, return and profit follow in Berechnung.
+		/// </summary>
+		private void BerechnungEinstellpreisVorgabe()
+		{
+			if (bEnableEbay)
+			{
+				EbayOptions();
+			}
+			else if (bEnableEbayAustria)
+			{
+				EbayOptionsAustria();
+			}
+			GebührenVorBerechnung();
+			ProvisionBeiPreis(Math.Max(0m, dEinstellpreis));
+			dEbayProvDiscount = dProvDiscount;
+		}
+
+		/// <summary>
+		/// Target profit (dVerkaufserlös) -> price; -1 in dEinstellpreis: no price reaches it.
+		/// </summary>
+		private void BerechnungErlösVorgabe()
+		{
+			if (bEnableEbay)
+			{
+				EbayOptions();
+			}
+			else if (bEnableEbayAustria)
+			{
+				EbayOptionsAustria();
+			}
+			GebührenVorBerechnung();
+			dEinstellpreis = EinstellpreisLösen(dVerkaufserlös, true);
+			if (dEinstellpreis != -1m)
+			{
+				ProvisionBeiPreis(dEinstellpreis);
+				dEbayProvDiscount = dProvDiscount;
+				if (!bRenditeVorgabe)
+				{
+					dUmsatzrendite = Rendite(dEinstellpreis);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Retrograde: from price and target return the purchase cost that can be spent.
+		/// bUStVersand: shipping cost carries tax (net mode).
+		/// </summary>
+		private void BerechnungRetroVorgabe(bool bUStVersand)
+		{
+			GebührenVorBerechnung();
+			decimal ep = Math.Max(0m, dEinstellpreis);
+			ProvisionBeiPreis(ep);
+			dEbayProvDiscount = dProvDiscount;
+			// Rendite(ep) = (a - K - c) / a with K the seller costs: the costs that give the
+			// target return are K' = a - c - r·a; the purchase cost is what is left of K' after
+			// the other seller costs.
+			decimal a = UmsatzBeiPreis(ep);
+			decimal kIst = dSummeVerkäuferKosten;
+			decimal renditeIst = Rendite(ep);
+			decimal c = a - kIst - renditeIst * a;
+			decimal kZiel = a - c - dUmsatzrendite * a;
+			decimal übrige = kIst;
+			decimal einkauf = dEinkaufskosten;
+			if (bNetto && bUStEinkaufskosten)
+			{
+				einkauf = einkauf * 100m / (100m + dUStEinkaufskosten);
+			}
+			übrige -= einkauf;
+			decimal neu = kZiel - übrige;
+			if (bNetto && bUStEinkaufskosten)
+			{
+				neu = neu * (100m + dUStEinkaufskosten) / 100m;
+			}
+			dEinkaufskosten = neu;
+			dSummeVerkäuferKosten = kZiel;
+			decimal be = EinstellpreisMitRenditeEx(0m, true);
+			dBreakEven = decimal.Round(be, 2);
+		}
+
+		/// <summary>
+		/// Recalculation of a stored data set in its own mode.
+		/// </summary>
+		private void Recalc(Dataset ds)
+		{
+			if (ds.RetroCalc)
+			{
+				MassCalcRetroRecalc(ds);
+			}
+			else if (ds.RenditeVorgabe)
+			{
+				MassCalcReturnRecalc(ds);
+			}
+			else if (ds.ErlösVorgabe)
+			{
+				MassCalcProfitRecalc(ds);
+			}
+			else
+			{
+				MassCalcPrice(ds);
+			}
+		}
+
+		/// <summary>
+		/// Target profit not reachable: offer the smallest profit that is (like CalcMinReturn).
+		/// </summary>
+		private void CalcMinProfit()
+		{
+			decimal addition = dVerkaufserlös;
+			bool bUpdate = this.bUpdate;
+			decimal fest = 0.01m;
+			if ((bEnableEbay || bEnableEbayAustria) && !bFestpreis && !bInserat)
+			{
+				fest = bMindestpreis ? dMindestpreis : dStartpreis;
+			}
+			decimal derWert = ZielwertBeiPreis(fest, true);
+			decimal wert = Math.Floor(derWert * 100m) / 100m - 0.02m;
+			int i = 0;
+			while (i < 20)
+			{
+				dVerkaufserlös = wert;
+				tbVerkaufserlös.Text = ErlösConvert(wert);
+				Berechnung();
+				if (!lbHints.Text.Contains("nicht erreicht") && !lbHints.Text.Contains("nicht kleiner als") && !lbHints.Text.Contains("muss mindestens"))
+				{
+					break;
+				}
+				wert += 0.01m;
+				i++;
+			}
+			dVerkaufserlös = addition;
+			if (i < 20 && addition < wert)
+			{
+				tbVerkaufserlös.Text = ErlösConvert(addition);
+				DialogResult dialogResult = DialogResult.Cancel;
+				if (!bRecalcRequest)
+				{
+					dialogResult = MessageBox.Show("Ein " + sReplaceVerkaufserlös + " von " + ErlösConvert(addition) + " € kann nicht erreicht werden,\nsoll mit der kleinstmöglichen Vorgabe von " + ErlösConvert(wert) + " € kalkuliert werden?",
+						"Angebot '" + sName + "'", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+				}
+				if (bRecalcRequest || dialogResult == DialogResult.Yes)
+				{
+					dVerkaufserlös = wert;
+					tbVerkaufserlös.Text = ErlösConvert(wert);
+					dVerkaufserlösBar = wert;
+					PresetTrackBarVerkaufserlös();
+					Berechnung();
+				}
+				else
+				{
+					this.bUpdate = bUpdate;
+				}
+			}
+			else
+			{
+				tbVerkaufserlös.Text = ErlösConvert(addition);
+				Console_Beep();
+			}
+		}
+
+		/// <summary>
+		/// Mass calculation with aligned return: if no price reaches rend (a gap in the fee table),
+		/// the nearest reachable return is taken; the text for the list of aligned offers, or "".
+		/// </summary>
+		private string RenditeBetweenBoundaries(decimal rend)
+		{
+			string sText = "";
+			if (dEinstellpreis != -1m)
+			{
+				return sText;
+			}
+			decimal neu = rend;
+			for (int i = 0; i < 50; i++)
+			{
+				neu += 0.001m;
+				decimal ep = EinstellpreisMitRendite(neu * 100m, true);
+				if (ep != -1m)
+				{
+					sText = dsCalculation.Name + "    (" + RenditeConvert(rend) + "%  ->  " + RenditeConvert(neu) + "%)";
+					dUmsatzrendite = neu;
+					dsCalculation.Umsatzrendite = neu;
+					MassCalcReturn(dsCalculation, false);
+					break;
+				}
+			}
+			return sText;
+		}
+
+		#endregion Berechnung
+
+		#region Eingaben
+
+		/// <summary>
+		/// Target return typed: drives the calculation only in target-return mode.
+		/// </summary>
+		private void Umsatzrendite_TextChanged()
+		{
+			if (bRenditeVorgabe && !bRetroCalc || bRetroCalc)
+			{
+				decimal dTemp = 0m;
+				if (!string.IsNullOrEmpty(tbUmsatzrendite.Text))
+				{
+					dTemp = Convert.ToDecimal(tbUmsatzrendite.Text.Replace(".", "")) / 100m;
+				}
+				if (dTemp != dUmsatzrendite || trackBarVerkaufserlös.Focused)
+				{
+					dUmsatzrendite = dTemp;
+					SetUpdate(tbUmsatzrendite);
+					if (!trackBarVerkaufserlös.Focused)
+					{
+						dVerkaufserlösBar = dUmsatzrendite;
+						PresetTrackBarUmsatzrendite();
+						bTrackMovesLeft = false;
+					}
+					bool ebay = bEnableEbay || bEnableEbayAustria;
+					if ((ebay && iKategorie1Index != -1) || (bEnableAmazon && iAmazonKategorieIndex != 0) || (!ebay && !bEnableAmazon))
+					{
+						Berechnung();
+					}
+				}
+			}
+		}
+
+		private void tbVersandkosten_TextChanged(object sender, EventArgs e)
+		{
+			if (string.IsNullOrEmpty(tbVersandkosten.Text))
+			{
+				dVersandkosten = 0m;
+			}
+			else
+			{
+				dVersandkosten = Convert.ToDecimal(tbVersandkosten.Text.Replace(".", ""));
+			}
+			SummeVerkäuferKosten();
+			if (tbVersandkosten.Focused)
+			{
+				Berechnung();
+				SetUpdate(tbVersandkosten);
+			}
+		}
+
+		private void tbStartpreis_Leave(object sender, EventArgs e)
+		{
+			tbStartpreis.Text = StringConvert(dStartpreis);
+			tbStartpreis.SelectionStart = 20;
+			textbox_Leave(tbStartpreis, e);
+		}
+
+		#endregion Eingaben
+	}
+}
