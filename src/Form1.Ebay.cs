@@ -12,12 +12,14 @@ namespace EvtaVel
 		#region Gebührentabellen
 
 		/// <summary>
-		/// Price steps of the fee tables; the same steps as in EbayRateTableSingleCat.
+		/// Price steps of the fee tables; the same steps as in EbayRateTableSingleCat. A method,
+		/// not a static field, because the static tables of Form1.cs are built from it while the
+		/// type is initialised.
 		/// </summary>
-		private static readonly decimal[] ebayStaffelPreise = new decimal[]
+		private static decimal[] EbayStaffelPreise()
 		{
-			0m, 2m, 10m, 25m, 50m, 100m, 200m, 500m, 1500m, 4000m, 20000m, 200000m, 2000000m, 10000000m
-		};
+			return new decimal[] { 0m, 2m, 10m, 25m, 50m, 100m, 200m, 500m, 1500m, 4000m, 20000m, 200000m, 2000000m, 10000000m };
+		}
 
 		/// <summary>
 		/// Fee table of one category: pp1 percent of the amount up to grenze, pp2 percent of the
@@ -26,6 +28,7 @@ namespace EvtaVel
 		/// </summary>
 		private static EbayRates[] EbayStaffel(decimal pp1, decimal grenze, decimal pp2)
 		{
+			decimal[] ebayStaffelPreise = EbayStaffelPreise();
 			EbayRates[] table = new EbayRates[14];
 			decimal fixGrenze = grenze * pp1 / 100m;
 			int row = 0;
@@ -60,6 +63,7 @@ namespace EvtaVel
 		/// </summary>
 		private static EbayRates[] EbayStaffelFix(decimal fix)
 		{
+			decimal[] ebayStaffelPreise = EbayStaffelPreise();
 			EbayRates[] table = new EbayRates[14];
 			for (int row = 0; row < table.Length; row++)
 			{
@@ -74,6 +78,7 @@ namespace EvtaVel
 		/// </summary>
 		private static EbayRates[] EbayStaffelSneaker(decimal pp1, decimal pp2)
 		{
+			decimal[] ebayStaffelPreise = EbayStaffelPreise();
 			EbayRates[] table = new EbayRates[14];
 			for (int row = 0; row < table.Length; row++)
 			{

@@ -818,10 +818,57 @@ namespace EvtaVel
   /// The static rate tables are shared by every Form1 instance and live for the life of the
   /// process. They are filled once and then read by each calculation.
   /// </summary>
-  private static EbayRates[] autoSportPrivatRates = new EbayRates[7];
-  private static EbayRates[] boatPrivatRates = new EbayRates[8];
-  private static EbayRates[] privatRates = new EbayRates[16];
-  private static EbayRates[] privatRatesEbayPay = new EbayRates[8];
+  private static EbayRates[] autoSportPrivatRates = new EbayRates[7]
+	{
+		new EbayRates(0m, 0m, 19m, 0m),
+		new EbayRates(2m, 0m, 19m, 0m),
+		new EbayRates(10m, 0m, 19m, 0m),
+		new EbayRates(50m, 0m, 19m, 0m),
+		new EbayRates(100m, 0m, 19m, 0m),
+		new EbayRates(500m, 0m, 19m, 0m),
+		new EbayRates(2000m, 0m, 19m, 0m),
+	};
+  private static EbayRates[] boatPrivatRates = new EbayRates[8]
+	{
+		new EbayRates(0m, 0m, 19m, 0m),
+		new EbayRates(2m, 0m, 19m, 0m),
+		new EbayRates(10m, 0m, 19m, 0m),
+		new EbayRates(50m, 0m, 19m, 0m),
+		new EbayRates(100m, 0m, 19m, 0m),
+		new EbayRates(500m, 0m, 19m, 0m),
+		new EbayRates(2000m, 0m, 19m, 0m),
+		new EbayRates(20000m, 0m, 19m, 0m),
+	};
+  private static EbayRates[] privatRates = new EbayRates[16]
+	{
+		new EbayRates(0m, 0m, 0m, 10m),
+		new EbayRates(2m, 0m, 0m, 10m),
+		new EbayRates(10m, 0m, 0m, 10m),
+		new EbayRates(25m, 0m, 0m, 10m),
+		new EbayRates(50m, 0m, 0m, 10m),
+		new EbayRates(100m, 0m, 0m, 10m),
+		new EbayRates(200m, 0m, 0m, 10m),
+		new EbayRates(500m, 0m, 0m, 10m),
+		new EbayRates(1000m, 0m, 0m, 10m),
+		new EbayRates(1500m, 0m, 0m, 10m),
+		new EbayRates(1990m, 1990m, 199m, 0m),
+		new EbayRates(2000m, 1990m, 199m, 0m),
+		new EbayRates(4000m, 1990m, 199m, 0m),
+		new EbayRates(20000m, 1990m, 199m, 0m),
+		new EbayRates(200000m, 1990m, 199m, 0m),
+		new EbayRates(2000000m, 1990m, 199m, 0m),
+	};
+  private static EbayRates[] privatRatesEbayPay = new EbayRates[8]
+	{
+		new EbayRates(0m, 0m, 0m, 11m),
+		new EbayRates(10m, 0m, 0m, 11m),
+		new EbayRates(50m, 0m, 0m, 11m),
+		new EbayRates(100m, 0m, 0m, 11m),
+		new EbayRates(500m, 0m, 0m, 11m),
+		new EbayRates(1000m, 0m, 0m, 11m),
+		new EbayRates(1500m, 0m, 0m, 11m),
+		new EbayRates(1809.09m, 1809.09m, 199m, 0m),
+	};
   private bool bTickets1;
   private bool bAutoSport1;
   private bool bSportBoote1;
@@ -855,112 +902,112 @@ namespace EvtaVel
   private static EbayRates[] rates12 = new EbayRates[14];
   private static EbayRates[] rates12KVK = new EbayRates[14];
   private static AmazonRates[] ratesAmazon = new AmazonRates[10];
-  private static EbayRates[] nftRatesAll;
+  private static EbayRates[] nftRatesAll = EbayStaffel(11m, 990m, 2m);
 
-  private static EbayRates[] sneakerPrivatRatesCompaign;
+  private static EbayRates[] sneakerPrivatRatesCompaign = EbayStaffelSneaker(11m, 0m);
   private bool bSneaker;
-  private static EbayRates[] autoSportRates;
-  private static EbayRates[] boatRates;
-  private static EbayRates[] defaultRates;
-  private static EbayRates[] defRates;
-  private static EbayRates[] defRatesAll;
-  private static EbayRates[] newTireRates;
-  private static EbayRates[] tireRatesAll;
-  private static EbayRates[] carSafetyRatesAll;
-  private static EbayRates[] businessRates;
-  private static EbayRates[] businessRatesAll;
-  private static EbayRates[] fashRatesAll;
-  private static EbayRates[] sneakerRatesCompaign;
-  private static EbayRates[] sneakerRatesCompaignBad;
-  private static EbayRates[] sneakerRatesCompaign100;
-  private static EbayRates[] sneakerRatesCompaign100Bad;
-  private static EbayRates[] techRatesShop;
-  private static EbayRates[] techRatesShop400;
-  private static EbayRates[] techAccRatesShop;
-  private static EbayRates[] carAccRatesShop;
-  private static EbayRates[] gardenAmateurRatesShop;
-  private static EbayRates[] handymanRatesShop;
-  private static EbayRates[] jewelRatesShop;
-  private static EbayRates[] watchRatesShop;
-  private static EbayRates[] instrumentRatesShop;
-  private static EbayRates[] instrumentRatesNoShop;
-  private static EbayRates[] mediaRatesAll;
-  private static EbayRates[] carPartsRatesAll;
-  private static EbayRates[] techRatesNoShop;
-  private static EbayRates[] techAccRatesNoShop;
-  private static EbayRates[] carAccRatesNoShop;
-  private static EbayRates[] wallboxRatesShop;
-  private static EbayRates[] wallboxRatesNoShop;
-  private static EbayRates[] gardenAmateurRatesNoShop;
-  private static EbayRates[] jewelRatesNoShop;
-  private static EbayRates[] watchRatesNoShop;
-  private static EbayRates[] coinRatesAll;
+  private static EbayRates[] autoSportRates = EbayStaffelFix(19m);
+  private static EbayRates[] boatRates = EbayStaffelFix(19m);
+  private static EbayRates[] defaultRates = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] defRates = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] defRatesAll = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] newTireRates = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] tireRatesAll = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] carSafetyRatesAll = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] businessRates = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] businessRatesAll = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] fashRatesAll = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] sneakerRatesCompaign = EbayStaffelSneaker(11m, 0m);
+  private static EbayRates[] sneakerRatesCompaignBad = EbayStaffelSneaker(15m, 4m);
+  private static EbayRates[] sneakerRatesCompaign100 = EbayStaffelSneaker(11m, 0m);
+  private static EbayRates[] sneakerRatesCompaign100Bad = EbayStaffelSneaker(15m, 4m);
+  private static EbayRates[] techRatesShop = EbayStaffel(6.5m, 990m, 2m);
+  private static EbayRates[] techRatesShop400 = EbayStaffel(6.5m, 400m, 2m);
+  private static EbayRates[] techAccRatesShop = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] carAccRatesShop = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesShop = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] handymanRatesShop = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] jewelRatesShop = EbayStaffel(13m, 990m, 4m);
+  private static EbayRates[] watchRatesShop = EbayStaffel(10m, 990m, 4m);
+  private static EbayRates[] instrumentRatesShop = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] instrumentRatesNoShop = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] mediaRatesAll = EbayStaffel(12m, 990m, 2m);
+  private static EbayRates[] carPartsRatesAll = EbayStaffel(8.5m, 990m, 2m);
+  private static EbayRates[] techRatesNoShop = EbayStaffel(7m, 990m, 2m);
+  private static EbayRates[] techAccRatesNoShop = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] carAccRatesNoShop = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] wallboxRatesShop = EbayStaffel(6m, 990m, 2m);
+  private static EbayRates[] wallboxRatesNoShop = EbayStaffel(6.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesNoShop = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] jewelRatesNoShop = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] watchRatesNoShop = EbayStaffel(11m, 990m, 4m);
+  private static EbayRates[] coinRatesAll = EbayStaffel(9m, 990m, 2m);
 
   // additional ebay shop rates - bad configuration
-  private static EbayRates[] defRatesAllBad;
-  private static EbayRates[] techRatesShopBad;
-  private static EbayRates[] techRatesNoShopBad;
-  private static EbayRates[] techAccRatesShopBad;
-  private static EbayRates[] techAccRatesNoShopBad;
-  private static EbayRates[] carPartsRatesAllBad;
-  private static EbayRates[] carAccRatesShopBad;
-  private static EbayRates[] carAccRatesNoShopBad;
-  private static EbayRates[] tireRatesAllBad;
-  private static EbayRates[] carSafetyRatesAllBad;
-  private static EbayRates[] wallboxRatesShopBad;
-  private static EbayRates[] wallboxRatesNoShopBad;
-  private static EbayRates[] businessRatesAllBad;
-  private static EbayRates[] gardenRatesShopBad;
-  private static EbayRates[] amateurRatesShopBad;
-  private static EbayRates[] gardenAmateurRatesNoShopBad;
-  private static EbayRates[] fashRatesAllBad;
-  private static EbayRates[] jewelRatesShopBad;
-  private static EbayRates[] jewelRatesNoShopBad;
-  private static EbayRates[] watchRatesShopBad;
-  private static EbayRates[] watchRatesNoShopBad;
-  private static EbayRates[] mediaRatesAllBad;
-  private static EbayRates[] instrumentRatesShopBad;
-  private static EbayRates[] instrumentRatesNoShopBad;
-  private static EbayRates[] autoSportRatesBad;
-  private static EbayRates[] boatRatesBad;
-  private static EbayRates[] defaultRatesBad;
-  private static EbayRates[] nftRatesAllBad;
+  private static EbayRates[] defRatesAllBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] techRatesShopBad = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] techRatesNoShopBad = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] techAccRatesShopBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] techAccRatesNoShopBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] carPartsRatesAllBad = EbayStaffel(12.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesShopBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesNoShopBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] tireRatesAllBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] carSafetyRatesAllBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] wallboxRatesShopBad = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] wallboxRatesNoShopBad = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] businessRatesAllBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] gardenRatesShopBad = EbayStaffel(14.5m, 990m, 2m);
+  private static EbayRates[] amateurRatesShopBad = EbayStaffel(14.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesNoShopBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] fashRatesAllBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] jewelRatesShopBad = EbayStaffel(17m, 990m, 4m);
+  private static EbayRates[] jewelRatesNoShopBad = EbayStaffel(19m, 990m, 4m);
+  private static EbayRates[] watchRatesShopBad = EbayStaffel(14m, 990m, 4m);
+  private static EbayRates[] watchRatesNoShopBad = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] mediaRatesAllBad = EbayStaffel(16m, 990m, 2m);
+  private static EbayRates[] instrumentRatesShopBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] instrumentRatesNoShopBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] autoSportRatesBad = EbayStaffelFix(19m);
+  private static EbayRates[] boatRatesBad = EbayStaffelFix(19m);
+  private static EbayRates[] defaultRatesBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] nftRatesAllBad = EbayStaffel(15m, 990m, 2m);
 
-  private static EbayRates[] defRatesBad;
-  private static EbayRates[] businessRatesBad;
-  private static EbayRates[] techRatesBad;
-  private static EbayRates[] techAccRatesBad;
-  private static EbayRates[] carPartsRatesBad;
-  private static EbayRates[] carAccRatesBad;
-  private static EbayRates[] newTireRatesBad;
-  private static EbayRates[] gardenAmateurRatesBad;
-  private static EbayRates[] newFashRatesBad;
-  private static EbayRates[] newJewelRatesBad;
-  private static EbayRates[] newWatchRatesBad;
-  private static EbayRates[] newMediaRatesBad;
+  private static EbayRates[] defRatesBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] businessRatesBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] techRatesBad = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] techAccRatesBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] carPartsRatesBad = EbayStaffel(12.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] newTireRatesBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] newFashRatesBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] newJewelRatesBad = EbayStaffel(19m, 990m, 4m);
+  private static EbayRates[] newWatchRatesBad = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] newMediaRatesBad = EbayStaffel(16m, 990m, 2m);
 
-  private static EbayRates[] newFashRates;
-  private static EbayRates[] techShopRates;
-  private static EbayRates[] techAccShopRates;
-  private static EbayRates[] carAccShopRates;
-  private static EbayRates[] gardenAmateurShopRates;
-  private static EbayRates[] jewelShopRates;
-  private static EbayRates[] watchShopRates;
-  private static EbayRates[] instrumentShopRates;
-  private static EbayRates[] techRates;
-  private static EbayRates[] techAccRates;
-  private static EbayRates[] carPartsRates;
-  private static EbayRates[] carAccRates;
-  private static EbayRates[] gardenAmateurRates;
-  private static EbayRates[] newJewelRates;
-  private static EbayRates[] newWatchRates;
-  private static EbayRates[] newMediaRates;
-  private static EbayRates[] newInstrumentRates;
+  private static EbayRates[] newFashRates = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] techShopRates = EbayStaffel(6.5m, 990m, 2m);
+  private static EbayRates[] techAccShopRates = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] carAccShopRates = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurShopRates = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] jewelShopRates = EbayStaffel(13m, 990m, 4m);
+  private static EbayRates[] watchShopRates = EbayStaffel(10m, 990m, 4m);
+  private static EbayRates[] instrumentShopRates = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] techRates = EbayStaffel(7m, 990m, 2m);
+  private static EbayRates[] techAccRates = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] carPartsRates = EbayStaffel(8.5m, 990m, 2m);
+  private static EbayRates[] carAccRates = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRates = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] newJewelRates = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] newWatchRates = EbayStaffel(11m, 990m, 4m);
+  private static EbayRates[] newMediaRates = EbayStaffel(12m, 990m, 2m);
+  private static EbayRates[] newInstrumentRates = EbayStaffel(11m, 990m, 2m);
 
-  private static EbayRates[] carSafetyRates;
+  private static EbayRates[] carSafetyRates = EbayStaffel(10m, 990m, 2m);
 
-  private static EbayRates[] carSafetyRatesBad;
-  private static EbayRates[] coinRatesAllBad;
+  private static EbayRates[] carSafetyRatesBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] coinRatesAllBad = EbayStaffel(13m, 990m, 2m);
 
   // ebay options
   private bool bUntertitel;
@@ -974,80 +1021,103 @@ namespace EvtaVel
   private bool bPrivatliste;
 
   // ebay.at
-  private static EbayRates[] privatRatesAustria = new EbayRates[5];
-  private static EbayRates[] nftRatesAllAustria;
-  private static EbayRates[] defRatesAllAustria;
-  private static EbayRates[] techRatesShopAustria;
-  private static EbayRates[] techRatesNoShopAustria;
-  private static EbayRates[] techAccRatesShopAustria;
-  private static EbayRates[] techAccRatesNoShopAustria;
-  private static EbayRates[] carPartsRatesAllAustria;
-  private static EbayRates[] carAccRatesShopAustria;
-  private static EbayRates[] carAccRatesNoShopAustria;
-  private static EbayRates[] tireRatesAllAustria;
-  private static EbayRates[] carSafetyRatesAllAustria;
-  private static EbayRates[] businessRatesAllAustria;
-  private static EbayRates[] gardenAmateurRatesShopAustria;
-  private static EbayRates[] gardenAmateurRatesNoShopAustria;
-  private static EbayRates[] fashRatesAllAustria;
-  private static EbayRates[] jewelRatesShopAustria;
-  private static EbayRates[] jewelRatesNoShopAustria;
-  private static EbayRates[] watchRatesShopAustria;
-  private static EbayRates[] watchRatesNoShopAustria;
-  private static EbayRates[] mediaRatesAllAustria;
-  private static EbayRates[] instrumentRatesShopAustria;
-  private static EbayRates[] instrumentRatesNoShopAustria;
-  private static EbayRates[] autoSportRatesAustria;
+  private static EbayRates[] privatRatesAustria = new EbayRates[13]
+	{
+		new EbayRates(0m, 0m, 0m, 10m),
+		new EbayRates(2m, 0m, 0m, 10m),
+		new EbayRates(10m, 0m, 0m, 10m),
+		new EbayRates(25m, 0m, 0m, 10m),
+		new EbayRates(50m, 0m, 0m, 10m),
+		new EbayRates(100m, 0m, 0m, 10m),
+		new EbayRates(200m, 0m, 0m, 10m),
+		new EbayRates(500m, 0m, 0m, 10m),
+		new EbayRates(1000m, 0m, 0m, 10m),
+		new EbayRates(1500m, 0m, 0m, 10m),
+		new EbayRates(1990m, 1990m, 199m, 0m),
+		new EbayRates(2000m, 1990m, 199m, 0m),
+		new EbayRates(4000m, 1990m, 199m, 0m),
+	};
+  private static EbayRates[] nftRatesAllAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] defRatesAllAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] techRatesShopAustria = EbayStaffel(6.5m, 990m, 2m);
+  private static EbayRates[] techRatesNoShopAustria = EbayStaffel(7m, 990m, 2m);
+  private static EbayRates[] techAccRatesShopAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] techAccRatesNoShopAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] carPartsRatesAllAustria = EbayStaffel(8.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesShopAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesNoShopAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] tireRatesAllAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] carSafetyRatesAllAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] businessRatesAllAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesShopAustria = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesNoShopAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] fashRatesAllAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] jewelRatesShopAustria = EbayStaffel(13m, 990m, 4m);
+  private static EbayRates[] jewelRatesNoShopAustria = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] watchRatesShopAustria = EbayStaffel(10m, 990m, 4m);
+  private static EbayRates[] watchRatesNoShopAustria = EbayStaffel(11m, 990m, 4m);
+  private static EbayRates[] mediaRatesAllAustria = EbayStaffel(12m, 990m, 2m);
+  private static EbayRates[] instrumentRatesShopAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] instrumentRatesNoShopAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] autoSportRatesAustria = EbayStaffelFix(41.38m);
 
   // ebay.at payment procedure
   private bool bEnableEbayPayProc;
-  private static EbayRates[] privatRatesPaymentAustria = new EbayRates[6];
-  private static EbayRates[] defRatesAllPaymentAustria;
-  private static EbayRates[] techRatesShopPaymentAustria;
-  private static EbayRates[] techRatesNoShopPaymentAustria;
-  private static EbayRates[] techAccRatesShopPaymentAustria;
-  private static EbayRates[] techAccRatesNoShopPaymentAustria;
-  private static EbayRates[] carPartsRatesAllPaymentAustria;
-  private static EbayRates[] carAccRatesShopPaymentAustria;
-  private static EbayRates[] carAccRatesNoShopPaymentAustria;
-  private static EbayRates[] tireRatesAllPaymentAustria;
-  private static EbayRates[] carSafetyRatesAllPaymentAustria;
-  private static EbayRates[] businessRatesAllPaymentAustria;
-  private static EbayRates[] gardenAmateurRatesShopPaymentAustria;
-  private static EbayRates[] gardenAmateurRatesNoShopPaymentAustria;
-  private static EbayRates[] fashRatesAllPaymentAustria;
-  private static EbayRates[] jewelRatesShopPaymentAustria;
-  private static EbayRates[] jewelRatesNoShopPaymentAustria;
-  private static EbayRates[] watchRatesShopPaymentAustria;
-  private static EbayRates[] watchRatesNoShopPaymentAustria;
-  private static EbayRates[] mediaRatesAllPaymentAustria;
-  private static EbayRates[] instrumentRatesShopPaymentAustria;
-  private static EbayRates[] instrumentRatesNoShopPaymentAustria;
+  private static EbayRates[] privatRatesPaymentAustria = new EbayRates[6]
+	{
+		new EbayRates(0m, 0m, 0m, 11m),
+		new EbayRates(10m, 0m, 0m, 11m),
+		new EbayRates(100m, 0m, 0m, 11m),
+		new EbayRates(500m, 0m, 0m, 11m),
+		new EbayRates(1000m, 0m, 0m, 11m),
+		new EbayRates(1809.09m, 1809.09m, 199m, 0m),
+	};
+  private static EbayRates[] defRatesAllPaymentAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] techRatesShopPaymentAustria = EbayStaffel(6.5m, 990m, 2m);
+  private static EbayRates[] techRatesNoShopPaymentAustria = EbayStaffel(7m, 990m, 2m);
+  private static EbayRates[] techAccRatesShopPaymentAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] techAccRatesNoShopPaymentAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] carPartsRatesAllPaymentAustria = EbayStaffel(8.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesShopPaymentAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesNoShopPaymentAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] tireRatesAllPaymentAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] carSafetyRatesAllPaymentAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] businessRatesAllPaymentAustria = EbayStaffel(9.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesShopPaymentAustria = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesNoShopPaymentAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] fashRatesAllPaymentAustria = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] jewelRatesShopPaymentAustria = EbayStaffel(13m, 990m, 4m);
+  private static EbayRates[] jewelRatesNoShopPaymentAustria = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] watchRatesShopPaymentAustria = EbayStaffel(10m, 990m, 4m);
+  private static EbayRates[] watchRatesNoShopPaymentAustria = EbayStaffel(11m, 990m, 4m);
+  private static EbayRates[] mediaRatesAllPaymentAustria = EbayStaffel(12m, 990m, 2m);
+  private static EbayRates[] instrumentRatesShopPaymentAustria = EbayStaffel(10m, 990m, 2m);
+  private static EbayRates[] instrumentRatesNoShopPaymentAustria = EbayStaffel(11m, 990m, 2m);
 
   // ebay.at payment procedure - bad configuration
-  private static EbayRates[] defRatesAllPaymentAustriaBad;
-  private static EbayRates[] techRatesShopPaymentAustriaBad;
-  private static EbayRates[] techRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] carPartsRatesAllPaymentAustriaBad;
-  private static EbayRates[] carAccRatesShopPaymentAustriaBad;
-  private static EbayRates[] carAccRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] tireRatesAllPaymentAustriaBad;
-  private static EbayRates[] carSafetyRatesAllPaymentAustriaBad;
-  private static EbayRates[] techAccRatesShopPaymentAustriaBad;
-  private static EbayRates[] techAccRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] businessRatesAllPaymentAustriaBad;
-  private static EbayRates[] gardenAmateurRatesShopPaymentAustriaBad;
-  private static EbayRates[] gardenAmateurRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] fashRatesAllPaymentAustriaBad;
-  private static EbayRates[] jewelRatesShopPaymentAustriaBad;
-  private static EbayRates[] jewelRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] watchRatesShopPaymentAustriaBad;
-  private static EbayRates[] watchRatesNoShopPaymentAustriaBad;
-  private static EbayRates[] mediaRatesAllPaymentAustriaBad;
-  private static EbayRates[] instrumentRatesShopPaymentAustriaBad;
-  private static EbayRates[] instrumentRatesNoShopPaymentAustriaBad;
+  private static EbayRates[] defRatesAllPaymentAustriaBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] techRatesShopPaymentAustriaBad = EbayStaffel(10.5m, 990m, 2m);
+  private static EbayRates[] techRatesNoShopPaymentAustriaBad = EbayStaffel(11m, 990m, 2m);
+  private static EbayRates[] carPartsRatesAllPaymentAustriaBad = EbayStaffel(12.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesShopPaymentAustriaBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] carAccRatesNoShopPaymentAustriaBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] tireRatesAllPaymentAustriaBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] carSafetyRatesAllPaymentAustriaBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] techAccRatesShopPaymentAustriaBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] techAccRatesNoShopPaymentAustriaBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] businessRatesAllPaymentAustriaBad = EbayStaffel(13.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesShopPaymentAustriaBad = EbayStaffel(14.5m, 990m, 2m);
+  private static EbayRates[] gardenAmateurRatesNoShopPaymentAustriaBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] fashRatesAllPaymentAustriaBad = EbayStaffel(15m, 990m, 2m);
+  private static EbayRates[] jewelRatesShopPaymentAustriaBad = EbayStaffel(17m, 990m, 4m);
+  private static EbayRates[] jewelRatesNoShopPaymentAustriaBad = EbayStaffel(19m, 990m, 4m);
+  private static EbayRates[] watchRatesShopPaymentAustriaBad = EbayStaffel(14m, 990m, 4m);
+  private static EbayRates[] watchRatesNoShopPaymentAustriaBad = EbayStaffel(15m, 990m, 4m);
+  private static EbayRates[] mediaRatesAllPaymentAustriaBad = EbayStaffel(16m, 990m, 2m);
+  private static EbayRates[] instrumentRatesShopPaymentAustriaBad = EbayStaffel(14m, 990m, 2m);
+  private static EbayRates[] instrumentRatesNoShopPaymentAustriaBad = EbayStaffel(15m, 990m, 2m);
 
-  private static EbayRates[] nftRatesAllAustriaBad;
+  private static EbayRates[] nftRatesAllAustriaBad = EbayStaffel(15m, 990m, 2m);
 
   private bool bStartRetroCalc;
   private bool bStartErlösVorgabe;
