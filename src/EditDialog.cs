@@ -499,6 +499,7 @@ namespace EvtaVel
             this.helpProvider1.SetShowHelp(this.panelAngebote, true);
             this.panelAngebote.Size = new System.Drawing.Size(761, 409);
             this.panelAngebote.TabIndex = 10;
+            this.panelAngebote.VisibleChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // dataGridView1
             // 
