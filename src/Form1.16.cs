@@ -89,15 +89,55 @@ namespace EvtaVel
 		public readonly ArrayList Angebote;
 
 		/* Calculation table field names per merchant type */
-		private static string[] Fieldnames_all = { "Eproshop", "Demoshop", "Dealshop", "Normalshop",
-			"Platinshop", "Generic", "Merchant", "Seller", "Custom", "Amazon", "Tradoria", "Alternate", "Weidner",
-			"Digital", "Video", "Photo", "Gaming", "Lektora", "Lagergebühr", "Gewicht (in Gramm)" };
-		private static string[] Fieldnames_ebay = { "Eproshop", "Demoshop", "Dealshop", "Normalshop",
-			"Platinshop", "Generic", "Merchant", "Seller", "Custom", "Lagergebühr", "Gewicht (in Gramm)" };
-		private static string[] Fieldnames_amazon = { "Generic", "Merchant", "Seller", "Amazon", "Tradoria", "Alternate", "Weidner",
-			"Digital", "Video", "Photo", "Gaming", "Lektora", "Lagergebühr", "Gewicht (in Gramm)" };
-		private static string[] Fieldnames_webshop = { "Generic", "Merchant", "Custom", "Lagergebühr", "Gewicht (in Gramm)" };
-		private static string[] Fieldnames_multichannel = { "Multichannel", "Prämienverträglich", "PrimeSales"};
+		/* CSV column names per edition, in the column order of FolderCsvString / FolderDefCsvString:
+		   common fields (0-30), eBay listing options (31-59), Amazon options (60-78). LoadImportCsv
+		   reads Fieldnames_all through ifa by these positions. */
+		private static string[] Fieldnames_all = { "Name", "Notiz", "FolderName",
+			"Netto", "ErlösVorgabe", "RenditeVorgabe", "RetroCalc", "UStEinkaufskosten", "UStVersandkosten", "UStVerpackung",
+			"UStSonstigeKosten", "UStAuktionsgebühr", "UStSonderertrag", "PayPal",
+			"KäuferVersandkosten", "Sonderertrag", "Einkaufskosten", "Versandkosten", "Gewicht", "VersandkostenProfil",
+			"Verpackung", "SonstigeKosten", "Angebotsgebühr", "Optionsgebühr", "Verkaufsgebühren",
+			"Einstellpreis", "Verkaufserlös", "Umsatzrendite", "BreakEven", "RefRendite", "Version",
+			"Kategorie1", "Kategorie2", "Shop", "ShopLaufzeit", "Servicestatus", "AnzahlArtikel", "Bilder",
+			"Gewerblich", "Festpreis", "Inserat", "Untertitel", "Premium", "Startzeit", "Vorlagen", "Privatliste",
+			"OptionMindestpreis", "Galeriebild", "Basispaket", "Bilderpaket", "XXL_Foto", "KeineAngebotsgebühr",
+			"KeinGarantieRabatt", "EbayPlusAngebot", "Startpreis", "Mindestpreis", "EbayPayProc", "Anzeigen",
+			"Anzeigentarif", "Lieferland",
+			"Lagergebühr", "AmazonKategorie", "AmazonVersandziel", "AmazonGewichtsbereich",
+			"EuropaBestellherkunft", "EuropaVersandland", "AmazonPowerAnbieter", "AmazonVersand", "EuropaNetzwerk",
+			"AmazonRücksendung", "AmazonEntsorgung", "AmazonFolienbeutel", "AmazonLuftpolsterfolie", "AmazonKlebeband",
+			"AmazonUndurchsichtigerFB", "AmazonEtikettierservice", "Multichannel", "PremiumVersand", "PrimeSales" };
+		private static string[] Fieldnames_ebay = { "Name", "Notiz", "FolderName",
+			"Netto", "ErlösVorgabe", "RenditeVorgabe", "RetroCalc", "UStEinkaufskosten", "UStVersandkosten", "UStVerpackung",
+			"UStSonstigeKosten", "UStAuktionsgebühr", "UStSonderertrag", "PayPal",
+			"KäuferVersandkosten", "Sonderertrag", "Einkaufskosten", "Versandkosten", "Gewicht", "VersandkostenProfil",
+			"Verpackung", "SonstigeKosten", "Angebotsgebühr", "Optionsgebühr", "Verkaufsgebühren",
+			"Einstellpreis", "Verkaufserlös", "Umsatzrendite", "BreakEven", "RefRendite", "Version",
+			"Kategorie1", "Kategorie2", "Shop", "ShopLaufzeit", "Servicestatus", "AnzahlArtikel", "Bilder",
+			"Gewerblich", "Festpreis", "Inserat", "Untertitel", "Premium", "Startzeit", "Vorlagen", "Privatliste",
+			"OptionMindestpreis", "Galeriebild", "Basispaket", "Bilderpaket", "XXL_Foto", "KeineAngebotsgebühr",
+			"KeinGarantieRabatt", "EbayPlusAngebot", "Startpreis", "Mindestpreis", "EbayPayProc", "Anzeigen",
+			"Anzeigentarif", "Lieferland" };
+		private static string[] Fieldnames_amazon = { "Name", "Notiz", "FolderName",
+			"Netto", "ErlösVorgabe", "RenditeVorgabe", "RetroCalc", "UStEinkaufskosten", "UStVersandkosten", "UStVerpackung",
+			"UStSonstigeKosten", "UStAuktionsgebühr", "UStSonderertrag", "PayPal",
+			"KäuferVersandkosten", "Sonderertrag", "Einkaufskosten", "Versandkosten", "Gewicht", "VersandkostenProfil",
+			"Verpackung", "SonstigeKosten", "Angebotsgebühr", "Optionsgebühr", "Verkaufsgebühren",
+			"Einstellpreis", "Verkaufserlös", "Umsatzrendite", "BreakEven", "RefRendite", "Version",
+			"Lagergebühr", "AmazonKategorie", "AmazonVersandziel", "AmazonGewichtsbereich",
+			"EuropaBestellherkunft", "EuropaVersandland", "AmazonPowerAnbieter", "AmazonVersand", "EuropaNetzwerk",
+			"AmazonRücksendung", "AmazonEntsorgung", "AmazonFolienbeutel", "AmazonLuftpolsterfolie", "AmazonKlebeband",
+			"AmazonUndurchsichtigerFB", "AmazonEtikettierservice", "Multichannel", "PremiumVersand", "PrimeSales" };
+		private static string[] Fieldnames_webshop = { "Name", "Notiz", "FolderName",
+			"Netto", "ErlösVorgabe", "RenditeVorgabe", "RetroCalc", "UStEinkaufskosten", "UStVersandkosten", "UStVerpackung",
+			"UStSonstigeKosten", "UStAuktionsgebühr", "UStSonderertrag", "PayPal",
+			"KäuferVersandkosten", "Sonderertrag", "Einkaufskosten", "Versandkosten", "Gewicht", "VersandkostenProfil",
+			"Verpackung", "SonstigeKosten", "Angebotsgebühr", "Optionsgebühr", "Verkaufsgebühren",
+			"Einstellpreis", "Verkaufserlös", "Umsatzrendite", "BreakEven", "RefRendite", "Version" };
+		private static string[] Fieldnames_multichannel = { "Lagergebühr", "AmazonKategorie", "AmazonVersandziel", "AmazonGewichtsbereich",
+			"EuropaBestellherkunft", "EuropaVersandland", "AmazonPowerAnbieter", "AmazonVersand", "EuropaNetzwerk",
+			"AmazonRücksendung", "AmazonEntsorgung", "AmazonFolienbeutel", "AmazonLuftpolsterfolie", "AmazonKlebeband",
+			"AmazonUndurchsichtigerFB", "AmazonEtikettierservice", "Multichannel", "PremiumVersand", "PrimeSales" };
 
 		private void SaveOrderedItems(OrderedItems oi, bool data){
 			// A minimized form does not report its normal position in Left and Top, so

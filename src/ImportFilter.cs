@@ -157,7 +157,7 @@ namespace EvtaVel
 
             // CSV only. An ifa entry of -1 marks a column absent from the file, and a box is
             // enabled only if at least one column it stands for is present, so ifa must hold at
-            // least 69 entries. Lower-casing lets ".CSV" match too; ImportFile must not be null.
+            // least 76 entries. Lower-casing lets ".CSV" match too; ImportFile must not be null.
             // For other formats every box except Sonderertrag keeps its designer state.
             if (Path.GetExtension(ImportFile.ToLower()) == ".csv")
             {
@@ -171,35 +171,36 @@ namespace EvtaVel
                 cbSonstigeKosten.Enabled = (ifa[21] != -1);
                 cbAngebotsgebühr.Enabled = (ifa[22] != -1);
                 cbOptionsgebühr.Enabled = (ifa[23] != -1);
-                cbKategorie.Enabled = (ifa[30] != -1 ||
-                    ifa[31] != -1 ||
-                    ifa[54] != -1);
-                cbEbayShop.Enabled = (ifa[32] != -1 ||
-                    ifa[33] != -1 ||
-                    ifa[34] != -1);
-                cbEbayZusatzoptionen.Enabled = (ifa[39] != -1 ||
-                    ifa[41] != -1 ||
+                cbKategorie.Enabled = (ifa[31] != -1 ||
+                    ifa[32] != -1 ||
+                    ifa[61] != -1);
+                cbEbayShop.Enabled = (ifa[33] != -1 ||
+                    ifa[34] != -1 ||
+                    ifa[36] != -1);
+                cbEbayZusatzoptionen.Enabled = (ifa[41] != -1 ||
                     ifa[42] != -1 ||
                     ifa[43] != -1 ||
-                    ifa[46] != -1);
-                // && binds tighter than ||, so bAmazonVersandoptionen gates only index 53. Any of
-                // indices 55 to 68 enables the box on its own.
+                    ifa[44] != -1 ||
+                    ifa[45] != -1 ||
+                    ifa[48] != -1);
+                // && binds tighter than ||, so bAmazonVersandoptionen gates only index 60. Any of
+                // indices 62 to 75 enables the box on its own.
                 cbAmazonVersandoptionen.Enabled = (bAmazonVersandoptionen &&
-                    ifa[53] != -1 ||
-                    (ifa[55] != -1 ||
-                    ifa[56] != -1 ||
-                    ifa[57] != -1 ||
-                    ifa[58] != -1 ||
-                    ifa[59] != -1 ||
                     ifa[60] != -1 ||
-                    ifa[61] != -1 ||
-                    ifa[62] != -1 ||
+                    (ifa[62] != -1 ||
                     ifa[63] != -1 ||
                     ifa[64] != -1 ||
                     ifa[65] != -1 ||
                     ifa[66] != -1 ||
                     ifa[67] != -1 ||
-                    ifa[68] != -1));
+                    ifa[68] != -1 ||
+                    ifa[69] != -1 ||
+                    ifa[70] != -1 ||
+                    ifa[71] != -1 ||
+                    ifa[72] != -1 ||
+                    ifa[73] != -1 ||
+                    ifa[74] != -1 ||
+                    ifa[75] != -1));
                 // Likewise the flag gates only index 4; index 5 or 6 enables the box regardless of
                 // it.
                 cbKalkulationsvorgabe.Enabled = (bKalkulationsvorgabe &&
