@@ -346,7 +346,7 @@ namespace EvtaVel
         /// </summary>
         private void buttonNewProfile_Click(object sender, System.EventArgs e)
         {
-            if (!bProfileDirty)
+            if (bProfileDirty)
                 StoreTable();
 
             using (SaveShipProfileAs ssp = new SaveShipProfileAs())
