@@ -6559,7 +6559,7 @@ namespace EvtaVel
 			this.toolStripRenameFolder.Name = "toolStripRenameFolder";
 			this.toolStripRenameFolder.Text = "Ordner umbenennen";
 			this.toolStripRenameFolder.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-			this.toolStripRenameFolder.Click += new System.EventHandler(this.toolStripRenameFolder_Click);
+			this.toolStripRenameFolder.Click += new System.EventHandler(this.toolStripMenuItemOrganize_Click);
 			// 
 			// toolStripLabelAngebot
 			// 
