@@ -65,8 +65,7 @@ namespace EvtaVel
 					try
 					{
 						string arguments = Application.ExecutablePath;
-						int index = arguments.LastIndexOf('\\');
-						arguments = arguments.Substring(0, index);
+						arguments = Path.GetDirectoryName(arguments);
 						arguments += "\\"+ "PritatraCharging.tmp.png";
 						FileInfo tempFileInfo = new FileInfo(arguments);			
 						// FileInfo.Delete does nothing when the file is absent, so a first run

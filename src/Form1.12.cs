@@ -133,7 +133,7 @@ namespace EvtaVel
 			
 			// bSearchField is only forced on when the element is missing and a PremiumVersion
 			// value exists. Otherwise the loaded value stands.
-			if (bNoXmlSearchField && !string.IsNullOrEmpty(GetEproCalcKeyValue("PremiumVersion")))
+			if (bNoXmlSearchField && !string.IsNullOrEmpty(GetPritatraCalcKeyValue("PremiumVersion")))
 				bSearchField = true;
 
 			// (-1000, -1000) is the location set when the file has no entry for that dialog.

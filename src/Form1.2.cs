@@ -237,7 +237,7 @@ namespace EvtaVel
             sPath = System.Windows.Forms.Application.UserAppDataPath;
             // Cuts off the last path segment of UserAppDataPath, so update.exe is looked for in
             // the parent folder.
-            sPath = sPath.Substring(0, sPath.LastIndexOf('\\'));
+            sPath = Path.GetDirectoryName(sPath);
             sPath += "\\update.exe";
 
             // If update.exe is still there, an update has just been installed. It is deleted and

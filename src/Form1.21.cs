@@ -571,8 +571,7 @@ namespace EvtaVel
             {
                 this.dtLetztesUpdate = DateTime.Today;
                 userAppDataPath = Application.UserAppDataPath;
-                int length = userAppDataPath.LastIndexOf('\\');
-                userAppDataPath = userAppDataPath.Substring(0, length);
+                userAppDataPath = Path.GetDirectoryName(userAppDataPath);
                 if (File.Exists(userAppDataPath + ".\\update.exe"))
                 {
                     base.FormClosed += new FormClosedEventHandler(this.Form1_FormClosed);

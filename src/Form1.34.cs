@@ -679,10 +679,10 @@ namespace EvtaVel
 			
 			message = "";
 			BaseDir = Application.UserAppDataPath;
-			int i = BaseDir.LastIndexOf('\\');
+			int i;
 			// Drops the last path segment of UserAppDataPath, so all files go into its parent
 			// folder.
-			BaseDir = BaseDir.Substring(0, i).Replace("\\\\", "\\") + "\\";
+			BaseDir = Path.GetDirectoryName(BaseDir).Replace("\\\\", "\\") + "\\";
 			
 			
 			// Join Application name with data Extension

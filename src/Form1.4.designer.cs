@@ -24,7 +24,7 @@ namespace EvtaVel
         bool bHelpFlag = false;
         
 
-        static decimal[] threshold = new decimal[] {0,50,250};
+        decimal[] threshold = new decimal[] {0,50,250};
 
         ArrayList SetpointsReturnVK = new ArrayList();
         ArrayList SetpointsReturnEK = new ArrayList();

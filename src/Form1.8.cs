@@ -63,7 +63,7 @@ namespace EvtaVel
 				iFolderID = 0;
 				try
 				{
-					for (_FolderEnum = EvtaVel.Form1.Angebotsordner.GetEnumerator();
+					for (_FolderEnum = this.Angebotsordner.GetEnumerator();
 						_FolderEnum.MoveNext();)
 					{
 						Folder = (FolderDS)_FolderEnum.Current;
@@ -85,7 +85,7 @@ namespace EvtaVel
 				// The folder's offers are counted first, because the confirmation text shows the
 				// count before anything is changed.
 				FolderObjects = 0;
-				_AngeboteEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+				_AngeboteEnum = this.Angebote.GetEnumerator();
 				try
 				{
 					while (_AngeboteEnum.MoveNext())
@@ -134,7 +134,7 @@ namespace EvtaVel
 						ButtonText += string.Concat(new string[]
 						{
 							"\nDies ersetzt früher gewählte ", 
-							EvtaVel.Form1.sReplacePayPal, 
+							this.sReplacePayPal, 
 							" - Optionen."
 						});
 					}
@@ -142,7 +142,7 @@ namespace EvtaVel
 					{
 						try
 						{
-							for (_AngeboteEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+							for (_AngeboteEnum = this.Angebote.GetEnumerator();
 								_AngeboteEnum.MoveNext();)
 							{
 								Angebot = (Dataset)_AngeboteEnum.Current;
@@ -186,8 +186,8 @@ namespace EvtaVel
 		/// </summary>
 		private void contextMenuPresetPayPal_Opening(object sender, CancelEventArgs e)
 		{
-			this.toolStripItemPayPalFees.Text = EvtaVel.Form1.sReplacePayPal + " Gebührensatz einstellen...";
-			this.toolStripItemPresetPayPal.Text = EvtaVel.Form1.sReplacePayPal + " Zahlungsoption ordnerweit übernehmen...";
+			this.toolStripItemPayPalFees.Text = this.sReplacePayPal + " Gebührensatz einstellen...";
+			this.toolStripItemPresetPayPal.Text = this.sReplacePayPal + " Zahlungsoption ordnerweit übernehmen...";
 			Cursor cursor;
 			if (this.bHelpRequest)
 			{
@@ -262,7 +262,7 @@ namespace EvtaVel
 				PayPalChecked = this.cbEnablePayPal.Checked;
 				try
 				{
-					for (_FolderEnum = EvtaVel.Form1.Angebotsordner.GetEnumerator();
+					for (_FolderEnum = this.Angebotsordner.GetEnumerator();
 						_FolderEnum.MoveNext();)
 					{
 						Folder = (FolderDS)_FolderEnum.Current;
@@ -296,7 +296,7 @@ namespace EvtaVel
 				{
 					try
 					{
-						for (_CountEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+						for (_CountEnum = this.Angebote.GetEnumerator();
 							_CountEnum.MoveNext();)
 						{
 							Angebot2 = (Dataset)_CountEnum.Current;
@@ -337,7 +337,7 @@ namespace EvtaVel
 				{
 					try
 					{
-						for (_AllCountEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+						for (_AllCountEnum = this.Angebote.GetEnumerator();
 							_AllCountEnum.MoveNext();)
 						{
 							Angebot = (Dataset)_AllCountEnum.Current;
@@ -382,7 +382,7 @@ namespace EvtaVel
 					{
 						try
 						{
-							for (_PresetEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+							for (_PresetEnum = this.Angebote.GetEnumerator();
 								_PresetEnum.MoveNext();)
 							{
 								Angebot4 = (Dataset)_PresetEnum.Current;
@@ -406,7 +406,7 @@ namespace EvtaVel
 					{
 						try
 						{
-							for (_AllPresetEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+							for (_AllPresetEnum = this.Angebote.GetEnumerator();
 								_AllPresetEnum.MoveNext();)
 							{
 								Angebot3 = (Dataset)_AllPresetEnum.Current;
@@ -720,9 +720,9 @@ namespace EvtaVel
 				"Kalkulationsvorgabe ordnerweit ändern\r\n(", 
 				this.lbEinstellpreis.Text, 
 				", ", 
-				EvtaVel.Form1.sReplaceVerkaufserlös, 
+				this.sReplaceVerkaufserlös, 
 				" oder ", 
-				EvtaVel.Form1.sReplaceUmsatzrendite, 
+				this.sReplaceUmsatzrendite, 
 				")..."
 			});
 			// Enabled category items get a light-blue highlight, and disabled ones use the
@@ -831,9 +831,9 @@ namespace EvtaVel
 			try
 			{
 				cat_edit = new ChangeEbayCategories();
-				for (i = 0; i < EvtaVel.Form1.Angebote.Count; i++)
+				for (i = 0; i < this.Angebote.Count; i++)
 				{
-					cat_edit.Angebote.Add(EvtaVel.Form1.Angebote[i]);
+					cat_edit.Angebote.Add(this.Angebote[i]);
 				}
 				// eBay Austria uses its own category combo boxes. The dialog gets the item lists
 				// and the selected indexes of whichever set is active.
@@ -945,7 +945,7 @@ namespace EvtaVel
 					Changed = 0;
 					try
 					{
-						for (_AngeboteEnum = EvtaVel.Form1.Angebote.GetEnumerator();
+						for (_AngeboteEnum = this.Angebote.GetEnumerator();
 							_AngeboteEnum.MoveNext();)
 						{
 							Angebot = (Dataset)_AngeboteEnum.Current;

@@ -1095,9 +1095,9 @@ namespace EvtaVel
   private bool bUStSonderertrag;
 
   /// <summary>
-  /// The static key array is shared by all instances and starts out null until it is assigned.
+  /// The key array starts out null until the constructor creates it with 16 bytes.
   /// </summary>
-  private static byte[] arrKey;
+  private byte[] arrKey;
   private decimal dEbayProvDiscount;
   private decimal dProvDiscount;
   private decimal dAmazonProvRate1;
@@ -1295,7 +1295,7 @@ namespace EvtaVel
   /// The CSV column-name table has a fixed 58 entries. Any index into it from an import or export
   /// mapping must stay below 58.
   /// </summary>
-  private static string[] CSVcolName = new string[58];
+  private string[] CSVcolName = new string[58];
   private string csvTopline;
   private string csvToplineExport;
 
@@ -1380,10 +1380,10 @@ namespace EvtaVel
   private bool[] CalcTableFieldVisible = new bool[16];
 
   /// <summary>
-  /// The threshold and scale tables are static and null until they are filled. Readers need them
+  /// The threshold and scale tables are null until they are filled. Readers need them
   /// populated first, and index pairs should line up between the two.
   /// </summary>
-  private static decimal[] scalePara;
+  private decimal[] scalePara;
 
   // reference lists
 

@@ -860,8 +860,7 @@ namespace EvtaVel
 			string tmpFile;
 			FileInfo fi;
 			tmpFile = Application.ExecutablePath;
-			int index = tmpFile.LastIndexOf('\\');
-			tmpFile = tmpFile.Substring(0, index) + "\\OptionsDetail.tmp.png";
+			tmpFile = Path.GetDirectoryName(tmpFile) + "\\OptionsDetail.tmp.png";
 			fi = new FileInfo(tmpFile);
 			fi.Delete();
 		}

@@ -334,8 +334,7 @@ namespace EvtaVel {
             // UserAppDataPath ends in a version folder; dropping its last segment gives the
             // parent. Example: ...\X\Y\1.0 becomes ...\X\Y, and the updater is looked for there.
             sAppPath = System.Windows.Forms.Application.UserAppDataPath;
-            int iPos = sAppPath.LastIndexOf('\\');
-            sAppPath = sAppPath.Substring(0, iPos);
+            sAppPath = System.IO.Path.GetDirectoryName(sAppPath);
             sExe = this.ApplicationExeName().ToLower();
             //process excution depending on exe name
             if (sExe.Contains("_ebayaustria")) {
