@@ -114,7 +114,7 @@ namespace EvtaVel
 							// The premium key is loaded through the setup handler with
 							// nSetupRegIndex set to 2, so this index has to be set before the call
 							// and not after it.
-							toolStripItemSetup_Click(sender, e);
+							toolStripItemSetup_Click(toolStripItemInfo, e);
 
 							// This loop ends only when the upgrade dialog returns something other
 							// than OK. Every OK stores the dialog geometry and loads the premium
@@ -136,7 +136,7 @@ namespace EvtaVel
 									this.UpgradeInfoSize = DialogUpgrade.UpgradeInfoSize;
 									this.nSetupRegIndex = 2;
 									// load premium key
-									toolStripItemSetup_Click(sender, e);
+									toolStripItemSetup_Click(toolStripItemInfo, e);
 								}
 							}
 						}

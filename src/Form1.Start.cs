@@ -171,6 +171,7 @@ namespace EvtaVel
 				Close();
 				return;
 			}
+			bPremiumVersion = IsPremiumVersion();
 
 			ShowUpgradeInfo();
 			ShowOptionGroupAndTitle();
