@@ -298,6 +298,18 @@ namespace EvtaVel
 			ControlLockedMessageCommon(false, capt, "Vor neuer Eingabe bitte ");
 		}
 
+		/// <summary>
+		/// Tells why a control does not take input: the main window's inputs are locked while a
+		/// list, table or calculation window of its own is open.
+		/// </summary>
+		private void ControlLockedMessageCommon (bool navi, string capt, string msg)
+		{
+			string sText = (navi ? "Die Navigation \"" : "Das Eingabefeld \"") + capt
+				+ "\" ist gesperrt, solange ein Listen- oder Kalkulationsfenster geöffnet ist.\n"
+				+ msg + "dieses Fenster schließen.";
+			MessageBox.Show(sText, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
 		private void cbAmazonVersand_Paint (object sender, PaintEventArgs e)
 		{
 			Pen pen = null;
