@@ -1,4 +1,5 @@
 using System;
+using static EvtaVel.Form1;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;

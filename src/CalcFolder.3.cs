@@ -1,4 +1,5 @@
 using System;
+using static EvtaVel.Form1;
 using System.Windows.Forms;
 using System.Printing;
 using System.Drawing;

@@ -6,6 +6,7 @@ namespace EvtaVel
     using System.Drawing;
     using System.Printing;
     using System.Windows.Forms;
+    using static EvtaVel.Form1;
 
     public partial class CalcFolder : Form
     {

@@ -158,9 +158,9 @@ namespace EvtaVel {
                 break;
             }
 
-            // Only site 0 is multiplied by the exchange rate, after all fees are summed; site 4 is
-            // not converted here.
-            if (iSite == 0) {
+            // Only site 4 (GBP) is multiplied by the exchange rate, after all fees are summed, as
+            // in the Dataset twin.
+            if (gb) {
                 feesTotal *= dGBP_EUR_ExchangeRate;
             }
 

@@ -1072,7 +1072,7 @@ namespace EvtaVel
 		/// AmazonWeightRangeListboxIndex are inverse permutations of 0 to 15, so both must change
 		/// together. For example, 3 maps to 10 here and 10 maps back to 3 there.
 		/// </summary>
-		private int AmazonWeightRangeIndex( int idx )		// 1.8.173: highly dynamic business listbox - combobox with array mapping
+		internal static int AmazonWeightRangeIndex( int idx )		// 1.8.173: highly dynamic business listbox - combobox with array mapping
 		{
 			byte[] index = null;
 
@@ -1109,7 +1109,7 @@ namespace EvtaVel
 		/// This is the inverse of AmazonWeightRangeIndex. Entries must stay within byte range and
 		/// cannot hold -1.
 		/// </summary>
-		private int AmazonWeightRangeListboxIndex( int idx )	// 1.8.173: highly dynamic business listbox - combobox with array mapping
+		internal static int AmazonWeightRangeListboxIndex( int idx )	// 1.8.173: highly dynamic business listbox - combobox with array mapping
 		{
 			byte[] index = null;
 
