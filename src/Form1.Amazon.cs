@@ -678,7 +678,6 @@ namespace EvtaVel
 				y += result;
 			}
 			tbEuropazuschlag.Text = StringConvert(result);
-			tbLagergebühr.Text = StringConvert(dLagergebühr);
 			y += dLagergebühr;
 			tbSumFeesFBA.Text = StringConvert(y);
 			if (sVersandkostenProfil == "Amazon Versand" || sVersandkostenProfil == "Amazon Multi-Channel-Versand")
@@ -752,7 +751,7 @@ namespace EvtaVel
 		private decimal PanEuropaOversizeSurcharge(int idxCountry, int idxWeight, decimal weight)
 		{
 			decimal surcharge = 0m;
-			if (idxCountry >= 1 && idxCountry <= 6 && (idxWeight >= 4 && idxWeight <= 6 || idxWeight == 12) && weight >= 0)
+			if (idxCountry >= 1 && idxCountry <= 6 && (idxWeight >= 4 && idxWeight <= 6 || idxWeight == 12))
 			{
 				surcharge = 2m;
 				if (!bNetto)
