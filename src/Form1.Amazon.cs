@@ -13,16 +13,6 @@ namespace EvtaVel
 	{
 		#region Amazon Listen
 
-		// cbAmazonSite, Zeile = iAmazonSite
-		private static readonly string[] AmazonSiteListe = {
-			"www.amazon.de",
-			"www.amazon.fr",
-			"www.amazon.it",
-			"www.amazon.es",
-			"www.amazon.co.uk",
-			"www.amazon.com",
-			"www.amazon.ca" };
-
 		// cbAmazonKategorie (Marktplatz .de; MatchAmazonSiteCategories ersetzt die abweichenden
 		// Einträge der anderen Marktplätze), Zeile -> Kategorienummer über AmazonCategoryIndex
 		private static readonly string[] AmazonKategorieListe = {

@@ -2885,6 +2885,7 @@ namespace EvtaVel
 			// 
 			this.cbAmazonKategorie.Location = new System.Drawing.Point(78, 3);
 			this.cbAmazonKategorie.Name = "cbAmazonKategorie";
+			this.cbAmazonKategorie.Items.AddRange(AmazonKategorieListe);
 			this.cbAmazonKategorie.Size = new System.Drawing.Size(300, 21);
 			this.cbAmazonKategorie.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbAmazonKategorie.ContextMenuStrip = this.contextMenuPresetAmazonKategorie;
@@ -2979,23 +2980,7 @@ namespace EvtaVel
 			this.cbAmazonGewichtsbereich.Name = "cbAmazonGewichtsbereich";
 			this.cbAmazonGewichtsbereich.Size = new System.Drawing.Size(170, 21);
 			this.cbAmazonGewichtsbereich.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbAmazonGewichtsbereich.Items.AddRange(new object[] {
-			"DE",
-			"US",
-			"EU",
-			"IT",
-			"CH-li",
-			"UK",
-			"FR",
-			"ES",
-			"C",
-			"JP",
-			"CA",
-			"AP",
-			"EGY",
-			"BE",
-			"SF",
-			"PL"});
+			this.cbAmazonGewichtsbereich.Items.AddRange(AmazonGewichtsbereichListe);
 			this.cbAmazonGewichtsbereich.ContextMenuStrip = this.contextMenuPresetGewichtsbereichFBA;
 			this.cbAmazonGewichtsbereich.TabIndex = 1;
 			this.cbAmazonGewichtsbereich.SelectedIndexChanged += new System.EventHandler(this.cbAmazonGewichtsbereich_SelectedIndexChanged);
@@ -3015,21 +3000,7 @@ namespace EvtaVel
 			this.cbAmazonCountry.Name = "cbAmazonCountry";
 			this.cbAmazonCountry.Size = new System.Drawing.Size(170, 21);
 			this.cbAmazonCountry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbAmazonCountry.Items.AddRange(new object[] {
-			"DE",
-			"US",
-			"EU",
-			"UK",
-			"FR",
-			"ES",
-			"IT",
-			"CA",
-			"BE",
-			"SF",
-			"PL",
-			"NL",
-			"AP",
-			"JP"});
+			this.cbAmazonCountry.Items.AddRange(AmazonVersandlandListe);
 			this.cbAmazonCountry.ContextMenuStrip = this.contextMenuPresetAmazonCountry;
 			this.cbAmazonCountry.TabIndex = 3;
 			this.cbAmazonCountry.SelectedIndexChanged += new System.EventHandler(this.cbAmazonCountry_SelectedIndexChanged);
@@ -3286,7 +3257,7 @@ namespace EvtaVel
 			this.cbEuropazuschlag.Text = "Europazuschlag";
 			this.cbEuropazuschlag.ContextMenuStrip = this.contextMenuPresetEnableFBASurcharge;
 			this.cbEuropazuschlag.TabIndex = 4;
-			this.cbEuropazuschlag.CheckedChanged += new System.EventHandler(this.cbAmazonService_CheckedChanged);
+			this.cbEuropazuschlag.CheckedChanged += new System.EventHandler(this.cbEuropazuschlag_CheckedChanged);
 			// 
 			// panelEuropazuschlag
 			// 
@@ -3402,7 +3373,7 @@ namespace EvtaVel
 			this.tbLagergebühr.TabIndex = 0;
 			this.tbLagergebühr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbLagergebühr_KeyPress);
 			this.tbLagergebühr.Leave += new System.EventHandler(this.tbLagergebühr_Leave);
-			this.tbLagergebühr.TextChanged += new System.EventHandler(this.cbAmazonService_CheckedChanged);
+			this.tbLagergebühr.TextChanged += new System.EventHandler(this.tbLagergebühr_TextChanged);
 			this.tbLagergebühr.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbLagergebühr.Leave += new System.EventHandler(this.textbox_Leave);
 			this.tbLagergebühr.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
@@ -3522,23 +3493,7 @@ namespace EvtaVel
 			this.cbAmazonGewichtsbereichMCF.Name = "cbAmazonGewichtsbereichMCF";
 			this.cbAmazonGewichtsbereichMCF.Size = new System.Drawing.Size(170, 21);
 			this.cbAmazonGewichtsbereichMCF.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbAmazonGewichtsbereichMCF.Items.AddRange(new object[] {
-			"DE",
-			"US",
-			"EU",
-			"IT",
-			"CH-li",
-			"UK",
-			"FR",
-			"ES",
-			"C",
-			"JP",
-			"CA",
-			"AP",
-			"EGY",
-			"BE",
-			"SF",
-			"PL"});
+			this.cbAmazonGewichtsbereichMCF.Items.AddRange(AmazonGewichtsbereichMCFListe);
 			this.cbAmazonGewichtsbereichMCF.ContextMenuStrip = this.contextMenuPresetGewichtsbereichMCF;
 			this.cbAmazonGewichtsbereichMCF.TabIndex = 1;
 			this.cbAmazonGewichtsbereichMCF.SelectedIndexChanged += new System.EventHandler(this.cbAmazonGewichtsbereichMCF_SelectedIndexChanged);
@@ -3558,19 +3513,7 @@ namespace EvtaVel
 			this.cbAmazonVersandwegMCF.Name = "cbAmazonVersandwegMCF";
 			this.cbAmazonVersandwegMCF.Size = new System.Drawing.Size(170, 21);
 			this.cbAmazonVersandwegMCF.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cbAmazonVersandwegMCF.Items.AddRange(new object[] {
-			"DE",
-			"US",
-			"EU",
-			"UK",
-			"FR",
-			"ES",
-			"JP",
-			"CA",
-			"BE",
-			"SF",
-			"PL",
-			"NL"});
+			this.cbAmazonVersandwegMCF.Items.AddRange(AmazonVersandwegMCFListe);
 			this.cbAmazonVersandwegMCF.ContextMenuStrip = this.contextMenuPresetVersandwegMCF;
 			this.cbAmazonVersandwegMCF.TabIndex = 3;
 			this.cbAmazonVersandwegMCF.SelectedIndexChanged += new System.EventHandler(this.cbAmazonVersandwegMCF_SelectedIndexChanged);
@@ -3826,7 +3769,7 @@ namespace EvtaVel
 			this.cbEuropazuschlagMCF.AutoSize = true;
 			this.cbEuropazuschlagMCF.Text = "Europazuschlag";
 			this.cbEuropazuschlagMCF.TabIndex = 4;
-			this.cbEuropazuschlagMCF.CheckedChanged += new System.EventHandler(this.cbAmazonServiceMCF_CheckedChanged);
+			this.cbEuropazuschlagMCF.CheckedChanged += new System.EventHandler(this.cbEuropazuschlagMCF_CheckedChanged);
 			// 
 			// panelEuropazuschlagMCF
 			// 
@@ -3941,7 +3884,7 @@ namespace EvtaVel
 			this.tbLagergebührMCF.TabIndex = 0;
 			this.tbLagergebührMCF.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbLagergebührMCF_KeyPress);
 			this.tbLagergebührMCF.Leave += new System.EventHandler(this.tbLagergebührMCF_Leave);
-			this.tbLagergebührMCF.TextChanged += new System.EventHandler(this.cbAmazonServiceMCF_CheckedChanged);
+			this.tbLagergebührMCF.TextChanged += new System.EventHandler(this.tbLagergebührMCF_TextChanged);
 			this.tbLagergebührMCF.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbLagergebührMCF.Leave += new System.EventHandler(this.textbox_Leave);
 			this.tbLagergebührMCF.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
