@@ -503,7 +503,8 @@ namespace EvtaVel
 				if (nLimit == 0)
 					break;
 			}
-			if (bLoadInFolder && nAddImport == 0)
+			// Ein leerer Zielordner ohne neue Angebote: EndCalculate setzt die Angebotsliste zurück.
+			if (bLoadInFolder && (bStartEmptyFolder || bPreemptyFolder) && nAddImport == 0)
 			{
 				LoadAngebote = new Dataset[0];
 				InFolder = new string[] { null };
