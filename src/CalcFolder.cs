@@ -224,6 +224,7 @@ namespace EvtaVel
         {
             string s = null;
 
+            bShown = true;
             cbMarkInput.Checked = bMarkInput;
             cbShowDimension.Checked = bShowDimension;
             // The handler is detached while the saved state is restored, so setting the check box
