@@ -311,7 +311,7 @@ namespace EvtaVel
 				Console_Beep();
 				return;
 			}
-			dataGridView1.CurrentCell = dataGridView1[dataGridView1.FirstDisplayedCell != null ? dataGridView1.FirstDisplayedCell.ColumnIndex : 0, index];
+			dataGridView1.CurrentCell = dataGridView1[0, index];
 			UpdateNavi();
 		}
 
@@ -525,7 +525,7 @@ namespace EvtaVel
 			{
 				if (col.Visible)
 				{
-					int w = col.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + nColumnPadding;
+					int w = ColumnContentWidth(col) + nColumnPadding;
 					col.Width = Math.Max(col.MinimumWidth, w);
 					total += col.Width;
 				}
@@ -535,7 +535,7 @@ namespace EvtaVel
 			int clientWidth = dataGridView1.RowHeadersWidth + total + SystemInformation.VerticalScrollBarWidth + 2 * SystemInformation.Border3DSize.Width;
 			int width = Width - ClientSize.Width + clientWidth;
 			Rectangle area = Screen.FromControl(this).WorkingArea;
-			width = Math.Min(width, area.Width);
+			width = Math.Max(MinimumSize.Width, Math.Min(width, area.Width));
 			if (WindowState == FormWindowState.Normal)
 			{
 				if (Left + width > area.Right)
@@ -544,9 +544,30 @@ namespace EvtaVel
 			}
 		}
 
+		/// <summary>
+		/// Width of the widest text of a column (header and every row) with the cells' padding;
+		/// measured here because Mono's GetPreferredWidth does not measure the contents.
+		/// </summary>
+		private int ColumnContentWidth(DataGridViewColumn col)
+		{
+			Font headerFont = col.HeaderCell.Style.Font ?? dataGridView1.ColumnHeadersDefaultCellStyle.Font ?? dataGridView1.Font;
+			Font cellFont = col.DefaultCellStyle.Font ?? dataGridView1.DefaultCellStyle.Font ?? dataGridView1.Font;
+			int width = TextRenderer.MeasureText(col.HeaderText, headerFont).Width;
+			for (int r = 0; r < dataGridView1.RowCount; r++)
+			{
+				object value = dataGridView1[col.Index, r].FormattedValue;
+				if (value != null)
+					width = Math.Max(width, TextRenderer.MeasureText(value.ToString(), cellFont).Width);
+			}
+			Padding padding = col.DefaultCellStyle.Padding;
+			return width + padding.Horizontal + 6;
+		}
+
 		private void dataGridView1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
 		{
-			CalcTableFieldWidth[e.Column.Index] = e.Column.Width;
+			// The designer sets widths before the constructor has made the array.
+			if (CalcTableFieldWidth != null && e.Column.Index < CalcTableFieldWidth.Length)
+				CalcTableFieldWidth[e.Column.Index] = e.Column.Width;
 			panelSearchMatch.Visible = false;
 		}
 
@@ -594,7 +615,7 @@ namespace EvtaVel
 			if (hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex < 0)
 				return;
 			// A press on the column's border is a width change, not a drag.
-			Rectangle rHeader = dataGridView1.GetColumnDisplayRectangle(hit.ColumnIndex, false);
+			Rectangle rHeader = dataGridView1.GetColumnDisplayRectangle(hit.ColumnIndex, true);
 			if (e.X <= rHeader.Left + 3 || e.X >= rHeader.Right - 3)
 				return;
 
