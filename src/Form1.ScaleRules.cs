@@ -759,5 +759,159 @@ namespace EvtaVel
 		}
 
 		#endregion
+
+		#region Ordnerweit übernehmen
+
+		/// <summary>
+		/// Open folder's ID and offer count, as the other toolStripItemPreset*_Click handlers find
+		/// them (ID 0 when no folder name matches).
+		/// </summary>
+		private int PresetFolderCount(out int folderID)
+		{
+			int n = 0;
+			folderID = 0;
+			foreach (FolderDS fl in Angebotsordner)
+				if (fl.FolderName == toolStripAngebotsordner.Text)
+				{
+					folderID = fl.FolderID;
+					break;
+				}
+			foreach (Dataset dl in Angebote)
+				if (dl.FolderID == folderID)
+					++n;
+			return n;
+		}
+
+		/// <summary>
+		/// Applies the FBA EU-wide surcharge (Europa-Netzwerk) to all offers in the open folder.
+		/// </summary>
+		private void toolStripItemPresetEnableFBASurcharge_Click(object sender, EventArgs e)
+		{
+			int i;
+			int n = PresetFolderCount(out i);
+
+			if (contextMenuPresetEnableFBASurcharge.Cursor == Cursors.Help)
+			{
+				Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "AngebotsdatenOrdnerweitAendern.html");
+				bHelpRequest = false;
+				return;
+			}
+			if (n <= 1)
+				return;
+
+			if (nUpdateCount > 1 || objUpdate != (object)cbEuropazuschlag)
+				ServeUpdateRequest(true);
+
+			bool bValue = cbEuropazuschlag.Checked;
+			if (MessageBox.Show(
+				"Soll die Einstellung" +
+				"\n\tEU-weiter Zuschlag = " + (bValue ? "ein" : "aus") +
+				"\nfür alle " + n.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?",
+				"Amazon FBA Versandservice",
+				MessageBoxButtons.OKCancel,
+				MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				foreach (Dataset dl in Angebote)
+				{
+					if (dl.FolderID == i)
+					{
+						dl.EuropaNetzwerk = bValue;
+						dl.Version = 0;
+					}
+				}
+				ClearUpdate();
+				bAngeboteDirty = true;
+				ConfirmPresetFolder();
+			}
+		}
+
+		/// <summary>
+		/// Applies the Prime sales option to all offers in the open folder.
+		/// </summary>
+		private void toolStripItemPresetPrime_Click(object sender, EventArgs e)
+		{
+			int i;
+			int n = PresetFolderCount(out i);
+
+			if (contextMenuPresetPrime.Cursor == Cursors.Help)
+			{
+				Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "AngebotsdatenOrdnerweitAendern.html");
+				bHelpRequest = false;
+				return;
+			}
+			if (n <= 1)
+				return;
+
+			if (nUpdateCount > 1 || objUpdate != (object)cbPrimeSales)
+				ServeUpdateRequest(true);
+
+			bool bValue = cbPrimeSales.Checked;
+			if (MessageBox.Show(
+				"Soll die Einstellung" +
+				"\n\t" + cbPrimeSales.Text.Replace("&", "") + " = " + (bValue ? "ein" : "aus") +
+				"\nfür alle " + n.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?",
+				"Amazon",
+				MessageBoxButtons.OKCancel,
+				MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				foreach (Dataset dl in Angebote)
+				{
+					if (dl.FolderID == i)
+					{
+						dl.PrimeSales = bValue;
+						dl.Version = 0;
+					}
+				}
+				ClearUpdate();
+				bAngeboteDirty = true;
+				ConfirmPresetFolder();
+			}
+		}
+
+		/// <summary>
+		/// Applies the eBay delivery country (Lieferland, eBay.de or eBay.at box) to all offers in
+		/// the open folder.
+		/// </summary>
+		private void toolStripItemPresetCountry_Click(object sender, EventArgs e)
+		{
+			int i;
+			int n = PresetFolderCount(out i);
+			ComboBox cb = bEnableEbayAustria ? cbLieferlandAustria : cbLieferland;
+
+			if (contextMenuPresetCountry.Cursor == Cursors.Help)
+			{
+				Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "AngebotsdatenOrdnerweitAendern.html");
+				bHelpRequest = false;
+				return;
+			}
+			if (n <= 1)
+				return;
+
+			if (nUpdateCount > 1 || objUpdate != (object)cb)
+				ServeUpdateRequest(true);
+
+			if (MessageBox.Show(
+				"Soll die Einstellung" +
+				"\n\tLieferland = " + cb.Text +
+				"\nfür alle " + n.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?",
+				bEnableEbayAustria ? "eBay.at" : "eBay.de",
+				MessageBoxButtons.OKCancel,
+				MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				foreach (Dataset dl in Angebote)
+				{
+					if (dl.FolderID == i)
+					{
+						dl.Lieferland = iLieferlandIndex;
+						dl.Version = 0;
+					}
+				}
+				ClearUpdate();
+				bAngeboteDirty = true;
+				ConfirmPresetFolder();
+			}
+		}
+
+		#endregion
 	}
 }
