@@ -1454,7 +1454,7 @@ namespace EvtaVel
   /// elsewhere. Check for null before indexing them.
   /// </summary>
   private int[] importFieldAssign;
-  private int[] exportFieldAssign;
+  private int[] exportFieldAssign = new int[19];
   private int[] auxFieldAssign;
   private int iOverwriteIndex;
 
