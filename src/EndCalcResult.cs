@@ -412,8 +412,7 @@ namespace EvtaVel
             string sTempfn = null;
             FileInfo fi = null;
             sTempfn = Application.ExecutablePath;
-            int i = sTempfn.LastIndexOf('\\');
-            sTempfn = sTempfn.Substring(0, i) + "\\CalcResult.tmp.rtf";
+            sTempfn = Path.GetDirectoryName(sTempfn) + "\\CalcResult.tmp.rtf";
             RichTextBox rtbtemp = new RichTextBox();
             fi = new FileInfo(sTempfn);
             // FileInfo.Delete does not throw when the file does not exist, so this also runs when

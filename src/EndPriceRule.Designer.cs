@@ -342,9 +342,7 @@ namespace EvtaVel
         {
             string path = null;
             FileInfo info = null;
-            path = Application.ExecutablePath;
-            int startIndex = path.LastIndexOf('\\');
-            path = path.Substring(0, startIndex) + @"\PriceRule.tmp.rtf";
+            path = Path.GetDirectoryName(Application.ExecutablePath) + @"\PriceRule.tmp.rtf";
             info = new FileInfo(path);
             info.Delete();
         }
@@ -612,9 +610,7 @@ namespace EvtaVel
         {
             string path = null;
             FileInfo info = null;
-            path = Application.ExecutablePath;
-            int startIndex = path.LastIndexOf('\\');
-            path = path.Substring(0, startIndex) + @"\PriceRule.tmp.rtf";
+            path = Path.GetDirectoryName(Application.ExecutablePath) + @"\PriceRule.tmp.rtf";
             info = new FileInfo(path);
             info.Delete();
             this.CalcStatusDlgLocation = base.Location;

@@ -623,9 +623,6 @@ namespace EvtaVel
 			this.contextMenuPresetAnzeigen = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.toolStripItemPresetAnzeigen = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripItemPresetEbayOptions2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.contextMenuPresetRange = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.toolStripItemPresetLowestRange = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripItemPresetHighestRange = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuPresetEbayShop = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.toolStripItemPresetEbayShop = new System.Windows.Forms.ToolStripMenuItem();
 			this.contextMenuPresetServicestatus = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -853,7 +850,6 @@ namespace EvtaVel
 			this.contextMenuStripWebshopCurve.SuspendLayout();
 			this.contextMenuPresetPayPal.SuspendLayout();
 			this.contextMenuPresetAnzeigen.SuspendLayout();
-			this.contextMenuPresetRange.SuspendLayout();
 			this.contextMenuPresetEbayShop.SuspendLayout();
 			this.contextMenuPresetServicestatus.SuspendLayout();
 			this.contextMenuPresetRuntime.SuspendLayout();
@@ -5501,7 +5497,6 @@ namespace EvtaVel
 			this.trackBarEinstellpreis.Size = new System.Drawing.Size(200, 45);
 			this.trackBarEinstellpreis.TickStyle = System.Windows.Forms.TickStyle.None;
 			this.trackBarEinstellpreis.Maximum = 100;
-			this.trackBarEinstellpreis.ContextMenuStrip = this.contextMenuPresetRange;
 			this.trackBarEinstellpreis.TabIndex = 6;
 			this.trackBarEinstellpreis.Enter += new System.EventHandler(this.trackBarEinstellpreis_Enter);
 			this.trackBarEinstellpreis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.trackBarEinstellpreis_KeyPress);
@@ -5587,7 +5582,6 @@ namespace EvtaVel
 			this.trackBarVerkaufserlös.Size = new System.Drawing.Size(200, 45);
 			this.trackBarVerkaufserlös.TickStyle = System.Windows.Forms.TickStyle.None;
 			this.trackBarVerkaufserlös.Maximum = 100;
-			this.trackBarVerkaufserlös.ContextMenuStrip = this.contextMenuPresetRange;
 			this.trackBarVerkaufserlös.TabIndex = 12;
 			this.trackBarVerkaufserlös.Enter += new System.EventHandler(this.trackBarVerkaufserlös_Enter);
 			this.trackBarVerkaufserlös.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.trackBarVerkaufserlös_KeyPress);
@@ -7339,26 +7333,6 @@ namespace EvtaVel
 			this.toolStripItemPresetEbayOptions2.Text = "Zusatzoptionen als Vorgabe";
 			this.toolStripItemPresetEbayOptions2.Click += new System.EventHandler(this.toolStripItemPresetEbayOptions2_Click);
 			// 
-			// contextMenuPresetRange
-			// 
-			this.contextMenuPresetRange.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.toolStripItemPresetLowestRange,
-			this.toolStripItemPresetHighestRange});
-			this.contextMenuPresetRange.Name = "contextMenuPresetRange";
-			this.contextMenuPresetRange.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
-			// 
-			// toolStripItemPresetLowestRange
-			// 
-			this.toolStripItemPresetLowestRange.Name = "toolStripItemPresetLowestRange";
-			this.toolStripItemPresetLowestRange.Text = "Kleinster Anzeigebereich als Vorgabe";
-			this.toolStripItemPresetLowestRange.Click += new System.EventHandler(this.toolStripItemPresetLowestRange_Click);
-			// 
-			// toolStripItemPresetHighestRange
-			// 
-			this.toolStripItemPresetHighestRange.Name = "toolStripItemPresetHighestRange";
-			this.toolStripItemPresetHighestRange.Text = "Größter Anzeigebereich als Vorgabe";
-			this.toolStripItemPresetHighestRange.Click += new System.EventHandler(this.toolStripItemPresetHighestRange_Click);
-			// 
 			// contextMenuPresetEbayShop
 			// 
 			this.contextMenuPresetEbayShop.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -7870,7 +7844,6 @@ namespace EvtaVel
 			this.contextMenuPresetRuntime.ResumeLayout(false);
 			this.contextMenuPresetServicestatus.ResumeLayout(false);
 			this.contextMenuPresetEbayShop.ResumeLayout(false);
-			this.contextMenuPresetRange.ResumeLayout(false);
 			this.contextMenuPresetAnzeigen.ResumeLayout(false);
 			this.contextMenuPresetPayPal.ResumeLayout(false);
 			this.contextMenuStripWebshopCurve.ResumeLayout(false);

@@ -691,9 +691,7 @@ namespace EvtaVel
         {
             String filePath = null;
 
-            filePath = Application.ExecutablePath;
-            int pos = filePath.LastIndexOf('\\');
-            filePath = filePath.Substring(0, pos) + "\\PriceRules.tmp.png";
+            filePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\PriceRules.tmp.png";
 
             FileInfo fileInfo = new FileInfo(filePath);
 
