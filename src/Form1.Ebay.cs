@@ -504,39 +504,6 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Finds the list price at which the return (erlös false, ziel as fraction) or the profit
-		/// (erlös true) reaches ziel, by halving the interval 0 .. 10,000,000 on Rendite, the
-		/// program's own fee model. -1: not reachable.
-		/// </summary>
-		private decimal EinstellpreisLösen(decimal ziel, bool erlös)
-		{
-			decimal lo = 0m;
-			decimal hi = 10000000m;
-			if (ZielwertBeiPreis(hi, erlös) < ziel)
-			{
-				return -1m;
-			}
-			if (ZielwertBeiPreis(lo, erlös) >= ziel)
-			{
-				// Reached at any price: no price below 0,01 (0 without bRenditeFlag means none).
-				return bRenditeFlag || erlös ? 0m : -1m;
-			}
-			for (int i = 0; i < 200 && hi - lo > 0.0000001m; i++)
-			{
-				decimal mid = (lo + hi) / 2m;
-				if (ZielwertBeiPreis(mid, erlös) >= ziel)
-				{
-					hi = mid;
-				}
-				else
-				{
-					lo = mid;
-				}
-			}
-			return hi;
-		}
-
-		/// <summary>
 		/// Tiered fee of a table on amount (top-down search by Startbetrag).
 		/// </summary>
 		private static decimal StaffelGebühr(EbayRates[] table, decimal amount)
@@ -736,16 +703,247 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Price from target return (rendProzent in percent). -1: no price reaches it. The fees at
-		/// that price are left in dCalcProv, dCalcProvKVK, dEbayFix, dCalcAngebotsgebühr.
+		/// Factor of the commission of the other platform (web shop) as Rendite applies it to rate,
+		/// minimum and maximum: plus VAT for gross results without a net base, less VAT for net
+		/// results with a net base, else 1.
+		/// </summary>
+		private decimal AndereProvFaktor()
+		{
+			if (!bNetto && !bProvNetBase)
+			{
+				return 1m + dUStVerkaufsgebühr / 100m;
+			}
+			if (bNetto && bProvNetBase)
+			{
+				return 100m / (100m + dUStVerkaufsgebühr);
+			}
+			return 1m;
+		}
+
+		/// <summary>
+		/// Terms of the equation the price solvers solve, ep·divisor − fix = commission(ep) (for the
+		/// commercial eBay tables also the ad and international shares of ep, which the solvers
+		/// take themselves): from Rendite, (ep + buyer shipping)·q + extra revenue·q − seller
+		/// costs − target profit − PayPal fee − fixed fees = fee sum, in the units of the fee sum
+		/// of Rendite (net when bNetto and bEbayNetto on eBay, when bNetto on Amazon).
+		/// q = 1 − target return (1 for a target profit), erlös = target profit (0 for a target
+		/// return), angebot = the listing fee in force.
+		/// </summary>
+		private void VorgabeTerme(decimal q, decimal erlös, decimal angebot, out decimal fix, out decimal divisor)
+		{
+			decimal ust = dUStVerkaufsgebühr / 100m;
+			decimal kvk = dKäuferVersandkosten;
+			bool ebay = bEnableEbay || bEnableEbayAustria;
+			decimal f = bNetto ? 100m / (100m + dUStVerkauf) : 1m;
+			decimal se = 0m;
+			if (bSonderertrag)
+			{
+				se = dSonderertrag;
+				if (bNetto && bUStSonderertrag)
+				{
+					se = se * 100m / (100m + dUStSonderertrag);
+				}
+			}
+			decimal pp = 0m;
+			decimal ppFix = 0m;
+			if (bEnablePayPal && (!bEnableEbayPayProc || !ebay))
+			{
+				pp = dPayPalProzent / 100m;
+				ppFix = dPayPalFix;
+			}
+			divisor = f * q - pp;
+			fix = dSummeVerkäuferKosten + erlös + ppFix + kvk * pp - (kvk * f + se) * q;
+			if (bEnableAmazon)
+			{
+				decimal g = bNetto ? 100m / (100m + dUStVerkaufsgebühr) : 1m;
+				fix += (angebot + dOptionsgebühr) * g;
+			}
+			else if (ebay)
+			{
+				decimal g = (bNetto && bEbayNetto) ? 100m / (100m + dUStVerkaufsgebühr) : 1m;
+				fix += (angebot + dOptionsgebühr) * g;
+				// International fee on price + buyer shipping; the share of the buyer shipping is fixed.
+				decimal intRate = bInserat ? 0m : dIntTarif / 100m * (bGewerblich ? 1m + ust : 1m) * g;
+				fix += intRate * kvk;
+				if (!bGewerblich || bInserat)
+				{
+					// No fee table solver: the shares of ep are taken here.
+					divisor -= intRate;
+					if (bEnableEbay && !bInserat && bFestpreis && bAnzeigen)
+					{
+						divisor -= dAnzeigenTarif / 100m * g;
+					}
+				}
+				if (bEnableEbayAustria && !bEnableEbayPayProc && !bInserat)
+				{
+					// eBay.at transaction fee on price + buyer shipping.
+					decimal trans = bGewerblich ? 0.0035m * ((bNetto && bEbayNetto) ? 1m : 1m + ust) : 0.0042m;
+					trans *= g;
+					divisor -= trans;
+					fix += trans * kvk;
+				}
+			}
+			else
+			{
+				decimal e = dAngebotsgebühr + dOptionsgebühr;
+				if (bNetto && bUStAuktionsgebühr)
+				{
+					e = e * 100m / (100m + dUStVerkaufsgebühr);
+				}
+				fix += e;
+				if (bAnderesProvVersandkosten)
+				{
+					fix += kvk * dAndereProvRate / 100m * AndereProvFaktor();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Price solver for the fee tables without CalcLimit rows (private sellers, other platform)
+		/// and for offers without commission (table null): each row is a piece of the commission
+		/// faktor·(ProvFix + (ep + kvk − Bemessungsgrenze)·ProvProzent/100) from its Startbetrag
+		/// (compared with ep + kvk) on; the price solves ep·divisor − fix = commission(ep) inside its
+		/// own row. -1: no row holds its solution.
+		/// </summary>
+		private decimal CalcVorgabeStaffel(decimal fix, decimal divisor, EbayRates[] table, decimal faktor, decimal kvk)
+		{
+			if (table == null)
+			{
+				if (divisor != 0m && fix / divisor >= 0m)
+				{
+					return fix / divisor;
+				}
+				return -1m;
+			}
+			for (int i = 0; i < table.Length; i++)
+			{
+				if (table[i] == null)
+				{
+					continue;
+				}
+				decimal m = table[i].ProvProzent * faktor / 100m;
+				decimal n = divisor - m;
+				if (n == 0m)
+				{
+					continue;
+				}
+				decimal ep = (fix + (table[i].ProvFix - (table[i].Bemessungsgrenze - kvk) * table[i].ProvProzent / 100m) * faktor) / n;
+				if (ep >= 0m && ep + kvk >= table[i].Startbetrag
+					&& (i == table.Length - 1 || table[i + 1] == null || ep + kvk < table[i + 1].Startbetrag))
+				{
+					return ep;
+				}
+			}
+			return -1m;
+		}
+
+		/// <summary>
+		/// Price for private eBay sellers, classified ads and the other platform (no solver with
+		/// fee limits): q, erlös as in VorgabeTerme. -1: none.
+		/// </summary>
+		private decimal CalcVorgabeOhneGrenzen(decimal q, decimal erlös)
+		{
+			bool ebay = bEnableEbay || bEnableEbayAustria;
+			decimal fix;
+			decimal divisor;
+			VorgabeTerme(q, erlös, ebay ? dAngebotsgebührFix1 + dAngebotsgebührFix2 : dAngebotsgebühr, out fix, out divisor);
+			if (!ebay)
+			{
+				return CalcVorgabeStaffel(fix, divisor, WebshopRateTable(), AndereProvFaktor(), 0m);
+			}
+			decimal g = (bNetto && bEbayNetto) ? 100m / (100m + dUStVerkaufsgebühr) : 1m;
+			decimal kvk = dKäuferVersandkosten;
+			if (bInserat)
+			{
+				return CalcVorgabeStaffel(fix, divisor, null, g, 0m);
+			}
+			if (bEnableEbay)
+			{
+				return bEnableEbayPayProc ? CalcVorgabeStaffel(fix, divisor, privatRatesEbayPay, g, kvk)
+					: CalcVorgabeStaffel(fix, divisor, privatRates, g, 0m);
+			}
+			if (bAutoSport1 || bSportBoote1 || bAutoSport2 || bSportBoote2 || bMotorrad1 || bMotorrad2)
+			{
+				return CalcVorgabeStaffel(fix + 49.65m * g, divisor, null, g, 0m);
+			}
+			if (bEnableEbayPayProc)
+			{
+				// Fee per order: 0,05 below a total of 10, else 0,35.
+				decimal ep = CalcVorgabeStaffel(fix + 0.05m * g, divisor, privatRatesPaymentAustria, g, kvk);
+				if (ep == -1m || ep + kvk >= 10m)
+				{
+					ep = CalcVorgabeStaffel(fix + 0.35m * g, divisor, privatRatesPaymentAustria, g, kvk);
+				}
+				return ep;
+			}
+			return CalcVorgabeStaffel(fix, divisor, privatRatesAustria, g, 0m);
+		}
+
+		/// <summary>
+		/// Price from target return (rendProzent in percent): chooses the solver of the platform
+		/// (eBay.de with / without eBay's payment processing, eBay.at with / without, Amazon, other
+		/// platform and private sellers). -1: no price reaches it. The fees at that price are left
+		/// in dCalcProv, dCalcProvKVK, dEbayFix, dProvDiscount, dCalcAngebotsgebühr.
 		/// </summary>
 		private decimal EinstellpreisMitRendite(decimal rendProzent)
 		{
 			GebührenVorBerechnung();
-			decimal ep = EinstellpreisLösen(rendProzent / 100m, false);
-			if (ep != -1m)
+			decimal rend = rendProzent / 100m;
+			decimal q = 1m - rend;
+			decimal fix;
+			decimal divisor;
+			decimal ep;
+			dCalcProvKVK = 0m;
+			dProvDiscount = 0m;
+			if (bEnableAmazon)
 			{
-				ProvisionBeiPreis(ep);
+				dCalcAngebotsgebühr = dAngebotsgebühr;
+				VorgabeTerme(q, 0m, dAngebotsgebühr, out fix, out divisor);
+				ep = EpRenditeVorgabeAmazon(rend, fix, divisor, AmazonRateTable());
+			}
+			else if ((bEnableEbay || bEnableEbayAustria) && bGewerblich && !bInserat)
+			{
+				decimal angebot = dAngebotsgebührFix1 + dAngebotsgebührFix2;
+				dCalcAngebotsgebühr = angebot;
+				VorgabeTerme(q, 0m, angebot, out fix, out divisor);
+				if (bEnableEbay && bEnableEbayPayProc)
+				{
+					EbayRates[] table = rates12;
+					decimal fixComp = fix;
+					if (bSneaker)
+					{
+						// Sneaker campaign (as Rendite): listing fee of the first category below 100, none from 100.
+						table = (iServicestatus == 2) ? sneakerRatesCompaignBad : sneakerRatesCompaign;
+						dCalcAngebotsgebühr = dAngebotsgebührFix1;
+						VorgabeTerme(q, 0m, dAngebotsgebührFix1, out fix, out divisor);
+						VorgabeTerme(q, 0m, 0m, out fixComp, out divisor);
+					}
+					ep = CalcRenditeVorgabePayEbay(rend, fix, fixComp, divisor, table);
+				}
+				else if (bEnableEbay)
+				{
+					ep = CalcRenditeVorgabeEbay(rend, fix, divisor, rates12);
+				}
+				else if (bEnableEbayPayProc)
+				{
+					ep = CalcRenditeVorgabePayEbayAustria(rend, fix, divisor, rates12);
+				}
+				else
+				{
+					ep = CalcRenditeVorgabeEbayAustria(rend, fix, divisor, rates12);
+				}
+			}
+			else
+			{
+				ep = -1m;
+				if (rend >= Rendite(0m) || bRenditeFlag)
+				{
+					ep = CalcVorgabeOhneGrenzen(q, 0m);
+				}
+				if (ep != -1m)
+				{
+					ProvisionBeiPreis(ep);
+				}
 			}
 			return ep;
 		}
@@ -769,7 +967,8 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Target profit (dVerkaufserlös) -> price; -1 in dEinstellpreis: no price reaches it.
+		/// Target profit (dVerkaufserlös) -> price, by the solver of the platform (as
+		/// EinstellpreisMitRendite); -1 in dEinstellpreis: no price reaches it.
 		/// </summary>
 		private void BerechnungErlösVorgabe()
 		{
@@ -782,15 +981,54 @@ namespace EvtaVel
 				EbayOptionsAustria();
 			}
 			GebührenVorBerechnung();
-			dEinstellpreis = EinstellpreisLösen(dVerkaufserlös, true);
-			if (dEinstellpreis != -1m)
+			decimal fix;
+			decimal divisor;
+			dEinstellpreis = -1m;
+			dProvisionKVK = 0m;
+			dEbayProvDiscount = 0m;
+			if (bEnableAmazon)
 			{
-				ProvisionBeiPreis(dEinstellpreis);
-				dEbayProvDiscount = dProvDiscount;
-				if (!bRenditeVorgabe)
+				VorgabeTerme(1m, dVerkaufserlös, dAngebotsgebühr, out fix, out divisor);
+				CalcErlösVorgabeAmazon(fix, divisor, AmazonRateTable());
+			}
+			else if ((bEnableEbay || bEnableEbayAustria) && bGewerblich && !bInserat)
+			{
+				VorgabeTerme(1m, dVerkaufserlös, dAngebotsgebührFix1 + dAngebotsgebührFix2, out fix, out divisor);
+				if (bEnableEbay && bEnableEbayPayProc)
 				{
-					dUmsatzrendite = Rendite(dEinstellpreis);
+					EbayRates[] table = rates12;
+					if (bSneaker)
+					{
+						table = (iServicestatus == 2) ? sneakerRatesCompaignBad : sneakerRatesCompaign;
+						VorgabeTerme(1m, dVerkaufserlös, dAngebotsgebührFix1, out fix, out divisor);
+					}
+					CalcErlösVorgabePayEbay(fix, divisor, table);
 				}
+				else if (bEnableEbay)
+				{
+					CalcErlösVorgabeEbay(fix, divisor, rates12);
+				}
+				else if (bEnableEbayPayProc)
+				{
+					CalcErlösVorgabePayEbayAustria(fix, divisor, rates12);
+				}
+				else
+				{
+					CalcErlösVorgabeEbayAustria(fix, divisor, rates12);
+				}
+			}
+			else
+			{
+				dEinstellpreis = CalcVorgabeOhneGrenzen(1m, dVerkaufserlös);
+				if (dEinstellpreis != -1m)
+				{
+					ProvisionBeiPreis(dEinstellpreis);
+					dEbayProvDiscount = dProvDiscount;
+				}
+			}
+			if (dEinstellpreis != -1m && !bRenditeVorgabe)
+			{
+				dUmsatzrendite = Rendite(dEinstellpreis);
 			}
 		}
 
