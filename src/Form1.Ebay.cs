@@ -298,10 +298,24 @@ namespace EvtaVel
 		/// <summary>
 		/// Sums the option fees of the set flags: subtitle, scheduled start, private listing,
 		/// gallery plus, more than 12 pictures (eBay.at: templates, XXL pictures); reserve price
-		/// for auctions. Fees are charged per category. Manually entered option fees stay.
+		/// for auctions. Fees (EbayOptionsgebühren) are charged per category. The chosen options go
+		/// to iOptionen3, those charged in category 1 / 2 to iOptionen1 / iOptionen2 (for
+		/// OptionsDetail). Manually entered option fees stay.
 		/// </summary>
 		private void EbayOptionsFee()
 		{
+			bool kat2 = iKategorie2Index > 0;
+			iOptionen3 = EbayOptionsgebühren.Maske(bUntertitel, bStartzeit, bPrivatliste, bGaleriePlus, bVorlagen, bXXL);
+			iOptionen1 = bInserat ? 0 : iOptionen3;
+			iOptionen2 = kat2 ? iOptionen1 : 0;
+			dMindestpreisGebühr1 = 0m;
+			bMindestpreisGebührFix1 = false;
+			if (!bInserat && !bFestpreis && bMindestpreis)
+			{
+				dMindestpreisGebühr1 = EbayOptionsgebühren.Mindestpreisgebühr(dMindestpreis, out bMindestpreisGebührFix1);
+			}
+			dMindestpreisGebühr2 = kat2 ? dMindestpreisGebühr1 : 0m;
+			bMindestpreisGebührFix2 = kat2 && bMindestpreisGebührFix1;
 			if (bOptionsgebührManuell)
 			{
 				return;
@@ -309,42 +323,10 @@ namespace EvtaVel
 			decimal fee = 0m;
 			if (!bInserat)
 			{
-				if (bUntertitel)
+				fee = EbayOptionsgebühren.Summe(iOptionen1, bFestpreis, iBilder) + dMindestpreisGebühr1;
+				if (kat2)
 				{
-					fee += bFestpreis ? 1.00m : 0.50m;
-				}
-				if (bStartzeit)
-				{
-					fee += 0.10m;
-				}
-				if (bPrivatliste)
-				{
-					fee += 0.10m;
-				}
-				if (bGaleriePlus)
-				{
-					fee += bFestpreis ? 1.00m : 0.50m;
-				}
-				if (bVorlagen)
-				{
-					fee += 0.10m;
-				}
-				if (bXXL)
-				{
-					fee += 0.50m;
-				}
-				if (iBilder > 12)
-				{
-					fee += (iBilder - 12) * 0.15m;
-				}
-				if (!bFestpreis && bMindestpreis)
-				{
-					dMindestpreisGebühr1 = Math.Max(2m, Math.Min(dMindestpreis * 0.04m, 200m));
-					fee += dMindestpreisGebühr1;
-				}
-				if (iKategorie2Index > 0)
-				{
-					fee += fee;
+					fee += EbayOptionsgebühren.Summe(iOptionen2, bFestpreis, iBilder) + dMindestpreisGebühr2;
 				}
 			}
 			if (bGewerblich)
