@@ -15,6 +15,8 @@ namespace EvtaVel
 		public const int GaleriePlus = 8;
 		public const int Vorlagen = 16;
 		public const int XXL = 32;
+		/// <summary>More pictures than FreieBilder.</summary>
+		public const int Bilder = 64;
 
 		public static readonly string[] Namen = new string[]
 		{
@@ -41,10 +43,11 @@ namespace EvtaVel
 		public const decimal MindestpreisMin = 2m;
 		public const decimal MindestpreisMax = 200m;
 
-		public static int Maske(bool untertitel, bool startzeit, bool privatliste, bool galeriePlus, bool vorlagen, bool xxl)
+		public static int Maske(bool untertitel, bool startzeit, bool privatliste, bool galeriePlus, bool vorlagen, bool xxl, int bilder)
 		{
 			return (untertitel ? Untertitel : 0) | (startzeit ? Startzeit : 0) | (privatliste ? Privatliste : 0)
-				| (galeriePlus ? GaleriePlus : 0) | (vorlagen ? Vorlagen : 0) | (xxl ? XXL : 0);
+				| (galeriePlus ? GaleriePlus : 0) | (vorlagen ? Vorlagen : 0) | (xxl ? XXL : 0)
+				| (bilder > FreieBilder ? Bilder : 0);
 		}
 
 		public static decimal Gebühr(int index, bool festpreis)
@@ -52,7 +55,7 @@ namespace EvtaVel
 			return festpreis ? GebührFestpreis[index] : GebührAuktion[index];
 		}
 
-		/// <summary>Sum of the options in maske for one category, with the pictures beyond the free ones.</summary>
+		/// <summary>Sum of the options in maske for one category (Bilder: the pictures beyond the free ones).</summary>
 		public static decimal Summe(int maske, bool festpreis, int bilder)
 		{
 			decimal fee = 0m;
@@ -63,7 +66,11 @@ namespace EvtaVel
 					fee += Gebühr(i, festpreis);
 				}
 			}
-			return fee + BilderGebühr(bilder);
+			if ((maske & Bilder) != 0)
+			{
+				fee += BilderGebühr(bilder);
+			}
+			return fee;
 		}
 
 		public static decimal BilderGebühr(int bilder)

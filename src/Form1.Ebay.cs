@@ -305,7 +305,7 @@ namespace EvtaVel
 		private void EbayOptionsFee()
 		{
 			bool kat2 = iKategorie2Index > 0;
-			iOptionen3 = EbayOptionsgebühren.Maske(bUntertitel, bStartzeit, bPrivatliste, bGaleriePlus, bVorlagen, bXXL);
+			iOptionen3 = EbayOptionsgebühren.Maske(bUntertitel, bStartzeit, bPrivatliste, bGaleriePlus, bVorlagen, bXXL, iBilder);
 			iOptionen1 = bInserat ? 0 : iOptionen3;
 			iOptionen2 = kat2 ? iOptionen1 : 0;
 			dMindestpreisGebühr1 = 0m;

@@ -848,6 +848,106 @@ namespace EvtaVel
 		}
 		#endregion
 
+		/// <summary>
+		/// Itemises the option fees: one row per chosen option (iOptionen3) with the fee per
+		/// category (lbStückgebühren: count × fee) and the row total (lbGebühren, the categories
+		/// in iOptionen1 / iOptionen2), the pictures beyond the free ones and the reserve price
+		/// fee; figures from EbayOptionsgebühren, as in Form1.EbayOptionsFee. Commercial sellers
+		/// see them with VAT, net when bNetto and bEbayNetto.
+		/// </summary>
+		private void OptionsDetail_Load(object sender, System.EventArgs e)
+		{
+			decimal faktor = 1m;
+			if (bGewerblich && !(bNetto && bEbayNetto))
+			{
+				faktor = 1m + dUStVerkaufsgebühr / 100m;
+			}
+			System.Collections.ArrayList namen = new System.Collections.ArrayList();
+			System.Collections.ArrayList stück = new System.Collections.ArrayList();
+			System.Collections.ArrayList gebühren = new System.Collections.ArrayList();
+			decimal summe = 0m;
+			for (int i = 0; i < EbayOptionsgebühren.Namen.Length; i++)
+			{
+				int bit = 1 << i;
+				if ((iOptionen3 & bit) == 0)
+				{
+					continue;
+				}
+				int anzahl = ((iOptionen1 & bit) != 0 ? 1 : 0) + ((iOptionen2 & bit) != 0 ? 1 : 0);
+				decimal gebühr = EbayOptionsgebühren.Gebühr(i, bFestpreis) * faktor;
+				namen.Add(EbayOptionsgebühren.Namen[i]);
+				stück.Add(anzahl + " x " + StringConvert(gebühr, 2) + " €");
+				gebühren.Add(gebühr * anzahl);
+				summe += gebühr * anzahl;
+			}
+			if ((iOptionen3 & EbayOptionsgebühren.Bilder) != 0)
+			{
+				int bit = EbayOptionsgebühren.Bilder;
+				int anzahl = ((iOptionen1 & bit) != 0 ? 1 : 0) + ((iOptionen2 & bit) != 0 ? 1 : 0);
+				decimal bilder = EbayOptionsgebühren.BilderGebühr(iBilder) * faktor;
+				namen.Add("Bilderservice: " + iBilder + " Bilder (" + EbayOptionsgebühren.FreieBilder + " kostenlos)");
+				stück.Add(anzahl + " x " + (iBilder - EbayOptionsgebühren.FreieBilder) + " x " + StringConvert(EbayOptionsgebühren.GebührBild * faktor, 2) + " €");
+				gebühren.Add(bilder * anzahl);
+				summe += bilder * anzahl;
+			}
+			decimal[] mindest = new decimal[] { dMindestpreisGebühr1, dMindestpreisGebühr2 };
+			bool[] mindestFix = new bool[] { bMindestpreisGebührFix1, bMindestpreisGebührFix2 };
+			for (int k = 0; k < mindest.Length; k++)
+			{
+				if (mindest[k] != 0m)
+				{
+					namen.Add("Mindestpreis (Kategorie " + (k + 1) + ")");
+					stück.Add(mindestFix[k] ? "Festbetrag" : StringConvert(EbayOptionsgebühren.MindestpreisProzent, 0) + "% vom Mindestpreis");
+					gebühren.Add(mindest[k] * faktor);
+					summe += mindest[k] * faktor;
+				}
+			}
+
+			int n = namen.Count;
+			lbOptionen = new Label[n];
+			lbStückgebühren = new Label[n];
+			lbGebühren = new Label[n];
+			int zeile = 18;
+			for (int i = 0; i < n; i++)
+			{
+				lbOptionen[i] = new Label();
+				lbOptionen[i].AutoSize = false;
+				lbOptionen[i].Location = new Point(4, 4 + i * zeile);
+				lbOptionen[i].Size = new Size(250, zeile);
+				lbOptionen[i].TextAlign = ContentAlignment.MiddleLeft;
+				lbOptionen[i].Text = (string)namen[i];
+				panelEinstelloption.Controls.Add(lbOptionen[i]);
+
+				lbStückgebühren[i] = new Label();
+				lbStückgebühren[i].AutoSize = false;
+				lbStückgebühren[i].Location = new Point(256, 4 + i * zeile);
+				lbStückgebühren[i].Size = new Size(panelEinstelloption.ClientSize.Width - 262, zeile);
+				lbStückgebühren[i].TextAlign = ContentAlignment.MiddleRight;
+				lbStückgebühren[i].ForeColor = Color.DimGray;
+				lbStückgebühren[i].Text = (string)stück[i];
+				panelEinstelloption.Controls.Add(lbStückgebühren[i]);
+
+				lbGebühren[i] = new Label();
+				lbGebühren[i].AutoSize = false;
+				lbGebühren[i].Location = new Point(0, 4 + i * zeile);
+				lbGebühren[i].Size = new Size(panelGebühr.ClientSize.Width - 2, zeile);
+				lbGebühren[i].TextAlign = ContentAlignment.MiddleRight;
+				lbGebühren[i].Text = StringConvert((decimal)gebühren[i], 2) + " €";
+				panelGebühr.Controls.Add(lbGebühren[i]);
+
+				helpProvider1.SetHelpKeyword(lbOptionen[i], "Ebay Optionsgebuehren.html");
+				helpProvider1.SetHelpNavigator(lbOptionen[i], HelpNavigator.Topic);
+				helpProvider1.SetShowHelp(lbOptionen[i], true);
+			}
+			lbSummeGebühr.Text = StringConvert(summe, 2) + " €";
+			if (bGewerblich)
+			{
+				lbSumme.Text = (bNetto && bEbayNetto) ? "Summe Optionsgebühr (netto):" : "Summe Optionsgebühr (brutto):";
+			}
+			lbHint.Visible = bOptionsgebührManuell;
+			lbHintTitel.Visible = bOptionsgebührManuell;
+		}
+
 		private void Print_HelpRequest(object sender, System.EventArgs e)
 		{
 			Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "Ebay Optionsgebuehren.html");
