@@ -180,11 +180,13 @@ namespace EvtaVel
 		#region Kategorien und Optionen
 
 		/// <summary>
-		/// List row of the category combo -> category index (the index the fee tables use).
+		/// List row of the category combo -> category index (the index the fee tables use). Row 0
+		/// is "no category" (-1), row 1 "Alles Andere" (index 0, the tables' default), row r index
+		/// r - 1.
 		/// </summary>
 		private int EbayCategoryIndex(int idx)
 		{
-			return idx < 0 ? -1 : idx;
+			return idx < 1 ? -1 : idx - 1;
 		}
 
 		/// <summary>
@@ -192,7 +194,7 @@ namespace EvtaVel
 		/// </summary>
 		private int EbayListboxIndex(int idx)
 		{
-			return idx < 0 ? -1 : idx;
+			return idx < 0 ? 0 : idx + 1;
 		}
 
 		/// <summary>
