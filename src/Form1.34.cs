@@ -795,7 +795,7 @@ namespace EvtaVel
 					} 
 					else
 					{
-						sw = new StreamWriter(filename.ToLower());
+						sw = new StreamWriter(filename);
 						// The overrides leave out the fields of the other marketplace, so the XML
 						// holds only the fields of this build.
 						mySerializer = new XmlSerializer(typeof(OrderedDataItems), XmlAttribOverrides());

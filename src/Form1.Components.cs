@@ -6489,7 +6489,7 @@ namespace EvtaVel
 			this.toolStripAngebotsordner.DropDown += new System.EventHandler(this.toolStripAngebotsordner_DropDown);
 			this.toolStripAngebotsordner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripAngebotsordner_KeyDown);
 			this.toolStripAngebotsordner.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripAngebotsordner_KeyUp);
-			this.toolStripAngebotsordner.SelectedIndexChanged += new System.EventHandler(this.toolStripAngebotsordner_SelectedIndexChanged);
+			this.toolStripAngebotsordner.SelectedIndexChanged += new System.EventHandler(this.toolStripAngebotsordner_SelectedIndexChangedOnStart);
 			// 
 			// toolStripRenameFolder
 			// 
@@ -7790,7 +7790,6 @@ namespace EvtaVel
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "EvtaVel - Verkaufsrechner";
 			this.Resize += new System.EventHandler(this.Form1_Resize);
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
 			((System.ComponentModel.ISupportInitialize)(this.pboxRetro125)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pboxProg125)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pboxIdle125)).EndInit();

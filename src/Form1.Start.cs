@@ -76,6 +76,14 @@ namespace EvtaVel
 			sReplaceAnderePlattform = "Webshop";
 			sReplaceAngebotsgebühr = "Angebotsgebühr";
 			sReplaceOptionsgebühr = "Optionsgebühr";
+			// calculation list: no saved column width yet (-1), every column shown in its order
+			fieldAssignment = new int[CalcTableFieldWidth.Length];
+			for (int i = 0; i < CalcTableFieldWidth.Length; i++)
+			{
+				CalcTableFieldWidth[i] = -1;
+				CalcTableFieldVisible[i] = true;
+				fieldAssignment[i] = i + 1;
+			}
 
 			Load += new EventHandler(Form1_Load);
 			FormClosing += new FormClosingEventHandler(Form1_FormClosing);
@@ -179,6 +187,9 @@ namespace EvtaVel
 			ToolTipControl(bToolTips);
 			ColorUp(bColorUp);
 			LoadInitDatasetAndFolder();
+			// from now on a change of folder first offers to save the shown offer
+			toolStripAngebotsordner.SelectedIndexChanged -= toolStripAngebotsordner_SelectedIndexChangedOnStart;
+			toolStripAngebotsordner.SelectedIndexChanged += toolStripAngebotsordner_SelectedIndexChanged;
 			WaitForWorker(bgWorkerLoadComboBoxAngebote);
 			bStarted = true;
 		}

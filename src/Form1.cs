@@ -771,7 +771,7 @@ namespace EvtaVel
   /// All instances share this fixed 14-element static array. Code that indexes it must stay within
   /// 0..13, and a write from one form is seen by every other form.
   /// </summary>
-  private static decimal[] epp = new decimal[14];
+  private static decimal[] epp = new decimal[19];
 
   private int iFolderID;
   private int iKategorie1Index;
@@ -896,8 +896,8 @@ namespace EvtaVel
   private bool bNFT2;
   private static EbayRates[] rates2 = new EbayRates[8];
   /// <summary>
-  /// The 14 slots here match rates12KVK below and the epp array. Resizing one without the others
-  /// breaks any loop that walks them in parallel.
+  /// The 14 slots here match rates12KVK below. Resizing one without the other breaks any loop
+  /// that walks them in parallel.
   /// </summary>
   private static EbayRates[] rates12 = new EbayRates[14];
   private static EbayRates[] rates12KVK = new EbayRates[14];
@@ -1446,8 +1446,8 @@ namespace EvtaVel
   private Point UpgradeInfoLocation;
 
   // CalcFolder table options
-  private int[] CalcTableFieldWidth = new int[16];
-  private bool[] CalcTableFieldVisible = new bool[16];
+  private int[] CalcTableFieldWidth = new int[19];
+  private bool[] CalcTableFieldVisible = new bool[19];
 
   /// <summary>
   /// The threshold and scale tables are null until they are filled. Readers need them
