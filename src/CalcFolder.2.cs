@@ -622,13 +622,13 @@ namespace EvtaVel
 
 				if (bPrintLandscape)
 				{
-					Wmax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
-					Ymax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+					Wmax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Height;
+					Ymax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Width;
 				}
 				else
 				{
-					Wmax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
-					Ymax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
+					Wmax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Width;
+					Ymax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Height;
 				}
 
 				nPagesPerLine = GetPagesPerLine(Wmax);
@@ -712,13 +712,13 @@ namespace EvtaVel
 					// Update Wmax, Ymax
 					if (bPrintLandscape)
 					{
-						Wmax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
-						Ymax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+						Wmax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Height;
+						Ymax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Width;
 					}
 					else
 					{
-						Wmax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
-						Ymax = prDialog1.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
+						Wmax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Width;
+						Ymax = PrintArea.Of(prDialog1.PrinterSettings.DefaultPageSettings).Height;
 					}
 				}
 
@@ -783,7 +783,7 @@ namespace EvtaVel
 				printDS = printFromDS;
 				printCopies = prDialog1.PrinterSettings.Copies;
 				printCopyCount = 0;
-				pd.Print();
+				PrintArea.Print(pd);
 			}
 		}
 		

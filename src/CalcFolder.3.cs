@@ -16,7 +16,7 @@ namespace EvtaVel
             float deviceFactorLayout = 1.1f;
             float headerHeight, pageHeight;
 
-            RectangleF margins = e.PageSettings.PrintableArea;
+            RectangleF margins = PrintArea.Of(e.PageSettings);
             RectangleF pageArea = new RectangleF();
 
             // layoutRect is rebuilt on every page, so widths and positions never carry over from

@@ -104,7 +104,7 @@ namespace EvtaVel
 				// The copy count and counter are reset for each print job before Print starts
 				// raising PrintPage.
 				printCopyCount = 0;
-				printDocument.Print();
+				PrintArea.Print(printDocument);
 				releaseDialog=true;
 			}
 			finally

@@ -42,7 +42,7 @@ namespace EvtaVel
 
             // PrintableArea is given in hundredths of an inch in portrait orientation. That is why
             // width and height are swapped below when the page is in landscape.
-            RectangleF marginBounds = e.PageSettings.PrintableArea;
+            RectangleF marginBounds = PrintArea.Of(e.PageSettings);
 
             // Colour choice for the Sonderertrag row. When bPrintBlack is set it wins over every
             // other condition here, so a black-only print never shows colour.

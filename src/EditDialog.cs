@@ -2540,9 +2540,9 @@ namespace EvtaVel
 				// The page's vertical extent is the printable width in landscape and the height in
 				// portrait.
 				if (bPrintLandscape)
-					printareawidth = printDlg.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+					printareawidth = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Width;
 				else
-					printareawidth = printDlg.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
+					printareawidth = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Height;
 
 				borderwidth = (float)dataGridView2.Rows[0].Height * dpifactor;
 				// Five row heights are kept free of data rows. Example: 1050 units with rows of 21
@@ -2605,7 +2605,7 @@ namespace EvtaVel
                     printCopyCount = 0;
                     // Makes the first PrintPage call compute the row range.
                     bFirstPrintPage = true;
-                    pd.Print();
+                    PrintArea.Print(pd);
                 }
             }
 		}
@@ -2629,7 +2629,7 @@ namespace EvtaVel
             float borderwidth;
             float dpifactor;
 
-            RectangleF m = ev.PageSettings.PrintableArea;
+            RectangleF m = PrintArea.Of(ev.PageSettings);
 
 			// Set Brushes
             sb = new SolidBrush(Color.Black);

@@ -65,7 +65,7 @@ namespace EvtaVel
             Process prozess = null;
 
             PrintDocument PrintDoc = null;
-            fTemp = printDlg.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+            fTemp = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Width;
             // This is only an estimate of lines per page, used to offer a page range in the
             // dialog. pd_PrintPage works out linesPerPage again from the real page on its first
             // call. Example: width 800 and line height 15 give (800 - 120) / 15 = 45 lines.
@@ -131,7 +131,7 @@ namespace EvtaVel
                     // This makes pd_PrintPage reset its paging state from the chosen page range on
                     // the first page.
                     bFirstPrintPage = true;
-                    PrintDoc.Print();
+                    PrintArea.Print(PrintDoc);
                 }
 
             }
@@ -169,7 +169,7 @@ namespace EvtaVel
             const float sFontSize = 9;
             var sFont = "Segoe UI";
             font = new Font(sFont, sFontSize, FontStyle.Regular);
-            RectangleF printableArea = e.PageSettings.PrintableArea;
+            RectangleF printableArea = PrintArea.Of(e.PageSettings);
             RectangleF prtRect = new RectangleF();
             prtRect.X = 0;
             prtRect.Y = 0;

@@ -281,7 +281,7 @@ namespace EvtaVel
                 scale = 1f;
             }
             float lineHeight = font.Height;
-            RectangleF printableArea = this.printDlg.PrinterSettings.DefaultPageSettings.PrintableArea;
+            RectangleF printableArea = PrintArea.Of(this.printDlg.PrinterSettings.DefaultPageSettings);
             float width = printableArea.Width;
             this.linesPerPage = (int) ((width - (lineHeight * 8.0)) / lineHeight);
             pageCount = this.rtb.Lines.Length / this.linesPerPage;
@@ -333,7 +333,7 @@ namespace EvtaVel
                     this.bFirstPrintPage = true;
                     trimChars = new char[] { '\n' };
                     this.rtbPrint.Text = this.rtb.Text.TrimStart(trimChars);
-                    document.Print();
+                    PrintArea.Print(document);
                 }
             }
         }
@@ -363,7 +363,7 @@ namespace EvtaVel
             int lastLine = 0;
             float scale = 0f;
             font = new Font("Segoe UI", 9f, FontStyle.Regular);
-            RectangleF printableArea = e.PageSettings.PrintableArea;
+            RectangleF printableArea = PrintArea.Of(e.PageSettings);
             RectangleF pageArea = new RectangleF();
             pageArea.X = 0f;
             pageArea.Y = 0f;

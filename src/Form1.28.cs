@@ -689,6 +689,8 @@ namespace EvtaVel
 					if (dlgPrint.ShowDialog() == DialogResult.OK)
 					{
 						Thread.Sleep(100);
+						// the window repaints where the dialog was before it is captured (X11 keeps no copy)
+						Application.DoEvents();
 
 						// The XPS writer gets a saved screenshot sent through the shell PrintTo
 						// verb, with the printer name as argument. The method then returns without
@@ -739,7 +741,7 @@ namespace EvtaVel
 							printCopies = dlgPrint.PrinterSettings.Copies;
 							printCopyCount = 0;
 							CaptureScreen();
-							pd.Print();
+							PrintArea.Print(pd);
 						}
 					}
 				}
@@ -819,7 +821,7 @@ namespace EvtaVel
 			RectangleF imgRect = default(RectangleF);   // Rechteck für Graphik auf Papier
 			RectangleF txtRect = default(RectangleF);   // Rechteck für Text auf Papier
 
-			RectangleF area = e.PageSettings.PrintableArea;
+			RectangleF area = PrintArea.Of(e.PageSettings);
 
 			// minimaler Abstand oben und unten 10%, seitlich 5%
 

@@ -425,7 +425,7 @@ namespace EvtaVel
 			// With Copies = 2 the handler runs twice.
 			printCopies = pd.PrinterSettings.Copies;
 			printCopyCount = 0;
-			p.Print();
+			PrintArea.Print(p);
 			pd.Dispose();
 		}
 
@@ -478,7 +478,7 @@ namespace EvtaVel
 			Font myFont2;
 			bool bPageColor;
 
-			rPage = e.PageSettings.PrintableArea;
+			rPage = PrintArea.Of(e.PageSettings);
 			bPageColor = e.PageSettings.Color;
 
 			myBrush1 = new SolidBrush (System.Drawing.Color.Black);

@@ -190,7 +190,7 @@ namespace EvtaVel
                 // Rows[0] exists even in an empty table because the new-row placeholder is always
                 // present.
                 float linesHeight = dataGridView1.Rows[0].Height;
-                RectangleF printableArea = pd.PrinterSettings.DefaultPageSettings.PrintableArea;
+                RectangleF printableArea = PrintArea.Of(pd.PrinterSettings.DefaultPageSettings);
                 float printableAreaHeight = printableArea.Width;
                 // Seven row heights are reserved for title and header. With an extent of 800 and
                 // rows 20 high, (800 - 140) / 20 = 33 lines per page.
@@ -284,7 +284,7 @@ namespace EvtaVel
 
                 bFirstPrintPage = true;
 
-                pd2.Print();
+                PrintArea.Print(pd2);
 
                 // On this path pd is disposed after the finally block. If an exception is thrown,
                 // the finally block disposes it instead.
@@ -361,7 +361,7 @@ namespace EvtaVel
             headFormat = null;
             bodyFont = null;
 
-            RectangleF pageSize = e.PageSettings.PrintableArea;
+            RectangleF pageSize = PrintArea.Of(e.PageSettings);
             RectangleF pageRectangle = new RectangleF();
             pageRectangle.X = 0;
             pageRectangle.Y = 0;

@@ -338,7 +338,7 @@ namespace EvtaVel
 				dlg.UseEXDialog = true;
 				if (dlg.ShowDialog(this) != DialogResult.OK) return;
 				bPrintLandscape = pd.DefaultPageSettings.Landscape;
-				pd.Print();
+				PrintArea.Print(pd);
 			}
 		}
 

@@ -200,7 +200,7 @@ namespace EvtaVel
 				pd = pdtmp;
 				
 				float rowheight = (float)dataGridView1.Rows[0].Height;
-				float pwidth = pd.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+				float pwidth = PrintArea.Of(pd.PrinterSettings.DefaultPageSettings).Width;
 				// This page count only sizes the page range in the dialog. pd_PrintPage recomputes
 				// linesPerPage from the page height with a 15-row reserve. For example, a width of
 				// 827 with rows of 22 gives (827 - 308) / 22 = 23 lines, so 50 rows make 3 pages.
@@ -247,7 +247,7 @@ namespace EvtaVel
 				printCopyCount = 0;
 				
 				bFirstPrintPage = true;
-				pdoc.Print();
+				PrintArea.Print(pdoc);
 			}finally{
 				if(pd!=null) {
 					pd.Dispose();
@@ -257,7 +257,7 @@ namespace EvtaVel
 
 		private void pd_PrintPage(object sender, PrintPageEventArgs e) {
 			
-			RectangleF AreaMargin = e.PageSettings.PrintableArea;
+			RectangleF AreaMargin = PrintArea.Of(e.PageSettings);
 			RectangleF AreaAll = new RectangleF();
 			AreaAll.X = 0;
 			AreaAll.Y = 0;
