@@ -609,9 +609,12 @@ namespace EvtaVel
 		private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
 		{
 			panelSearchMatch.Visible = false;
+			DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
+			// Mono's grid opens no column menu of its own: the column's menu is shown here.
+			if (e.Button == MouseButtons.Right && Type.GetType("Mono.Runtime") != null && hit.ColumnIndex >= 0 && dataGridView1.Columns[hit.ColumnIndex].ContextMenuStrip != null)
+				dataGridView1.Columns[hit.ColumnIndex].ContextMenuStrip.Show(dataGridView1, e.Location);
 			if (e.Button != MouseButtons.Left)
 				return;
-			DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
 			if (hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex < 0)
 				return;
 			// A press on the column's border is a width change, not a drag.
