@@ -926,7 +926,13 @@ namespace EvtaVel
 				}
 				if (ep != -1m)
 				{
+					// Only the dCalc... fields take the fees (as the table solvers): the shown
+					// commission stays.
+					decimal prov = dProvision;
+					decimal provKVK = dProvisionKVK;
 					ProvisionBeiPreis(ep);
+					dProvision = prov;
+					dProvisionKVK = provKVK;
 				}
 			}
 			return ep;
