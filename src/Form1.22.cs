@@ -320,7 +320,9 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			Process.Start("https://www.vendor.example/epro/versionshistorie.html");
+			// where no browser is set up, the start fails with a message, as in TestlizenzDialog
+			try { Process.Start("https://www.vendor.example/epro/versionshistorie.html"); }
+			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}
 
 		private void toolStripItemLicence_Click(object sender, EventArgs e)
@@ -332,7 +334,9 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			Process.Start("https://www.vendor.example/eprohelp/Lizenzbedingungen.html");
+			// where no browser is set up, the start fails with a message, as in TestlizenzDialog
+			try { Process.Start("https://www.vendor.example/eprohelp/Lizenzbedingungen.html"); }
+			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}
 
 		private void toolStripItemUpdateInfo_Click(object sender, EventArgs e)

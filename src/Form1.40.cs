@@ -291,7 +291,8 @@ namespace EvtaVel
 				bHelpFlag = false;
 				menuStrip1.Cursor = Cursors.Hand;
 			} else {
-				System.Diagnostics.Process.Start("https://www.rechner-anbieter.example/");
+				try { System.Diagnostics.Process.Start("https://www.rechner-anbieter.example/"); }
+				catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 			}
 		}
 		
