@@ -154,6 +154,9 @@ namespace EvtaVel
 		//Bereinigen aufgrund von Ressourcen
 		protected override void Dispose (bool b)
 		{
+			// Mono's DataGridView clears its selection while it is disposed; the grids must not
+			// sync each other then.
+			bFlag = true;
 			// Managed components are disposed only on a Dispose() call. base.Dispose sits in
 			// finally so it runs even if that throws.
 			if (b)
@@ -1096,6 +1099,8 @@ namespace EvtaVel
             // splitter. Example: height 538, buttonOK bottom 51, height 23 gives 538 - 51 - 11 - 1
             // = 475.
             splitContainer1.SplitterDistance = splitContainer1.Height - buttonOK.Bottom - buttonOK.Height / 2 - 1;
+            // the panels follow the new Panel1 height (under Mono SizeChanged came before the split)
+            EditDialog_SizeChanged(this, EventArgs.Empty);
 			bPrintBlack = false;
 			toolTip1.Active = bToolTips;
 			toolTip1.IsBalloon = false;
@@ -1108,6 +1113,9 @@ namespace EvtaVel
             bFlag = true;
             // Paints the dialog before the grids are filled.
             this.Refresh();
+            // Mono rebinds a grid, and clears its current cell, when its window is made: the
+            // hidden folder table gets its window here, before it is filled.
+            IntPtr hFolderTable = dataGridView2.Handle;
             LoadDataGridView1();
             LoadDataGridView2();
 

@@ -475,7 +475,9 @@ namespace EvtaVel
 
                 if (memUsage.Visible) memUsage.EnableControl(false);
 
-                if (form.ShowDialog() == DialogResult.OK)
+                // As in buttonNeu_Click, nothing is saved under an empty name (an offer without
+                // a name counts as deleted, see AngeboteBereinigen).
+                if (form.ShowDialog() == DialogResult.OK && !String.IsNullOrEmpty(form.sNewName))
                 {
                     ClearUpdate();
                     if (form.bNewFolder)

@@ -6484,7 +6484,7 @@ namespace EvtaVel
 			// toolStripAngebotsordner
 			// 
 			this.toolStripAngebotsordner.Name = "toolStripAngebotsordner";
-			this.toolStripAngebotsordner.Size = new System.Drawing.Size(220, 25);
+			this.toolStripAngebotsordner.Size = new System.Drawing.Size(170, 25);
 			this.toolStripAngebotsordner.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.toolStripAngebotsordner.DropDown += new System.EventHandler(this.toolStripAngebotsordner_DropDown);
 			this.toolStripAngebotsordner.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripAngebotsordner_KeyDown);
@@ -6507,7 +6507,7 @@ namespace EvtaVel
 			// toolStripAngebot
 			// 
 			this.toolStripAngebot.Name = "toolStripAngebot";
-			this.toolStripAngebot.Size = new System.Drawing.Size(220, 25);
+			this.toolStripAngebot.Size = new System.Drawing.Size(190, 25);
 			this.toolStripAngebot.KeyDown += new System.Windows.Forms.KeyEventHandler(this.toolStripAngebot_KeyDown);
 			this.toolStripAngebot.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripAngebot_KeyUp);
 			this.toolStripAngebot.Leave += new System.EventHandler(this.toolStripAngebot_Leave);
@@ -6539,6 +6539,7 @@ namespace EvtaVel
 			// 
 			this.toolStripSearchAngebot.Name = "toolStripSearchAngebot";
 			this.toolStripSearchAngebot.Size = new System.Drawing.Size(120, 25);
+			this.toolStripSearchAngebot.Visible = false;	// the offer combo stands in its place unless the setup chooses the text field (bSearchField)
 			this.toolStripSearchAngebot.TextChanged += new System.EventHandler(this.toolStripSearchAngebot_TextChanged);
 			this.toolStripSearchAngebot.Click += new System.EventHandler(this.toolStripSearchAngebot_Click);
 			// 

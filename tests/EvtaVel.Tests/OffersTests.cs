@@ -41,6 +41,103 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void SavingUnderAnEmptyNameSavesNothingAndATakenNameIsOnlyOverwrittenOnYes()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text = "10,00";
+			Save(form, "");
+			Assert.Empty(TestApp.Get<ArrayList>(form, "Angebote"));
+
+			Save(form, "Angebot A");
+			Save(form, "Angebot B");
+			TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text = "12,00";
+			List<string> said = new List<string>();
+			using (Messages(said, DialogResult.No))
+				Save(form, "Angebot A");
+			Assert.Single(said);
+			Assert.Contains("existiert bereits", said[0]);
+			using (Messages(said, DialogResult.Yes))
+				Save(form, "Angebot A");
+			Assert.Equal(2, said.Count);
+			Assert.Equal(new[] { "Angebot A", "Angebot B" }, OfferNames(form));
+			Offer(form).SelectedItem = "Angebot B";
+			Assert.Equal("10,00", TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text);
+			Offer(form).SelectedItem = "Angebot A";
+			Assert.Equal("12,00", TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text);
+			TestApp.Close(form);
+		}
+
+		[Fact]
+		public void TheNavigationButtonsLoadTheFirstPreviousNextAndLastOfferOfTheFolder()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			foreach (string price in new[] { "1,00", "2,00", "3,00" })
+			{
+				TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text = price;
+				Save(form, "Angebot " + price);
+			}
+			ToolStripLabel pos = TestApp.Control<ToolStripLabel>(form, "toolStripNaviPos");
+			Assert.Equal("3 / 3", pos.Text);
+			foreach (var step in new[] { Tuple.Create("toolStripButtonLeftmost_Click", "1,00", "1 / 3"),
+				Tuple.Create("toolStripButtonRight_Click", "2,00", "2 / 3"),
+				Tuple.Create("toolStripButtonRightmost_Click", "3,00", "3 / 3"),
+				Tuple.Create("toolStripButtonLeft_Click", "2,00", "2 / 3") })
+			{
+				TestApp.Call(form, step.Item1, form, EventArgs.Empty);
+				Assert.Equal("Angebot " + step.Item2, TestApp.Get<string>(form, "sName"));
+				Assert.Equal(step.Item2, TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text);
+				Assert.Equal(step.Item3, pos.Text);
+			}
+			TestApp.Close(form);
+		}
+
+		[Fact]
+		public void TheOrganizerMovesAnOfferToAnotherFolderAndRenamesAFolder()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text = "10,00";
+			Save(form, "Angebot A");
+			Save(form, "Angebot B");
+			NewFolder(form, "Zweiter");
+
+			TestApp.Call(form, "toolStripMenuItemOrganize_Click", form, EventArgs.Empty);
+			EditDialog organizer = TestApp.Get<EditDialog>(form, "edlg");
+			Wait(() => organizer.Visible);
+			DataGridView offers = TestApp.Control<DataGridView>(organizer, "dataGridView1");
+			Select(offers, "Angebot A");
+			using (TestApp.Answer<ChangeFolderDialog>(d =>
+			{
+				TestApp.Control<ComboBox>(d, "cbFolder").SelectedItem = "Zweiter";
+				d.DialogResult = DialogResult.OK;
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}))
+				TestApp.Call(organizer, "buttonFolder_Click", organizer, EventArgs.Empty);
+			Assert.Equal("Zweiter", offers[2, RowOf(offers, "Angebot A")].Value);
+
+			TestApp.Call(organizer, "buttonAngebotsordnerOff_Click", organizer, EventArgs.Empty);
+			DataGridView folders = TestApp.Control<DataGridView>(organizer, "dataGridView2");
+			Select(folders, "Zweiter");
+			TestApp.Call(organizer, "buttonRename_Click", organizer, EventArgs.Empty);
+			TextBox editor = TestApp.Control<TextBox>(organizer, "tbEdit2");
+			editor.Text = "Zweiter Ordner";
+			TestApp.Call(organizer, "tbEdit2_Leave", editor, EventArgs.Empty);
+			TestApp.Call(organizer, "buttonOK_Click", organizer, EventArgs.Empty);
+			Wait(() => TestApp.Get<EditDialog>(form, "edlg") == null);
+			TestApp.Close(form);
+
+			Form1 again = TestApp.Start();
+			Assert.Equal(new[] { "Allgemeine Angebote", "Zweiter Ordner" }, Folder(again).Items.Cast<string>().ToArray());
+			Folder(again).SelectedItem = "Allgemeine Angebote";
+			Assert.Equal(new[] { "Angebot B" }, OfferNames(again));
+			Folder(again).SelectedItem = "Zweiter Ordner";
+			Assert.Equal(new[] { "Angebot A" }, OfferNames(again));
+			TestApp.Close(again);
+		}
+
+		[Fact]
 		public void ANewFolderWithAnEmptyOrATakenNameIsRefused()
 		{
 			TestApp.NewHome();
@@ -167,6 +264,32 @@ namespace EvtaVel.Tests
 		}
 
 		// ---- helpers -------------------------------------------------------------------
+
+		static void Wait(Func<bool> done)
+		{
+			for (int i = 0; i < 300 && !done(); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(10);
+			}
+			Assert.True(done());
+		}
+
+		static int RowOf(DataGridView grid, string name)
+		{
+			for (int r = 0; r < grid.RowCount; r++)
+				if ((string)grid[1, r].Value == name) return r;
+			throw new ArgumentException(name);
+		}
+
+		/// <summary>Selects the row of name in an organizer table, as a click on it does.</summary>
+		static void Select(DataGridView grid, string name)
+		{
+			int row = RowOf(grid, name);
+			grid.ClearSelection();
+			grid.CurrentCell = grid[1, row];
+			grid.Rows[row].Selected = true;
+		}
 
 		/// <summary>The toolbar's "Suchen": the search dialog gets a text and a mode and OK.</summary>
 		static void Search(Form1 form, string text, string mode)
