@@ -320,7 +320,9 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			Process.Start("https://www.vendor.example/epro/versionshistorie.html");
+			// no browser on the system: shown as in TestlizenzDialog (E034), the program goes on
+			try { Process.Start("https://www.vendor.example/epro/versionshistorie.html"); }
+			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}
 
 		private void toolStripItemLicence_Click(object sender, EventArgs e)
@@ -332,7 +334,9 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			Process.Start("https://www.vendor.example/eprohelp/Lizenzbedingungen.html");
+			// no browser on the system: shown as in TestlizenzDialog (E034), the program goes on
+			try { Process.Start("https://www.vendor.example/eprohelp/Lizenzbedingungen.html"); }
+			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}
 
 		private void toolStripItemUpdateInfo_Click(object sender, EventArgs e)
