@@ -320,7 +320,7 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			// no browser on the system: shown as in TestlizenzDialog (E034), the program goes on
+			// where no browser is set up, the start fails with a message, as in TestlizenzDialog
 			try { Process.Start("https://www.vendor.example/epro/versionshistorie.html"); }
 			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}
@@ -334,7 +334,7 @@ namespace EvtaVel
 				this.menuStrip1.Cursor = Cursors.Hand;
 				return;
 			}
-			// no browser on the system: shown as in TestlizenzDialog (E034), the program goes on
+			// where no browser is set up, the start fails with a message, as in TestlizenzDialog
 			try { Process.Start("https://www.vendor.example/eprohelp/Lizenzbedingungen.html"); }
 			catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 		}

@@ -291,7 +291,6 @@ namespace EvtaVel
 				bHelpFlag = false;
 				menuStrip1.Cursor = Cursors.Hand;
 			} else {
-				// no browser on the system: shown as in TestlizenzDialog (E034), the program goes on
 				try { System.Diagnostics.Process.Start("https://www.rechner-anbieter.example/"); }
 				catch (Exception ex) { MessageBox.Show("E034: " + ex.Message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Stop); }
 			}
