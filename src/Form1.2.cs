@@ -223,6 +223,10 @@ namespace EvtaVel
                 bNewAngebot = true;
                 toolStripSearchAngebot_TextChanged(null, null);
                 LoadListBoxAngebote();
+                if (bEnableEbayAustria)
+                    ShowDataAustria();
+                else
+                    ShowData();
                 ShowHints();
             }
 

@@ -299,14 +299,13 @@ namespace EvtaVel
 				decimal		dIntEintrag	= (ep + dKäuferVersandkosten) * dIntTarif100;
 				c = c + dIntEintrag;
 
-				// Ebay Austria trans fee
-				if (bEnableEbayAustria && !bEnableEbayPayProc && !bInserat) {
+				// Ebay Austria trans fee (with eBay's payment processing, as Berechnung and MassCalcFees charge it)
+				if (bEnableEbayAustria && bEnableEbayPayProc && !bInserat) {
 					decimal dTransFeeRate = 0m;
 					if (bGewerblich) {
 						dTransFeeRate = 0.35m/100m;	// 0.35% for commerical
-						if (!bNetto || !bEbayNetto) {
-							dTransFeeRate	= dTransFeeRate + (dTransFeeRate * dUStVerkaufsgebühr / 100m);		// tax
-						}
+						// gross like the commission; c is made net below
+						dTransFeeRate	= dTransFeeRate + (dTransFeeRate * dUStVerkaufsgebühr / 100m);		// tax
 					}
 					else {
 						dTransFeeRate = 0.42m/100m;	// 0.42% for private						

@@ -4733,7 +4733,7 @@ namespace EvtaVel
 			this.tbBetriebskosten.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbBetriebskosten.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbBetriebskosten.TabIndex = 0;
-			this.tbBetriebskosten.TextChanged += new System.EventHandler(this.rbVerkäuferKosten_Changed);
+			this.tbBetriebskosten.TextChanged += new System.EventHandler(this.tbGebühren_Changed);
 			this.tbBetriebskosten.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbBetriebskosten.Leave += new System.EventHandler(this.textbox_Leave);
 			this.tbBetriebskosten.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
@@ -4754,7 +4754,7 @@ namespace EvtaVel
 			this.cbUStBetriebskosten.AutoSize = true;
 			this.cbUStBetriebskosten.Text = "USt";
 			this.cbUStBetriebskosten.TabIndex = 4;
-			this.cbUStBetriebskosten.CheckedChanged += new System.EventHandler(this.rbVerkäuferKosten_Changed);
+			this.cbUStBetriebskosten.CheckedChanged += new System.EventHandler(this.cbUStAngebotsgebühr_CheckedChanged);
 			// 
 			// lbGleich2
 			// 

@@ -472,7 +472,7 @@ namespace EvtaVel {
                 }
 
                 decimal dPayPalAnteil = new decimal(.0035);
-                decimal dPayPalProzent = dPayPalAnteil;
+                decimal dPayPalProzent = dPayPalAnteil * dFactorY; // with the tax of the fees, as CalcErlösVorgabePayEbayAustria
 
                 int k = iBm;
 

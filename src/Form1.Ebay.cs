@@ -242,11 +242,8 @@ namespace EvtaVel
 			dAngebotsgebührFix2 = iKategorie2Index > 0 ? angebot : 0m;
 			dEbayProvFixInit = (bGewerblich && !bInserat && bEnableEbayPayProc) ? 0.35m : 0m;
 			decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
-			dEbayProvFix = dEbayProvFixInit * disc;
-			if (!bNetto || !bEbayNetto)
-			{
-				dEbayProvFix = dEbayProvFix * ust;
-			}
+			// gross like every fee field (shown and summed net in net mode), as the solvers leave it
+			dEbayProvFix = dEbayProvFixInit * disc * ust;
 			dEbayFix = dEbayProvFix;
 		}
 
@@ -674,10 +671,7 @@ namespace EvtaVel
 				dAngebotsgebühr = dAngebotsgebührFix1 + dAngebotsgebührFix2;
 				decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
 				dEbayProvFix = dEbayProvFixInit * disc;
-				if (!bNetto || !bEbayNetto)
-				{
-					dEbayProvFix += dEbayProvFix * dUStVerkaufsgebühr / 100m;
-				}
+				dEbayProvFix += dEbayProvFix * dUStVerkaufsgebühr / 100m;  // gross, as in EbayRateSetup
 				dEbayFix = dEbayProvFix;
 			}
 			else if (!bEnableAmazon && (rates12 == null || rates12[0] == null))
@@ -758,12 +752,15 @@ namespace EvtaVel
 						divisor -= dAnzeigenTarif / 100m * g;
 					}
 				}
-				if (bEnableEbayAustria && !bEnableEbayPayProc && !bInserat)
+				if (bEnableEbayAustria && bEnableEbayPayProc && !bInserat)
 				{
-					// eBay.at transaction fee on price + buyer shipping.
-					decimal trans = bGewerblich ? 0.0035m * ((bNetto && bEbayNetto) ? 1m : 1m + ust) : 0.0042m;
-					trans *= g;
-					divisor -= trans;
+					// eBay.at operating cost on price + buyer shipping (as Berechnung); the table
+					// solvers of commercial sellers take the share of ep themselves.
+					decimal trans = (bGewerblich ? 0.0035m * (1m + ust) : 0.0042m) * g;
+					if (!bGewerblich)
+					{
+						divisor -= trans;
+					}
 					fix += trans * kvk;
 				}
 			}
@@ -926,7 +923,13 @@ namespace EvtaVel
 				}
 				if (ep != -1m)
 				{
+					// Only the dCalc... fields take the fees (as the table solvers): the shown
+					// commission stays.
+					decimal prov = dProvision;
+					decimal provKVK = dProvisionKVK;
 					ProvisionBeiPreis(ep);
+					dProvision = prov;
+					dProvisionKVK = provKVK;
 				}
 			}
 			return ep;

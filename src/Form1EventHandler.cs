@@ -428,6 +428,10 @@ namespace EvtaVel
 						}
 						catch (Exception) { }
 					}
+					else if (bEnableEbayAustria)
+						ShowDataAustria();  // new offer: the controls of the platform now shown
+					else
+						ShowData();
 
 					// eBay - OptionChanged - unabhängig von Plattformzusammenstellung
 					iArtikel = 1;
