@@ -1617,6 +1617,7 @@ namespace EvtaVel
 			this.tbStartpreis.Leave += new System.EventHandler(this.tbStartpreis_Leave);
 			this.tbStartpreis.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbStartpreis.Leave += new System.EventHandler(this.textbox_Leave);
+			this.tbStartpreis.TextChanged += new System.EventHandler(this.tbStartpreis_TextChanged);
 			this.tbStartpreis.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
 			// 
 			// lbEuro2
@@ -1712,6 +1713,7 @@ namespace EvtaVel
 			this.tbMindestpreis.Leave += new System.EventHandler(this.tbMindestpreis_Leave);
 			this.tbMindestpreis.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbMindestpreis.Leave += new System.EventHandler(this.textbox_Leave);
+			this.tbMindestpreis.TextChanged += new System.EventHandler(this.tbStartpreis_TextChanged);
 			this.tbMindestpreis.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
 			// 
 			// lbEuro3
@@ -2509,6 +2511,7 @@ namespace EvtaVel
 			this.tbStartpreisAustria.Leave += new System.EventHandler(this.tbStartpreis_Leave);
 			this.tbStartpreisAustria.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbStartpreisAustria.Leave += new System.EventHandler(this.textbox_Leave);
+			this.tbStartpreisAustria.TextChanged += new System.EventHandler(this.tbStartpreis_TextChanged);
 			this.tbStartpreisAustria.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
 			// 
 			// lbEuro1
@@ -2601,6 +2604,7 @@ namespace EvtaVel
 			this.tbMindestpreisAustria.Leave += new System.EventHandler(this.tbMindestpreisAustria_Leave);
 			this.tbMindestpreisAustria.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbMindestpreisAustria.Leave += new System.EventHandler(this.textbox_Leave);
+			this.tbMindestpreisAustria.TextChanged += new System.EventHandler(this.tbStartpreis_TextChanged);
 			this.tbMindestpreisAustria.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
 			// 
 			// lbEuro6

@@ -260,6 +260,10 @@ namespace EvtaVel
 			iArtikel = (int)numArtikelUpDown.Value;
 			bMindestpreis = cbMindestpreis.Checked;
 			EbayOptionsFee();
+			if (!bOptionsgebührManuell)
+			{
+				tbOptionsgebühr.Text = StringSalesFees(dOptionsgebühr, 2);
+			}
 		}
 
 		/// <summary>
@@ -276,6 +280,10 @@ namespace EvtaVel
 			iArtikel = (int)numArtikelUpDownAustria.Value;
 			bMindestpreis = cbMindestpreisAustria.Checked;
 			EbayOptionsFee();
+			if (!bOptionsgebührManuell)
+			{
+				tbOptionsgebühr.Text = StringSalesFees(dOptionsgebühr, 2);
+			}
 		}
 
 		/// <summary>
@@ -1216,11 +1224,49 @@ namespace EvtaVel
 			}
 		}
 
+		/// <summary>
+		/// Start price / reserve price typed (eBay.de and eBay.at boxes): taken like the ad rate
+		/// (tbAnzeigentarif_TextChanged), the option fees and the offer follow; text that is no
+		/// amount is ignored, as in EinstellpreisTextChanged.
+		/// </summary>
+		private void tbStartpreis_TextChanged(object sender, EventArgs e)
+		{
+			TextBox tb = (TextBox)sender;
+			if (tb.Focused)
+			{
+				decimal dNewValue = 0m;
+				try
+				{
+					dNewValue = string.IsNullOrEmpty(tb.Text) ? 0m : Convert.ToDecimal(tb.Text.Replace(".", ""));
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				bool mindestpreis = (tb == tbMindestpreis || tb == tbMindestpreisAustria);
+				if (dNewValue != (mindestpreis ? dMindestpreis : dStartpreis))
+				{
+					if (mindestpreis)
+					{
+						dMindestpreis = dNewValue;
+					}
+					else
+					{
+						dStartpreis = dNewValue;
+					}
+					SetUpdate(sender);
+					cbOptions_Changed(sender, e);
+				}
+			}
+		}
+
 		private void tbStartpreis_Leave(object sender, EventArgs e)
 		{
-			tbStartpreis.Text = StringConvert(dStartpreis);
-			tbStartpreis.SelectionStart = 20;
-			textbox_Leave(tbStartpreis, e);
+			// the eBay.at box has the same handler (sender is not always the box)
+			TextBox tb = bEnableEbayAustria ? tbStartpreisAustria : tbStartpreis;
+			tb.Text = StringConvert(dStartpreis);
+			tb.SelectionStart = 20;
+			textbox_Leave(tb, e);
 		}
 
 		#endregion Eingaben
