@@ -220,6 +220,8 @@ namespace EvtaVel
 				EbayDeRateTables();
 			}
 			bSneaker = bSneaker1 || bSneaker2;
+			// International fee (delivery abroad): percent of price + buyer shipping.
+			dIntTarif = (iLieferlandIndex != 0 && !bInserat) ? 1.6m : 0m;
 			if (rates1 == null || rates1[0] == null)
 			{
 				rates1 = bEnableEbayAustria ? defRatesAllAustria : defRatesAll;
@@ -364,11 +366,6 @@ namespace EvtaVel
 				OptionChangedAustria(bUser);
 				return;
 			}
-			iKategorie1Index = EbayCategoryIndex(cbKategorie1.SelectedIndex);
-			iKategorie2Index = cbKategorie2.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2.SelectedIndex);
-			iShopIndex = Math.Max(0, cbShop.SelectedIndex);
-			iServicestatus = Math.Max(0, cbServicestatus.SelectedIndex);
-			iShopLaufzeitIndex = cbRuntime.SelectedIndex;
 			EbayRateSetup();
 			EbayOptions();
 			Berechnung();
@@ -388,11 +385,6 @@ namespace EvtaVel
 				OptionChanged(bUser);
 				return;
 			}
-			iKategorie1Index = EbayCategoryIndex(cbKategorie1Austria.SelectedIndex);
-			iKategorie2Index = cbKategorie2Austria.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2Austria.SelectedIndex);
-			iShopIndex = Math.Max(0, cbShopAustria.SelectedIndex);
-			iServicestatus = Math.Max(0, cbServicestatusAustria.SelectedIndex);
-			iShopLaufzeitIndex = cbRuntimeAustria.SelectedIndex;
 			EbayRateSetup();
 			EbayOptionsAustria();
 			Berechnung();
@@ -408,6 +400,7 @@ namespace EvtaVel
 		/// </summary>
 		private void cbOptions_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			bool bUser = sender is Control && ((Control)sender).Focused;
 			if (bEnableEbayAustria)
 			{
@@ -421,12 +414,52 @@ namespace EvtaVel
 
 		private void cbKategorie2_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			OptionChanged(sender is Control && ((Control)sender).Focused);
 		}
 
 		private void cbKategorie2Austria_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			OptionChangedAustria(sender is Control && ((Control)sender).Focused);
+		}
+
+		/// <summary>
+		/// The row of the list that changed (category, shop, service status, runtime of eBay.de or
+		/// eBay.at) goes to its field. Only that list is read: while ShowData fills the lists one
+		/// after the other, the others do not show their field yet.
+		/// </summary>
+		private void EbayListChanged(object sender)
+		{
+			ComboBox cb = sender as ComboBox;
+			if (cb == null)
+			{
+				return;
+			}
+			if (cb == cbKategorie1 || cb == cbKategorie1Austria)
+			{
+				iKategorie1Index = EbayCategoryIndex(cb.SelectedIndex);
+			}
+			else if (cb == cbKategorie2 || cb == cbKategorie2Austria)
+			{
+				iKategorie2Index = cb.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cb.SelectedIndex);
+			}
+			else if (cb == cbShop || cb == cbShopAustria)
+			{
+				iShopIndex = Math.Max(0, cb.SelectedIndex);
+			}
+			else if (cb == cbServicestatus || cb == cbServicestatusAustria)
+			{
+				iServicestatus = Math.Max(0, cb.SelectedIndex);
+			}
+			else if (cb == cbRuntime || cb == cbRuntimeAustria)
+			{
+				iShopLaufzeitIndex = cb.SelectedIndex;
+			}
+			else if (cb == cbLieferland || cb == cbLieferlandAustria)
+			{
+				iLieferlandIndex = Math.Max(0, cb.SelectedIndex);
+			}
 		}
 
 		/// <summary>
