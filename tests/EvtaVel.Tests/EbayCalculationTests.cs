@@ -253,38 +253,46 @@ namespace EvtaVel.Tests
 			TestApp.Close(form);
 		}
 
-		[Fact]
-		public void StartAndReservePriceAreTakenAndTheOfferKeepsItsShopWhenLoaded()
+		static void Save(Form1 form, string name)
 		{
-			string home = TestApp.NewHome();
-			Form1 form = TestApp.Start();
-			Click(form, "rbGewerblich");
+			using (TestApp.Answer<NewDialog>(d =>
+			{
+				TestApp.Control<TextBox>(d, "tbNewName").Text = name;
+				d.DialogResult = DialogResult.OK;
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}))
+				TestApp.Call(form, "buttonSpeichern_Click", form, EventArgs.Empty);
+		}
+
+		[Fact]
+		public void StartAndReservePriceAreTakenAndAnOfferKeepsItsShopWhenLoaded()
+		{
+			Form1 form = StartEbayDe();
+			Type(form, "tbEinstellpreis", "100");
+			Save(form, "A");
 			Click(form, "rbAuktion");
-			Choose(form, "cbKategorie1", 2);
+			Choose(form, "cbKategorie1", 2);                        // Elektro & Technik
 			Choose(form, "cbShop", 2);
 			Type(form, "tbStartpreis", "5");
 			Click(form, "cbMindestpreis");
 			Type(form, "tbMindestpreis", "100");
 			Type(form, "tbEinstellpreis", "200");
 			Assert.Equal("4,00", Text(form, "tbOptionsgebühr"));    // reserve price fee 4 % of 100
-			Assert.Equal(5m, TestApp.Get<decimal>(form, "dStartpreis"));
-			using (TestApp.Answer<NewDialog>(d =>
-			{
-				TestApp.Control<TextBox>(d, "tbNewName").Text = "Auktion";
-				d.DialogResult = DialogResult.OK;
-				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
-			}))
-				TestApp.Call(form, "buttonSpeichern_Click", form, EventArgs.Empty);
-			TestApp.Close(form);
+			Assert.Equal("13,00", Text(form, "tbProvision"));       // 6,5 % with shop
+			Save(form, "B");
 
-			TestApp.UseHome(home);
-			Form1 again = TestApp.Start();
-			Assert.Equal("Auktion", TestApp.Get<string>(again, "sName"));
-			Assert.Equal(2, TestApp.Control<ComboBox>(again, "cbShop").SelectedIndex);
-			Assert.Equal("5,00", Text(again, "tbStartpreis"));
-			Assert.Equal("100,00", Text(again, "tbMindestpreis"));
-			Assert.Equal("13,00", Text(again, "tbProvision"));      // 6,5 % with shop
-			TestApp.Close(again);
+			TestApp.Call(form, "toolStripButtonLeft_Click", form, EventArgs.Empty);
+			Assert.Equal("A", TestApp.Get<string>(form, "sName"));
+			Assert.Equal(0, TestApp.Control<ComboBox>(form, "cbShop").SelectedIndex);
+			Assert.Equal("11,00", Text(form, "tbProvision"));
+			TestApp.Call(form, "toolStripButtonRight_Click", form, EventArgs.Empty);
+			Assert.Equal("B", TestApp.Get<string>(form, "sName"));
+			Assert.Equal(2, TestApp.Control<ComboBox>(form, "cbShop").SelectedIndex);
+			Assert.Equal("5,00", Text(form, "tbStartpreis"));
+			Assert.Equal("100,00", Text(form, "tbMindestpreis"));
+			Assert.Equal("13,00", Text(form, "tbProvision"));
+			Assert.Equal("", Text(form, "tbAngebotsgebühr"));       // no listing fee with shop
+			TestApp.Close(form);
 		}
 	}
 }
