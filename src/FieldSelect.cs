@@ -1081,12 +1081,12 @@ namespace EvtaVel
                     grpx.DrawString(button.Text, button.Font, textBrush, text_x, text_y);
                 }
 
-            } else {
+            } else if (button.Image != null) {
 
                 // Image an Box-Mitte plazieren
 
                 int count = (unit.Width - button.Image.Width) / 2;
-                // A button without text must have an Image, which is centered in unit. At 96 DPI
+                // A button without text has an Image (none without the art), which is centered in unit. At 96 DPI
                 // it is shifted 2 pixels further right and down.
                 int lines = (unit.Height - button.Image.Height) / 2;
                 if (grpx.DpiX == 96) {

@@ -294,6 +294,8 @@ namespace EvtaVel
 			}
 			if (bOutputBreakEven)
 				fields.Add(sReplaceBreakEven);
+			// die Angebotsliste wird mit dem Trennzeichen der Einstellungen gelesen (CalculateExtList, DoWork)
+			importFieldDelimiter = csvFieldDelimiter;
 			sExportset = string.Join(((char)importFieldDelimiter).ToString(), fields.ToArray());
 			csvToplineExport = string.Join(((char)csvFieldDelimiter).ToString(), fields.ToArray());
 

@@ -775,10 +775,10 @@ namespace EvtaVel
                     g.DrawString(s, button.Font, brush, x, y);
                 }
             }
-            else // image only
+            else if (button.Image != null) // image only
             {
-                // An empty Text means an image-only button, so Image must be set; buttonNewFolder
-                // is that case here.
+                // An empty Text means an image-only button (buttonNewFolder here); without the
+                // art it has no Image and stays blank.
                 pt = new Point((rect.Width - button.Image.Width) / 2,
                     (rect.Height - button.Image.Height) / 2);
 

@@ -834,10 +834,10 @@ namespace EvtaVel
 					graph.DrawString(sButtonText, button.Font, bFore, xPos, yPos);
 				}
 			}
-			else
+			else if (button.Image != null)
 			{
-				// A button with no text must have an Image, which is centred here, with 2 px more
-				// at 96 DPI.
+				// A button with no text has an Image (none where the art is left out), which is
+				// centred here, with 2 px more at 96 DPI.
 				xOffset = (reButton.Width - button.Image.Width) / 2;
 				yOffset = (reButton.Height - button.Image.Height) / 2;
 
