@@ -110,7 +110,7 @@ namespace EvtaVel.Tests
 				{
 					using (TestApp.Answer<NewFolderDialog>(d =>
 					{
-						TestApp.Control<TextBox>(d, "tbNeuerOrdner").Text = folder;
+						TestApp.Control<TextBox>(d, "tbName").Text = folder;
 						d.DialogResult = DialogResult.OK;
 						TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
 					}))
@@ -261,7 +261,7 @@ namespace EvtaVel.Tests
 			{
 				using (TestApp.Answer<NewFolderDialog>(n =>
 				{
-					TestApp.Control<TextBox>(n, "tbNeuerOrdner").Text = "Kerzen";
+					TestApp.Control<TextBox>(n, "tbName").Text = "Kerzen";
 					n.DialogResult = DialogResult.OK;
 					TestApp.Call(n, "buttonOK_Click", n, EventArgs.Empty);
 				}))

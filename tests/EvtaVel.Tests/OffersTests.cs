@@ -168,7 +168,7 @@ namespace EvtaVel.Tests
 			{
 				foreach (string name in new[] { "", "Angebot A", "Angebot C" })
 				{
-					TestApp.Control<TextBox>(d, "tbNewName").Text = name;
+					TestApp.Control<TextBox>(d, "tbName").Text = name;
 					TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
 				}
 			}))
@@ -339,7 +339,7 @@ namespace EvtaVel.Tests
 			{
 				foreach (string name in names)
 				{
-					TestApp.Control<TextBox>(d, "tbNeuerOrdner").Text = name;
+					TestApp.Control<TextBox>(d, "tbName").Text = name;
 					TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
 					if (d.DialogResult == DialogResult.OK) return;
 				}
