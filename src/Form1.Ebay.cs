@@ -289,18 +289,20 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Option fees of a stored data set (mass calculation), eBay.de.
+		/// Fee tables, fixed fees and option fees of a stored data set (mass calculation), eBay.de.
 		/// </summary>
 		private void MassCalcEbayOptions()
 		{
+			EbayRateSetup();
 			EbayOptionsFee();
 		}
 
 		/// <summary>
-		/// Option fees of a stored data set (mass calculation), eBay.at.
+		/// Fee tables, fixed fees and option fees of a stored data set (mass calculation), eBay.at.
 		/// </summary>
 		private void MassCalcEbayOptionsAustria()
 		{
+			EbayRateSetup();
 			EbayOptionsFee();
 		}
 
