@@ -117,9 +117,10 @@ namespace EvtaVel
 			string exeName = ApplicationExeName().ToLower().Replace(".exe", "");
 			string dataFile;
 
-			// built-in shipping profiles: entries 0 and 1 of the list (never saved)
-			ShipCostProfileArray.Add(new ShipCostProfile("Freie Eingabe"));
-			ShipCostProfileArray.Add(new ShipCostProfile("Amazon Versand"));
+			// built-in shipping profiles: entries 0 and 1 of the list (never saved, protected:
+			// the editor neither shows, changes nor deletes them)
+			ShipCostProfileArray.Add(new ShipCostProfile("Freie Eingabe", string.Empty, true, false, false, 0, 0));
+			ShipCostProfileArray.Add(new ShipCostProfile("Amazon Versand", string.Empty, true, false, false, 0, 0));
 
 			// registration data first: the data file's format depends on the premium state
 			ReadRegistrationData();

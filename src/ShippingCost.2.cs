@@ -30,7 +30,9 @@ namespace EvtaVel
             // Selecting an index here raises cbProfile_SelectedIndexChanged, which sets nIndex
             // back to SelectedIndex + 2. The old value is kept in tmpIndex so the check below
             // still sees what was passed in.
-            cbProfile.SelectedIndex = Math.Max(0, nIndex - 2);    //Profil-Index merken
+            // Without an own or preset profile the list is empty and nothing is selected.
+            if (cbProfile.Items.Count > 0)
+                cbProfile.SelectedIndex = Math.Max(0, nIndex - 2);    //Profil-Index merken
             // An nIndex below 2 points to one of the two hidden entries. In that case the first
             // unprotected profile is chosen instead, e.g. array index 3 becomes combo index 1.
             if (tmpIndex < 2)
@@ -202,6 +204,10 @@ namespace EvtaVel
                 if (cost.Cost > nullDecimal)
                     dataGridView1[1, i].Value = cost.Cost;
             }
+            // The first cell may already be in edit mode (EditOnEnter) from before its value was
+            // set; the edit box takes the value now, so leaving the grid does not write an empty
+            // weight back.
+            dataGridView1.RefreshEdit();
 
             // Clears the selection so a locked grid shows no highlighted cell.
             if (scp.protect)

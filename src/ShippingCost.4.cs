@@ -20,6 +20,12 @@ namespace EvtaVel
 		/// </summary>
 		private void StoreTable()
 		{
+			// No profile is on screen once the last own profile is deleted: nothing to store.
+			if (cbProfile.SelectedIndex < 0)
+			{
+				bProfileDirty = false;
+				return;
+			}
 			ShipCostProfile scp = (ShipCostProfile)ShipCostProfileArray[nIndex];
 
 			if (scp.protect == false)
