@@ -1236,7 +1236,7 @@ namespace EvtaVel
             this.helpProvider1.SetShowHelp(this.tbTollBase, true);
             this.tbTollBase.Size = new System.Drawing.Size(51, 13);
             this.tbTollBase.TabIndex = 0;
-            this.tbTollBase.Text = " ";
+            this.tbTollBase.Text = "";
             this.tbTollBase.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.tbTollBase, "Bemessungsgrundlage für den\r\neingegebenen Mautzuschlag");
             this.tbTollBase.TextChanged += new System.EventHandler(this.tbTollBase_TextChanged);
