@@ -884,6 +884,11 @@ namespace EvtaVel
 				dCalcAngebotsgebühr = dAngebotsgebühr;
 				VorgabeTerme(q, 0m, dAngebotsgebühr, out fix, out divisor);
 				ep = EpRenditeVorgabeAmazon(rend, fix, divisor, AmazonRateTable());
+				// Net results: the solver leaves the commission net; it is gross as in ProvisionBeiPreis.
+				if (bNetto)
+				{
+					dCalcProv += dCalcProv * dUStVerkaufsgebühr / 100m;
+				}
 			}
 			else if ((bEnableEbay || bEnableEbayAustria) && bGewerblich && !bInserat)
 			{
@@ -974,6 +979,10 @@ namespace EvtaVel
 			{
 				VorgabeTerme(1m, dVerkaufserlös, dAngebotsgebühr, out fix, out divisor);
 				CalcErlösVorgabeAmazon(fix, divisor, AmazonRateTable());
+				if (bNetto)
+				{
+					dProvision += dProvision * dUStVerkaufsgebühr / 100m;
+				}
 			}
 			else if ((bEnableEbay || bEnableEbayAustria) && bGewerblich && !bInserat)
 			{

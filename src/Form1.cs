@@ -788,7 +788,7 @@ namespace EvtaVel
   private int iArtikel;
   private int iBilder;
   private int iAngebot;
-  private int iRefRendite;
+  private int iRefRendite = 10;
   private int iRefRenditeMin;
   private int iRefRenditeMax;
   private int iOptionen1;
