@@ -670,7 +670,7 @@ namespace EvtaVel
 			tbEuropazuschlag.Text = StringConvert(result);
 			y += dLagergebühr;
 			tbSumFeesFBA.Text = StringConvert(y);
-			if (sVersandkostenProfil == "Amazon Versand" || sVersandkostenProfil == "Amazon Multi-Channel-Versand")
+			if (sVersandkostenProfil == "Amazon Versand" || sVersandkostenProfil == "Amazon FBA Versand")
 			{
 				tbVersandkosten.Text = tbSumFeesFBA.Text;
 				dVersandkosten = y;

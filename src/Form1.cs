@@ -785,7 +785,7 @@ namespace EvtaVel
   private int iShopLaufzeitIndex;
   private int iServicestatus;
   private int iLieferlandIndex;
-  private int iArtikel;
+  private int iArtikel = 1;
   private int iBilder;
   private int iAngebot;
   private int iRefRendite = 10;
