@@ -153,7 +153,7 @@ namespace EvtaVel
 			this.buttonNewFolder.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.helpProvider1.SetHelpKeyword(this.buttonNewFolder, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.buttonNewFolder, HelpNavigator.Topic);
-			this.buttonNewFolder.Image = (System.Drawing.Image)componentResourceManager.GetObject("buttonNewFolder.Image");
+			this.buttonNewFolder.Image = (System.Drawing.Image)componentResourceManager.GetObject("buttonNewFolder.Image") ?? new System.Drawing.Bitmap(16, 16);
 			on = new System.Drawing.Point(360, 181);
 			this.buttonNewFolder.Location = on;
 			this.buttonNewFolder.Name = "buttonNewFolder";

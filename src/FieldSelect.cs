@@ -166,7 +166,7 @@ namespace EvtaVel
             this.buttonDown.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.helpProvider1.SetHelpKeyword(this.buttonDown, "Kalkulationsliste.html#FieldSelect");
             this.helpProvider1.SetHelpNavigator(this.buttonDown, System.Windows.Forms.HelpNavigator.Topic);
-            this.buttonDown.Image = ((System.Drawing.Image)(resources.GetObject("buttonDown.Image")));
+            this.buttonDown.Image = ((System.Drawing.Image)(resources.GetObject("buttonDown.Image")) ?? new System.Drawing.Bitmap(16, 16));
             this.buttonDown.Location = new System.Drawing.Point(421, 161);
             this.buttonDown.Name = "buttonDown";
             this.helpProvider1.SetShowHelp(this.buttonDown, true);
@@ -187,7 +187,7 @@ namespace EvtaVel
             this.buttonUp.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.helpProvider1.SetHelpKeyword(this.buttonUp, "Kalkulationsliste.html#FieldSelect");
             this.helpProvider1.SetHelpNavigator(this.buttonUp, System.Windows.Forms.HelpNavigator.Topic);
-            this.buttonUp.Image = ((System.Drawing.Image)(resources.GetObject("buttonUp.Image")));
+            this.buttonUp.Image = ((System.Drawing.Image)(resources.GetObject("buttonUp.Image")) ?? new System.Drawing.Bitmap(16, 16));
             this.buttonUp.Location = new System.Drawing.Point(421, 125);
             this.buttonUp.Name = "buttonUp";
             this.helpProvider1.SetShowHelp(this.buttonUp, true);

@@ -63,6 +63,7 @@ namespace EvtaVel
 			UpgradeInfoLocation = new Point(-1000, -1000);
 			SetupDialogLocation = new Point(-1000, -1000);
 			bEnableEbay = true;
+			iRefRendite = 10;	// the reference interval of a new Dataset
 			sReplaceEinstellpreis = "Einstellpreis";
 			sReplaceVerkaufserlös = "Verkaufserlös";
 			sReplaceUmsatzrendite = "Umsatzrendite";

@@ -1283,7 +1283,7 @@ namespace EvtaVel
             this.buttonNewFolder.Cursor = System.Windows.Forms.Cursors.Hand;
             this.helpProvider1.SetHelpKeyword(this.buttonNewFolder, "Portieren.html#TargetFolder");
             this.helpProvider1.SetHelpNavigator(this.buttonNewFolder, System.Windows.Forms.HelpNavigator.Topic);
-            this.buttonNewFolder.Image = ((System.Drawing.Image)(resources.GetObject("buttonNewFolder.Image")));
+            this.buttonNewFolder.Image = ((System.Drawing.Image)(resources.GetObject("buttonNewFolder.Image")) ?? new System.Drawing.Bitmap(16, 16));
             this.buttonNewFolder.Location = new System.Drawing.Point(389, 563);
             this.buttonNewFolder.Name = "buttonNewFolder";
             this.helpProvider1.SetShowHelp(this.buttonNewFolder, true);
