@@ -97,6 +97,7 @@ namespace EvtaVel
 			this.dataGridView1.Columns.Add(new DataGridViewTextBoxColumn() { Name = "ColumnRate", Width = 150 });
 			this.dataGridView1.DefaultValuesNeeded += new DataGridViewRowEventHandler(this.dataGridView1_DefaultValuesNeeded);
 			this.dataGridView1.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
+			this.dataGridView1.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
 
 			Button[] buttons = { buttonNew, buttonSaveAs, buttonRename, buttonDelete, buttonPrint };
 			string[] texts = { "Neu...", "Speichern unter...", "Umbenennen...", "Löschen", "Drucken..." };
@@ -163,7 +164,7 @@ namespace EvtaVel
 			current = null;
 			cbScaleTable.Items.Clear();
 			cbScaleTable.Items.AddRange(names.ToArray());
-			int index = cbScaleTable.Items.IndexOf(select);
+			int index = select == null ? -1 : cbScaleTable.Items.IndexOf(select);
 			if (index < 0 && cbScaleTable.Items.Count > 0) index = 0;
 			cbScaleTable.SelectedIndex = index;
 			if (index < 0) LoadTable(null);
@@ -219,6 +220,13 @@ namespace EvtaVel
 		private void dataGridView1_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
 		{
 			e.Row.Cells[0].Value = true;
+		}
+
+		// Mono raises no DefaultValuesNeeded: a new row gets its enable flag when a cell is first edited.
+		private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+		{
+			if (dataGridView1.Rows[e.RowIndex].Cells[0].Value == null)
+				dataGridView1.Rows[e.RowIndex].Cells[0].Value = true;
 		}
 
 		private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
