@@ -1053,10 +1053,15 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Recalculation of a stored data set in its own mode.
+		/// Recalculation of a stored data set in its own mode, from its own values (its callers,
+		/// DoQualify, bgWorkerRecalc2 and DoCalcFreeShippingCharge, load nothing before).
 		/// </summary>
 		private void Recalc(Dataset ds)
 		{
+			LoadDatasetPara(ds);
+			dEinstellpreis = ds.Einstellpreis;
+			dUmsatzrendite = ds.Umsatzrendite;
+			dVerkaufserlös = ds.Verkaufserlös;
 			if (ds.RetroCalc)
 			{
 				MassCalcRetroRecalc(ds);

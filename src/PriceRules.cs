@@ -161,7 +161,7 @@ namespace EvtaVel
         {
             // Relies on CellValidating having rejected non-numeric text. Only the displayed text
             // changes, not the cell's Value: "5" shows as "5,00" under a comma culture.
-            if (e.ColumnIndex == 0 && e.Value != null)
+            if (e.ColumnIndex == 0 && e.Value != null && e.Value.ToString() != "")
             {
                 decimal priceRound2Digits = Math.Round(Convert.ToDecimal(e.Value), 2);
                 e.Value = priceRound2Digits.ToString("n2");
@@ -660,15 +660,20 @@ namespace EvtaVel
             // culture, so a loaded "1.234,50" reads back as 1234.50.
             for (int r = 0; r < dataGridView1.RowCount - 1; r++)
             {
-                decimal tp = Convert.ToDecimal(dataGridView1[0, r].Value);
+                // Mono commits the placeholder as soon as EditOnEnter starts an edit in it, its cells
+                // holding "" or null: such a row left blank is passed over like the placeholder.
+                if (CellDecimalText(0, r) == "" && CellDecimalText(1, r) == "" && CellDecimalText(2, r) == "" && CellDecimalText(3, r) == "")
+                    continue;
 
-                // An empty threshold cell converts to 0, so a blank row stops the save here and
-                // puts the cursor on that cell.
+                decimal tp = CellDecimal(0, r);
+
+                // An empty threshold cell converts to 0, so a row without a threshold stops the
+                // save here and puts the cursor on that cell.
                 if (tp != (decimal)nullInt)
                 {
-                    decimal pre = Convert.ToDecimal(dataGridView1[1, r].Value);
-                    decimal rup = Convert.ToDecimal(dataGridView1[2, r].Value);
-                    decimal cor = Convert.ToDecimal(dataGridView1[3, r].Value);
+                    decimal pre = CellDecimal(1, r);
+                    decimal rup = CellDecimal(2, r);
+                    decimal cor = CellDecimal(3, r);
                     PriceRulesArray.Add(new PriceRule(tp, pre, rup, cor));
                 }
                 else
@@ -685,6 +690,18 @@ namespace EvtaVel
             bUncondPriceRules = cbUncondPriceRules.Checked;
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        private string CellDecimalText(int c, int r)
+        {
+            return Convert.ToString(dataGridView1[c, r].Value).Trim();
+        }
+
+        // An empty cell (null, or "" once Mono's editing control has been in it) counts as 0.
+        private decimal CellDecimal(int c, int r)
+        {
+            string s = CellDecimalText(c, r);
+            return s == "" ? 0 : Convert.ToDecimal(s);
         }
 
         private void PriceRules_FormClosing(object sender, FormClosingEventArgs e)
