@@ -7,7 +7,8 @@ namespace EvtaVel
 	/// <summary>
 	/// Asks for the calculation base (price given, target profit, target return, or retrograde
 	/// purchase cost) and its value, for all offers of one folder. In retrograde mode an empty box
-	/// leaves that value of each offer as it is (0 is returned for it).
+	/// leaves that value of each offer as it is (0 is returned for it). The return is shown and
+	/// typed in %, and goes in and out as the fraction the offers store.
 	/// </summary>
 	public class ChangeFolderCalcBase : Form
 	{
@@ -70,7 +71,7 @@ namespace EvtaVel
 			for (int i = 0; i < radios.Length; i++)
 			{
 				radios[i].Location = new Point(12, 62 + i * 28);
-				radios[i].Size = new Size(250, 22);
+				radios[i].Size = new Size(i == 3 ? 420 : 250, 22);
 				radios[i].CheckedChanged += new EventHandler(this.rb_CheckedChanged);
 			}
 			TextBox[] boxes = { tbEinstellpreis, tbVerkaufserlös, tbUmsatzrendite };
@@ -122,7 +123,7 @@ namespace EvtaVel
 			this.rbRetroCalc.Text = "retrograd: " + sReplaceEinstellpreis + " und " + sReplaceUmsatzrendite;
 			this.tbEinstellpreis.Text = dEinstellpreis != 0m ? Format(dEinstellpreis) : "";
 			this.tbVerkaufserlös.Text = dVerkaufserlös != 0m ? Format(dVerkaufserlös) : "";
-			this.tbUmsatzrendite.Text = dUmsatzrendite != 0m ? Format(dUmsatzrendite) : "";
+			this.tbUmsatzrendite.Text = dUmsatzrendite != 0m ? Format(dUmsatzrendite * 100m) : "";
 			if (bRetroCalc) rbRetroCalc.Checked = true;
 			else if (bRenditeVorgabe) rbRenditeVorgabe.Checked = true;
 			else if (bErlösVorgabe) rbErlösVorgabe.Checked = true;
@@ -177,7 +178,7 @@ namespace EvtaVel
 			this.bErlösVorgabe = rbErlösVorgabe.Checked;
 			this.dEinstellpreis = (rbEinstellpreis.Checked || bRetro) ? d1 : 0m;
 			this.dVerkaufserlös = rbErlösVorgabe.Checked ? d1 : 0m;
-			this.dUmsatzrendite = d2;
+			this.dUmsatzrendite = d2 / 100m;
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
