@@ -404,6 +404,12 @@ namespace EvtaVel
 		private void cbOptions_Changed(object sender, EventArgs e)
 		{
 			bool bUser = sender is Control && ((Control)sender).Focused;
+			// The delivery country is taken from its own box only (the other boxes change while
+			// an offer is shown, before this one is set).
+			if (sender == cbLieferland || sender == cbLieferlandAustria)
+			{
+				iLieferlandIndex = Math.Max(0, ((ComboBox)sender).SelectedIndex);
+			}
 			if (bEnableEbayAustria)
 			{
 				OptionChangedAustria(bUser);
