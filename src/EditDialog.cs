@@ -154,6 +154,9 @@ namespace EvtaVel
 		//Bereinigen aufgrund von Ressourcen
 		protected override void Dispose (bool b)
 		{
+			// Mono's DataGridView clears its selection while it is disposed; the grids must not
+			// sync each other then.
+			bFlag = true;
 			// Managed components are disposed only on a Dispose() call. base.Dispose sits in
 			// finally so it runs even if that throws.
 			if (b)
@@ -1096,6 +1099,8 @@ namespace EvtaVel
             // splitter. Example: height 538, buttonOK bottom 51, height 23 gives 538 - 51 - 11 - 1
             // = 475.
             splitContainer1.SplitterDistance = splitContainer1.Height - buttonOK.Bottom - buttonOK.Height / 2 - 1;
+            // the panels follow the new Panel1 height (under Mono SizeChanged came before the split)
+            EditDialog_SizeChanged(this, EventArgs.Empty);
 			bPrintBlack = false;
 			toolTip1.Active = bToolTips;
 			toolTip1.IsBalloon = false;
@@ -1108,6 +1113,9 @@ namespace EvtaVel
             bFlag = true;
             // Paints the dialog before the grids are filled.
             this.Refresh();
+            // Mono rebinds a grid, and clears its current cell, when its window is made: the
+            // hidden folder table gets its window here, before it is filled.
+            IntPtr hFolderTable = dataGridView2.Handle;
             LoadDataGridView1();
             LoadDataGridView2();
 
@@ -2540,9 +2548,9 @@ namespace EvtaVel
 				// The page's vertical extent is the printable width in landscape and the height in
 				// portrait.
 				if (bPrintLandscape)
-					printareawidth = printDlg.PrinterSettings.DefaultPageSettings.PrintableArea.Width;
+					printareawidth = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Width;
 				else
-					printareawidth = printDlg.PrinterSettings.DefaultPageSettings.PrintableArea.Height;
+					printareawidth = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Height;
 
 				borderwidth = (float)dataGridView2.Rows[0].Height * dpifactor;
 				// Five row heights are kept free of data rows. Example: 1050 units with rows of 21
@@ -2605,7 +2613,7 @@ namespace EvtaVel
                     printCopyCount = 0;
                     // Makes the first PrintPage call compute the row range.
                     bFirstPrintPage = true;
-                    pd.Print();
+                    PrintArea.Print(pd);
                 }
             }
 		}
@@ -2629,7 +2637,7 @@ namespace EvtaVel
             float borderwidth;
             float dpifactor;
 
-            RectangleF m = ev.PageSettings.PrintableArea;
+            RectangleF m = PrintArea.Of(ev.PageSettings);
 
 			// Set Brushes
             sb = new SolidBrush(Color.Black);

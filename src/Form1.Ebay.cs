@@ -220,6 +220,8 @@ namespace EvtaVel
 				EbayDeRateTables();
 			}
 			bSneaker = bSneaker1 || bSneaker2;
+			// International fee (delivery abroad): percent of price + buyer shipping.
+			dIntTarif = (iLieferlandIndex != 0 && !bInserat) ? 1.6m : 0m;
 			if (rates1 == null || rates1[0] == null)
 			{
 				rates1 = bEnableEbayAustria ? defRatesAllAustria : defRatesAll;
@@ -242,11 +244,8 @@ namespace EvtaVel
 			dAngebotsgebührFix2 = iKategorie2Index > 0 ? angebot : 0m;
 			dEbayProvFixInit = (bGewerblich && !bInserat && bEnableEbayPayProc) ? 0.35m : 0m;
 			decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
-			dEbayProvFix = dEbayProvFixInit * disc;
-			if (!bNetto || !bEbayNetto)
-			{
-				dEbayProvFix = dEbayProvFix * ust;
-			}
+			// gross like every fee field (shown and summed net in net mode), as the solvers leave it
+			dEbayProvFix = dEbayProvFixInit * disc * ust;
 			dEbayFix = dEbayProvFix;
 		}
 
@@ -263,6 +262,10 @@ namespace EvtaVel
 			iArtikel = (int)numArtikelUpDown.Value;
 			bMindestpreis = cbMindestpreis.Checked;
 			EbayOptionsFee();
+			if (!bOptionsgebührManuell)
+			{
+				tbOptionsgebühr.Text = StringSalesFees(dOptionsgebühr, 2);
+			}
 		}
 
 		/// <summary>
@@ -279,21 +282,27 @@ namespace EvtaVel
 			iArtikel = (int)numArtikelUpDownAustria.Value;
 			bMindestpreis = cbMindestpreisAustria.Checked;
 			EbayOptionsFee();
+			if (!bOptionsgebührManuell)
+			{
+				tbOptionsgebühr.Text = StringSalesFees(dOptionsgebühr, 2);
+			}
 		}
 
 		/// <summary>
-		/// Option fees of a stored data set (mass calculation), eBay.de.
+		/// Fee tables, fixed fees and option fees of a stored data set (mass calculation), eBay.de.
 		/// </summary>
 		private void MassCalcEbayOptions()
 		{
+			EbayRateSetup();
 			EbayOptionsFee();
 		}
 
 		/// <summary>
-		/// Option fees of a stored data set (mass calculation), eBay.at.
+		/// Fee tables, fixed fees and option fees of a stored data set (mass calculation), eBay.at.
 		/// </summary>
 		private void MassCalcEbayOptionsAustria()
 		{
+			EbayRateSetup();
 			EbayOptionsFee();
 		}
 
@@ -359,11 +368,6 @@ namespace EvtaVel
 				OptionChangedAustria(bUser);
 				return;
 			}
-			iKategorie1Index = EbayCategoryIndex(cbKategorie1.SelectedIndex);
-			iKategorie2Index = cbKategorie2.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2.SelectedIndex);
-			iShopIndex = Math.Max(0, cbShop.SelectedIndex);
-			iServicestatus = Math.Max(0, cbServicestatus.SelectedIndex);
-			iShopLaufzeitIndex = cbRuntime.SelectedIndex;
 			EbayRateSetup();
 			EbayOptions();
 			Berechnung();
@@ -383,11 +387,6 @@ namespace EvtaVel
 				OptionChanged(bUser);
 				return;
 			}
-			iKategorie1Index = EbayCategoryIndex(cbKategorie1Austria.SelectedIndex);
-			iKategorie2Index = cbKategorie2Austria.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cbKategorie2Austria.SelectedIndex);
-			iShopIndex = Math.Max(0, cbShopAustria.SelectedIndex);
-			iServicestatus = Math.Max(0, cbServicestatusAustria.SelectedIndex);
-			iShopLaufzeitIndex = cbRuntimeAustria.SelectedIndex;
 			EbayRateSetup();
 			EbayOptionsAustria();
 			Berechnung();
@@ -403,13 +402,8 @@ namespace EvtaVel
 		/// </summary>
 		private void cbOptions_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			bool bUser = sender is Control && ((Control)sender).Focused;
-			// The delivery country is taken from its own box only (the other boxes change while
-			// an offer is shown, before this one is set).
-			if (sender == cbLieferland || sender == cbLieferlandAustria)
-			{
-				iLieferlandIndex = Math.Max(0, ((ComboBox)sender).SelectedIndex);
-			}
 			if (bEnableEbayAustria)
 			{
 				OptionChangedAustria(bUser);
@@ -422,12 +416,52 @@ namespace EvtaVel
 
 		private void cbKategorie2_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			OptionChanged(sender is Control && ((Control)sender).Focused);
 		}
 
 		private void cbKategorie2Austria_Changed(object sender, EventArgs e)
 		{
+			EbayListChanged(sender);
 			OptionChangedAustria(sender is Control && ((Control)sender).Focused);
+		}
+
+		/// <summary>
+		/// The row of the list that changed (category, shop, service status, runtime of eBay.de or
+		/// eBay.at) goes to its field. Only that list is read: while ShowData fills the lists one
+		/// after the other, the others do not show their field yet.
+		/// </summary>
+		private void EbayListChanged(object sender)
+		{
+			ComboBox cb = sender as ComboBox;
+			if (cb == null)
+			{
+				return;
+			}
+			if (cb == cbKategorie1 || cb == cbKategorie1Austria)
+			{
+				iKategorie1Index = EbayCategoryIndex(cb.SelectedIndex);
+			}
+			else if (cb == cbKategorie2 || cb == cbKategorie2Austria)
+			{
+				iKategorie2Index = cb.SelectedIndex <= 0 ? -1 : EbayCategoryIndex(cb.SelectedIndex);
+			}
+			else if (cb == cbShop || cb == cbShopAustria)
+			{
+				iShopIndex = Math.Max(0, cb.SelectedIndex);
+			}
+			else if (cb == cbServicestatus || cb == cbServicestatusAustria)
+			{
+				iServicestatus = Math.Max(0, cb.SelectedIndex);
+			}
+			else if (cb == cbRuntime || cb == cbRuntimeAustria)
+			{
+				iShopLaufzeitIndex = cb.SelectedIndex;
+			}
+			else if (cb == cbLieferland || cb == cbLieferlandAustria)
+			{
+				iLieferlandIndex = Math.Max(0, cb.SelectedIndex);
+			}
 		}
 
 		/// <summary>
@@ -680,10 +714,7 @@ namespace EvtaVel
 				dAngebotsgebühr = dAngebotsgebührFix1 + dAngebotsgebührFix2;
 				decimal disc = bEnableEbayAustria ? EbayAtDiscountFactor() : EbayDeDiscountFactor();
 				dEbayProvFix = dEbayProvFixInit * disc;
-				if (!bNetto || !bEbayNetto)
-				{
-					dEbayProvFix += dEbayProvFix * dUStVerkaufsgebühr / 100m;
-				}
+				dEbayProvFix += dEbayProvFix * dUStVerkaufsgebühr / 100m;  // gross, as in EbayRateSetup
 				dEbayFix = dEbayProvFix;
 			}
 			else if (!bEnableAmazon && (rates12 == null || rates12[0] == null))
@@ -764,12 +795,15 @@ namespace EvtaVel
 						divisor -= dAnzeigenTarif / 100m * g;
 					}
 				}
-				if (bEnableEbayAustria && !bEnableEbayPayProc && !bInserat)
+				if (bEnableEbayAustria && bEnableEbayPayProc && !bInserat)
 				{
-					// eBay.at transaction fee on price + buyer shipping.
-					decimal trans = bGewerblich ? 0.0035m * ((bNetto && bEbayNetto) ? 1m : 1m + ust) : 0.0042m;
-					trans *= g;
-					divisor -= trans;
+					// eBay.at operating cost on price + buyer shipping (as Berechnung); the table
+					// solvers of commercial sellers take the share of ep themselves.
+					decimal trans = (bGewerblich ? 0.0035m * (1m + ust) : 0.0042m) * g;
+					if (!bGewerblich)
+					{
+						divisor -= trans;
+					}
 					fix += trans * kvk;
 				}
 			}
@@ -932,7 +966,13 @@ namespace EvtaVel
 				}
 				if (ep != -1m)
 				{
+					// Only the dCalc... fields take the fees (as the table solvers): the shown
+					// commission stays.
+					decimal prov = dProvision;
+					decimal provKVK = dProvisionKVK;
 					ProvisionBeiPreis(ep);
+					dProvision = prov;
+					dProvisionKVK = provKVK;
 				}
 			}
 			return ep;
@@ -1224,11 +1264,49 @@ namespace EvtaVel
 			}
 		}
 
+		/// <summary>
+		/// Start price / reserve price typed (eBay.de and eBay.at boxes): taken like the ad rate
+		/// (tbAnzeigentarif_TextChanged), the option fees and the offer follow; text that is no
+		/// amount is ignored, as in EinstellpreisTextChanged.
+		/// </summary>
+		private void tbStartpreis_TextChanged(object sender, EventArgs e)
+		{
+			TextBox tb = (TextBox)sender;
+			if (tb.Focused)
+			{
+				decimal dNewValue = 0m;
+				try
+				{
+					dNewValue = string.IsNullOrEmpty(tb.Text) ? 0m : Convert.ToDecimal(tb.Text.Replace(".", ""));
+				}
+				catch (Exception)
+				{
+					return;
+				}
+				bool mindestpreis = (tb == tbMindestpreis || tb == tbMindestpreisAustria);
+				if (dNewValue != (mindestpreis ? dMindestpreis : dStartpreis))
+				{
+					if (mindestpreis)
+					{
+						dMindestpreis = dNewValue;
+					}
+					else
+					{
+						dStartpreis = dNewValue;
+					}
+					SetUpdate(sender);
+					cbOptions_Changed(sender, e);
+				}
+			}
+		}
+
 		private void tbStartpreis_Leave(object sender, EventArgs e)
 		{
-			tbStartpreis.Text = StringConvert(dStartpreis);
-			tbStartpreis.SelectionStart = 20;
-			textbox_Leave(tbStartpreis, e);
+			// the eBay.at box has the same handler (sender is not always the box)
+			TextBox tb = bEnableEbayAustria ? tbStartpreisAustria : tbStartpreis;
+			tb.Text = StringConvert(dStartpreis);
+			tb.SelectionStart = 20;
+			textbox_Leave(tb, e);
 		}
 
 		#endregion Eingaben

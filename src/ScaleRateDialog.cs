@@ -346,7 +346,7 @@ namespace EvtaVel
 				dlg.UseEXDialog = true;
 				if (dlg.ShowDialog(this) != DialogResult.OK) return;
 				bPrintLandscape = pd.DefaultPageSettings.Landscape;
-				pd.Print();
+				PrintArea.Print(pd);
 			}
 		}
 

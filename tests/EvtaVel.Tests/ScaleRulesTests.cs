@@ -53,18 +53,23 @@ namespace EvtaVel.Tests
 		}
 
 		/// <summary>
-		/// Answers every window other than the main one (the program's dialogs and its message
-		/// boxes, which are forms of Mono's own) with one handler, so that no two answers race.
+		/// Answers the dialog of type T and closes Mono's message boxes with OK (counted in
+		/// messages), with one timer so that no two answers race for a window; other windows are
+		/// left alone.
 		/// </summary>
-		static IDisposable AnswerAll(Form1 form, Action<Form> answer)
+		static IDisposable AnswerAll<T>(Form1 form, Action<T> dialog, Action messageBox) where T : Form
 		{
 			form.Tag = "main";
-			return TestApp.Answer<Form>(answer);
-		}
-
-		static void CloseMessageBox(Form f)
-		{
-			f.DialogResult = DialogResult.OK;
+			return TestApp.Answer<Form>(f =>
+			{
+				if (f is T)
+					dialog((T)f);
+				else if (f.GetType().Name == "MessageBoxForm")
+				{
+					messageBox();
+					f.DialogResult = DialogResult.OK;
+				}
+			});
 		}
 
 		static T WaitFor<T>(Func<T> get) where T : class
@@ -257,7 +262,7 @@ namespace EvtaVel.Tests
 				foreach (string[] r in rules)
 					g.Rows.Add(r[0], r[1], r[2], r[3]);
 				// a warning would be a message box over the rules
-				using (AnswerAll(form, m => { messages++; CloseMessageBox(m); }))
+				using (AnswerAll<PriceRules>(form, null, () => messages++))
 					TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
 				if (d.Visible)
 					d.Close();
@@ -378,20 +383,12 @@ namespace EvtaVel.Tests
 			SaveOffer(form, "C1", "10,00", "20,00");
 			SaveOffer(form, "C2", "5,00", "30,00");
 			int messages = 0;
-			using (AnswerAll(form, d =>
+			using (AnswerAll<ChangeFolderCalcBase>(form, d =>
 			{
-				if (d is ChangeFolderCalcBase)
-				{
-					TestApp.Control<RadioButton>(d, "rbRenditeVorgabe").Checked = true;
-					TestApp.Control<TextBox>(d, "tbUmsatzrendite").Text = "25";
-					TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
-				}
-				else
-				{
-					messages++;
-					CloseMessageBox(d);
-				}
-			}))
+				TestApp.Control<RadioButton>(d, "rbRenditeVorgabe").Checked = true;
+				TestApp.Control<TextBox>(d, "tbUmsatzrendite").Text = "25";
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}, () => messages++))
 				TestApp.Call(form, "toolStripItemChangeCalcBase_Click", form, EventArgs.Empty);
 			Assert.Equal(1, messages);
 			foreach (string name in new[] { "C1", "C2" })
@@ -411,19 +408,11 @@ namespace EvtaVel.Tests
 			SaveOffer(form, "E1", "10,00", "20,00");
 			SaveOffer(form, "E2", "5,00", "30,00");
 			int messages = 0;
-			using (AnswerAll(form, d =>
+			using (AnswerAll<ChangeEbayCategories>(form, d =>
 			{
-				if (d is ChangeEbayCategories)
-				{
-					TestApp.Control<ComboBox>(d, "cbKategorie1").SelectedIndex = 5;
-					TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
-				}
-				else
-				{
-					messages++;
-					CloseMessageBox(d);
-				}
-			}))
+				TestApp.Control<ComboBox>(d, "cbKategorie1").SelectedIndex = 5;
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}, () => messages++))
 				TestApp.Call(form, "toolStripItemChangeEbayCategories_Click", form, EventArgs.Empty);
 			Assert.Equal(1, messages);
 			int category = Offer(form, "E1").Kategorie1;
@@ -435,8 +424,9 @@ namespace EvtaVel.Tests
 			TestApp.Control<ComboBox>(form, "cbLieferland").SelectedIndex = 1;
 			int lieferland = TestApp.Get<int>(form, "iLieferlandIndex");
 			Assert.NotEqual(Offer(form, "E1").Lieferland, lieferland);
-			using (AnswerAll(form, d => CloseMessageBox(d)))
+			using (AnswerAll<Form1>(form, null, () => messages++))
 				TestApp.Call(form, "toolStripItemPresetCountry_Click", form, EventArgs.Empty);
+			Assert.Equal(3, messages);	// the question, then the confirmation
 			Assert.Equal(lieferland, Offer(form, "E1").Lieferland);
 			Assert.Equal(lieferland, Offer(form, "E2").Lieferland);
 			TestApp.Close(form);
