@@ -203,18 +203,21 @@ namespace EvtaVel.Tests
 		{
 			Form1 form = StartOffer();
 			Check(form, "rbNetto");
-			// Net: revenue P / 1,19, fees 0,99 + 15 % of P. Profit 5: P = 15,99 / (1/1,19 - 0,15) = 23,16.
+			// Net: revenue P / 1,19; a new offer's purchase cost holds 19 % VAT: 10,00 / 1,19 = 8,40;
+			// fees 0,99 + 15 % of P. Profit 5: P = 14,39 / (1/1,19 - 0,15) = 20,84.
+			Assert.Equal("8,40", Text(form, "tbSummeVerkäuferKosten"));
 			Check(form, "rbVerkaufserlös");
 			Type(form, "tbVerkaufserlös", "5,00");
-			Assert.Equal("23,16", Text(form, "tbEinstellpreis"));
-			Assert.Equal("3,47", Text(form, "tbProvision"));
-			Assert.Equal("25,71", Text(form, "tbUmsatzrendite"));
-			// Return 20 %: P = 10,99 / (0,8/1,19 - 0,15) = 21,04, profit 0,2 * 17,68 = 3,54 (3,53 rounded fees).
+			Assert.Equal("20,84", Text(form, "tbEinstellpreis"));
+			Assert.Equal("3,13", Text(form, "tbProvision"));
+			// (17,52 - 8,40 - 4,12) / 17,52 with the fees rounded to cents.
+			Assert.Equal("28,53", Text(form, "tbUmsatzrendite"));
+			// Return 20 %: P = 9,39 / (0,8/1,19 - 0,15) = 17,98, profit 0,2 * 15,11 = 3,02.
 			Check(form, "rbUmsatzrendite");
 			Type(form, "tbUmsatzrendite", "20");
-			Assert.Equal("21,04", Text(form, "tbEinstellpreis"));
-			Assert.Equal("3,16", Text(form, "tbProvision"));
-			Assert.Equal("3,53", Text(form, "tbVerkaufserlös"));
+			Assert.Equal("17,98", Text(form, "tbEinstellpreis"));
+			Assert.Equal("2,70", Text(form, "tbProvision"));
+			Assert.Equal("3,02", Text(form, "tbVerkaufserlös"));
 			TestApp.Close(form);
 		}
 
