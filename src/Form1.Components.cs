@@ -4025,6 +4025,7 @@ namespace EvtaVel
 			this.tbEinkaufskosten.ContextMenuStrip = this.contextMenuStripPretax;
 			this.tbEinkaufskosten.TabIndex = 0;
 			this.tbEinkaufskosten.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbEinkaufskosten_KeyPress);
+			this.tbEinkaufskosten.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbEinkaufskosten.Leave += new System.EventHandler(this.tbEinkaufskosten_Leave);
 			this.tbEinkaufskosten.TextChanged += new System.EventHandler(this.tbEinkaufskosten_TextChanged);
 			this.tbEinkaufskosten.Enter += new System.EventHandler(this.textbox_Enter);
@@ -4076,6 +4077,7 @@ namespace EvtaVel
 			this.tbVersandkosten.ContextMenuStrip = this.contextMenuStripPretax;
 			this.tbVersandkosten.TabIndex = 0;
 			this.tbVersandkosten.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbVersandkosten_KeyPress);
+			this.tbVersandkosten.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbVersandkosten.Leave += new System.EventHandler(this.tbVersandkosten_Leave);
 			this.tbVersandkosten.TextChanged += new System.EventHandler(this.tbVersandkosten_TextChanged);
 			this.tbVersandkosten.Enter += new System.EventHandler(this.textbox_Enter);
@@ -4191,6 +4193,7 @@ namespace EvtaVel
 			this.tbGewicht.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbGewicht.TabIndex = 0;
 			this.tbGewicht.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbGewicht_KeyPress);
+			this.tbGewicht.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbGewicht.Leave += new System.EventHandler(this.tbGewicht_Leave);
 			this.tbGewicht.TextChanged += new System.EventHandler(this.tbGewicht_TextChanged);
 			this.tbGewicht.Enter += new System.EventHandler(this.textbox_Enter);
@@ -4536,6 +4539,7 @@ namespace EvtaVel
 			this.tbAngebotsgebühr.ContextMenuStrip = this.contextMenuStripPretax;
 			this.tbAngebotsgebühr.TabIndex = 0;
 			this.tbAngebotsgebühr.TextChanged += new System.EventHandler(this.tbAngebotsgebühr_Changed);
+			this.tbAngebotsgebühr.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbAngebotsgebühr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbAngebotsgebühr_KeyPress);
 			this.tbAngebotsgebühr.Leave += new System.EventHandler(this.tbAngebotsgebühr_Leave);
 			this.tbAngebotsgebühr.Enter += new System.EventHandler(this.textbox_Enter);
@@ -4587,6 +4591,7 @@ namespace EvtaVel
 			this.tbOptionsgebühr.ContextMenuStrip = this.contextMenuStripPretax;
 			this.tbOptionsgebühr.TabIndex = 0;
 			this.tbOptionsgebühr.TextChanged += new System.EventHandler(this.tbOptionsgebühr_Changed);
+			this.tbOptionsgebühr.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbOptionsgebühr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbOptionsgebühr_KeyPress);
 			this.tbOptionsgebühr.Leave += new System.EventHandler(this.tbOptionsgebühr_Leave);
 			this.tbOptionsgebühr.Enter += new System.EventHandler(this.textbox_Enter);
@@ -5141,6 +5146,7 @@ namespace EvtaVel
 			this.tbEinstellpreis.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbEinstellpreis.TabIndex = 0;
 			this.tbEinstellpreis.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbEinstellpreis_KeyPress);
+			this.tbEinstellpreis.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbEinstellpreis.Leave += new System.EventHandler(this.tbEinstellpreis_Leave);
 			this.tbEinstellpreis.TextChanged += new System.EventHandler(this.tbEinstellpreis_TextChanged);
 			this.tbEinstellpreis.Enter += new System.EventHandler(this.textbox_Enter);
@@ -5224,6 +5230,7 @@ namespace EvtaVel
 			this.tbVerkaufserlös.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbVerkaufserlös.TabIndex = 0;
 			this.tbVerkaufserlös.Enter += new System.EventHandler(this.tbVerkaufserlös_Enter);
+			this.tbVerkaufserlös.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbVerkaufserlös.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbVerkaufserlös_KeyPress);
 			this.tbVerkaufserlös.Leave += new System.EventHandler(this.tbVerkaufserlös_Leave);
 			this.tbVerkaufserlös.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tbVerkaufserlös_MouseDown);
@@ -5309,6 +5316,7 @@ namespace EvtaVel
 			this.tbUmsatzrendite.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbUmsatzrendite.TabIndex = 0;
 			this.tbUmsatzrendite.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbUmsatzrendite_KeyPress);
+			this.tbUmsatzrendite.ReadOnlyChanged += new System.EventHandler(this.textBox_ReadOnlyChanged);
 			this.tbUmsatzrendite.Leave += new System.EventHandler(this.tbUmsatzrendite_Leave);
 			this.tbUmsatzrendite.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tbUmsatzrendite_MouseDown);
 			this.tbUmsatzrendite.MouseEnter += new System.EventHandler(this.tbUmsatzrendite_MouseEnter);

@@ -62,6 +62,7 @@ namespace EvtaVel
 			colInactBack = SystemColors.Control;
 			UpgradeInfoLocation = new Point(-1000, -1000);
 			SetupDialogLocation = new Point(-1000, -1000);
+			ChargeWndLocation = MassCalcDlgLocation = CalcExportDlgLocation = FieldSelectDlgLocation = CalcStatusDlgLocation = new Point(-1000, -1000);
 			bEnableEbay = true;
 			csvFieldDelimiter = (sbyte)';';
 			sReplaceEinstellpreis = "Einstellpreis";
