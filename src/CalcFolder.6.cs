@@ -25,18 +25,11 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Shows a help text as a popup at the screen point (x, y), moved left or up where the
-		/// measured text would leave the screen.
+		/// Context help: the text in a popup at the screen point x, y.
 		/// </summary>
 		private void HelpPopup(int x, int y, Font font, Graphics g, string text)
 		{
-			SizeF size = g.MeasureString(text, font);
-			Rectangle area = Screen.FromPoint(new Point(x, y)).WorkingArea;
-			if (x + (int)size.Width > area.Right)
-				x = Math.Max(area.Left, area.Right - (int)size.Width);
-			if (y + (int)size.Height > area.Bottom)
-				y = Math.Max(area.Top, area.Bottom - (int)size.Height);
-			Help.ShowPopup(this, text, new Point(x, y));
+			HelpPopupWindow.Show(this, x, y, font, g, text);
 		}
 
 		#endregion

@@ -132,38 +132,11 @@ namespace EvtaVel
 		}
 
 		/// <summary>
-		/// Shows text in a small borderless window at the screen point x, y, sized by measuring
-		/// the text with the given font and graphics. A click or leaving the window closes it.
+		/// Context help: the text in a popup at the screen point x, y.
 		/// </summary>
 		private void HelpPopup(int x, int y, Font font, Graphics g, string text)
 		{
-			SizeF size = g.MeasureString(text, font);
-			g.Dispose();
-
-			Form popup = new Form();
-			popup.FormBorderStyle = FormBorderStyle.None;
-			popup.ShowInTaskbar = false;
-			popup.StartPosition = FormStartPosition.Manual;
-			popup.BackColor = SystemColors.Info;
-			popup.Location = new Point(x, y);
-			popup.ClientSize = new Size((int)size.Width + 12, (int)size.Height + 12);
-
-			Label label = new Label();
-			label.Font = font;
-			label.ForeColor = SystemColors.InfoText;
-			label.Text = text;
-			label.Location = new Point(5, 5);
-			label.Size = new Size((int)size.Width + 2, (int)size.Height + 2);
-			popup.Controls.Add(label);
-
-			popup.Paint += delegate(object s, PaintEventArgs pe) {
-				ControlPaint.DrawBorder(pe.Graphics, popup.ClientRectangle, SystemColors.WindowFrame, ButtonBorderStyle.Solid);
-			};
-			label.Click += delegate { popup.Close(); };
-			popup.Click += delegate { popup.Close(); };
-			popup.Deactivate += delegate { popup.Close(); };
-			popup.FormClosed += delegate { popup.Dispose(); };
-			popup.Show(this);
+			HelpPopupWindow.Show(this, x, y, font, g, text);
 		}
 
 		private void Console_Beep()
