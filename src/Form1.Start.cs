@@ -358,8 +358,8 @@ namespace EvtaVel
 
 		/// <summary>
 		/// Reads the registration data into arrKey, dtInstallation / dtRegistration and
-		/// bRegistrated. A key of '0's (or zeros) is no registration: the date is the installation
-		/// date. Without a file (first start) the installation date is today and is written. A
+		/// bRegistrated. A key of '0's (or zeros), or one the licence service does not confirm, is
+		/// no registration: the date is the installation date. Without a file (first start) the installation date is today and is written. A
 		/// file that cannot be read counts as an unregistered copy whose trial is over.
 		/// </summary>
 		private void ReadRegistrationData()
@@ -399,7 +399,9 @@ namespace EvtaVel
 					if (arrKey[i] != (byte)'0' && arrKey[i] != 0)
 						bKey = true;
 				}
-				if (bKey)
+				// a stored key counts only when the licence service confirms it
+				string message;
+				if (bKey && LicenceServer.CheckKey(System.Text.Encoding.ASCII.GetString(arrKey), false, out message))
 				{
 					dtRegistration = dt;
 					dtInstallation = dt;
