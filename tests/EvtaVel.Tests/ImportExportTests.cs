@@ -42,6 +42,39 @@ namespace EvtaVel.Tests
 			return timer;
 		}
 
+		/// <summary>Mono's file dialog tells when the folder it last showed (e.g. the Desktop) is missing.</summary>
+		static bool MissingFolderNotice(Form f)
+		{
+			return f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm"
+				&& ((string)f.GetType().GetField("msgbox_text", All).GetValue(f)).Contains("does not exist");
+		}
+
+		/// <summary>
+		/// Like AnswerWhere, but a window that is still open a second after its answer is answered
+		/// again: Mono's file dialog may clear the entered name while it is still being set up.
+		/// </summary>
+		static IDisposable AnswerAgain(Func<Form, bool> match, Action<Form> answer)
+		{
+			Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 50;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					DateTime last;
+					if (f.Visible && match(f) && (!answered.TryGetValue(f, out last) || DateTime.Now - last > TimeSpan.FromSeconds(1)))
+					{
+						answered[f] = DateTime.Now;
+						answer(f);
+						break;
+					}
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
 		static FileDialog Owner(Form f)
 		{
 			if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm")
@@ -52,11 +85,20 @@ namespace EvtaVel.Tests
 		/// <summary>Every open or save file dialog is answered with path.</summary>
 		public static IDisposable File(string path)
 		{
-			return AnswerWhere(f => Owner(f) != null, f =>
+			return AnswerAgain(f => Owner(f) != null || MissingFolderNotice(f), f =>
 			{
+				if (MissingFolderNotice(f))
+				{
+					f.DialogResult = DialogResult.OK;
+					return;
+				}
 				FileDialog fd = Owner(f);
-				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(fd)).Text = path;
-				typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(fd, new object[] { null, EventArgs.Empty });
+				// posted, so that this timer can answer a message box that the click opens
+				f.BeginInvoke((MethodInvoker)delegate
+				{
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", All).GetValue(fd)).Text = path;
+					typeof(FileDialog).GetMethod("OnClickOpenSaveButton", All).Invoke(fd, new object[] { null, EventArgs.Empty });
+				});
 			});
 		}
 

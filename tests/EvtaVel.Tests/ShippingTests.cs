@@ -327,16 +327,27 @@ namespace EvtaVel.Tests
 		/// <summary>Answers every window that match accepts once while the result lives.</summary>
 		static IDisposable AnswerForm(Func<Form, bool> match, Action<Form> answer)
 		{
-			List<Form> answered = new List<Form>();
+			return AnswerForm(match, answer, false);
+		}
+
+		/// <summary>
+		/// Answers every window that match accepts once; with again, a window still open a second
+		/// after its answer is answered again (Mono's file dialog may clear the entered name while
+		/// it is still being set up).
+		/// </summary>
+		static IDisposable AnswerForm(Func<Form, bool> match, Action<Form> answer, bool again)
+		{
+			Dictionary<Form, DateTime> answered = new Dictionary<Form, DateTime>();
 			Timer timer = new Timer();
 			timer.Interval = 50;
 			timer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (f.Visible && !answered.Contains(f) && match(f))
+					DateTime last;
+					if (f.Visible && match(f) && (!answered.TryGetValue(f, out last) || (again && DateTime.Now - last > TimeSpan.FromSeconds(1))))
 					{
-						answered.Add(f);
+						answered[f] = DateTime.Now;
 						answer(f);
 						break;
 					}
@@ -365,12 +376,28 @@ namespace EvtaVel.Tests
 		/// <summary>Enters path in Mono's open or save file dialog and presses its Open/Save button.</summary>
 		static IDisposable AnswerFileDialog(string path)
 		{
-			return AnswerForm(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
+			return AnswerForm(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" || MissingFolderNotice(f), f =>
 			{
-				FileDialog dialog = TestApp.Get<FileDialog>(f, "owner");
-				TestApp.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-				TestApp.Call(dialog, "OnClickOpenSaveButton", dialog, EventArgs.Empty);
-			});
+				if (MissingFolderNotice(f))
+				{
+					f.DialogResult = DialogResult.OK;
+					return;
+				}
+				// posted, so that this timer can answer a message box that the click opens
+				f.BeginInvoke((MethodInvoker)delegate
+				{
+					FileDialog dialog = TestApp.Get<FileDialog>(f, "owner");
+					TestApp.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+					TestApp.Call(dialog, "OnClickOpenSaveButton", dialog, EventArgs.Empty);
+				});
+			}, true);
+		}
+
+		/// <summary>Mono's file dialog tells when the folder it last showed (e.g. the Desktop) is missing.</summary>
+		static bool MissingFolderNotice(Form f)
+		{
+			return f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm"
+				&& TestApp.Get<string>(f, "msgbox_text").Contains("does not exist");
 		}
 	}
 }

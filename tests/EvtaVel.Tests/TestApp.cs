@@ -31,6 +31,9 @@ namespace EvtaVel.Tests
 			Environment.SetEnvironmentVariable("HOME", home);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, ".config"));
 			Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, ".local", "share"));
+			// Mono's file dialogs start in the Desktop folder of the home that the process started
+			// with, and stop with a message where it is missing.
+			Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
 			CultureInfo de = new CultureInfo("de-DE");
 			Thread.CurrentThread.CurrentCulture = de;
 			Thread.CurrentThread.CurrentUICulture = de;
