@@ -33,11 +33,9 @@ namespace EvtaVel
 		public bool AmazonPowerAnbieter, PrimeSales, AmazonVersand, Multichannel, EuropaNetzwerk, PremiumVersand, AmazonRücksendung, AmazonEntsorgung, AmazonFolienbeutel, AmazonLuftpolsterfolie, AmazonKlebeband, AmazonUndurchsichtigerFB, AmazonEtikettierservice;
 
 		/// <summary>
-		/// The constructors that take a name skip the defaults below, so other fields keep type
-		/// defaults: RefRendite 0 instead of 10, Kategorie1 0 instead of -1, Galeriebild null
-		/// instead of "nein".
+		/// The constructors that take a name start from the defaults of a new offer (below).
 		/// </summary>
-		public Dataset(string name, int fid, string note)
+		public Dataset(string name, int fid, string note) : this()
 		{
 			// constructor
 			this.Name = name;
@@ -45,14 +43,14 @@ namespace EvtaVel
 			this.Notiz = note;
 		}
 
-		public Dataset(string name, int fid)
+		public Dataset(string name, int fid) : this()
 		{
 			// constructor
 			this.Name = name;
 			this.FolderID = fid;
 		}
 
-		public Dataset(string name)
+		public Dataset(string name) : this()
 		{
 			// constructor
 			this.Name = name;

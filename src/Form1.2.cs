@@ -859,5 +859,24 @@ namespace EvtaVel
             SummeVerkäuferKosten();
             Berechnung();
         }
+        /// <summary>
+        /// Packaging / other costs typed (tbVerpackung, tbSonstigeKosten): taken like the shipping
+        /// cost (tbVersandkosten_TextChanged).
+        /// </summary>
+        private void tbVerpackung_TextChanged(object sender, System.EventArgs e)
+        {
+            TextBox tb = (TextBox)sender;
+            decimal value = string.IsNullOrEmpty(tb.Text) ? 0m : Convert.ToDecimal(tb.Text.Replace(".", ""));
+            if (tb == tbVerpackung)
+                dVerpackung = value;
+            else
+                dSonstigeKosten = value;
+            SummeVerkäuferKosten();
+            if (tb.Focused)
+            {
+                Berechnung();
+                SetUpdate(tb);
+            }
+        }
     }
 }

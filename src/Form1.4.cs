@@ -394,6 +394,7 @@ namespace EvtaVel
 			// Price at zero return is the break-even point; if the return is still negative ten
 			// currency units above it, no break-even exists and roi is set to -1.
 			roi = EinstellpreisMitRendite(0m, true);
+			dBreakEven = roi;
 			if (Rendite(roi + 10m) < 0m)
 			{
 				roi = -1m;

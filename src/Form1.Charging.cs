@@ -28,9 +28,11 @@ namespace EvtaVel
 			cdlg.dAngebotsgebühr = dAngebotsgebühr;
 			cdlg.dOptionsgebühr = dOptionsgebühr;
 			cdlg.dProvision = dProvision;
-			cdlg.dProvVersand = dProvisionKVK;
+			// With eBay's payment processing the row holds the fixed fee per order, as in SummeGebühren.
+			cdlg.dProvVersand = (bEnableEbay || bEnableEbayAustria) && bEnableEbayPayProc ? dEbayProvFix : dProvisionKVK;
 			cdlg.dEbayProvFix = dEbayProvFix;
-			cdlg.dAnzeigenGebühr = dAnzeigenGebühr;
+			// eBay.at's table shows its operating cost in this row (Gesetzliche Betriebskosten).
+			cdlg.dAnzeigenGebühr = bEnableEbayAustria ? dBetriebskosten : dAnzeigenGebühr;
 			cdlg.dIntGebühr = dIntGebühr;
 			cdlg.dPayPal = dPayPalGebühr;
 

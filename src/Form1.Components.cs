@@ -3733,7 +3733,6 @@ namespace EvtaVel
 			this.tbArtikelPreis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.tbArtikelPreis.ContextMenuStrip = this.contextMenuStripTextbox;
 			this.tbArtikelPreis.TabIndex = 0;
-			this.tbArtikelPreis.TextChanged += new System.EventHandler(this.tbKäuferKosten_Changed);
 			this.tbArtikelPreis.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbArtikelPreis.Leave += new System.EventHandler(this.textbox_Leave);
 			// 
@@ -4261,7 +4260,7 @@ namespace EvtaVel
 			this.tbVerpackung.TabIndex = 0;
 			this.tbVerpackung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbVerpackung_KeyPress);
 			this.tbVerpackung.Leave += new System.EventHandler(this.tbVerpackung_Leave);
-			this.tbVerpackung.TextChanged += new System.EventHandler(this.rbVerkäuferKosten_Changed);
+			this.tbVerpackung.TextChanged += new System.EventHandler(this.tbVerpackung_TextChanged);
 			this.tbVerpackung.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbVerpackung.Leave += new System.EventHandler(this.textbox_Leave);
 			this.tbVerpackung.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);
@@ -4311,7 +4310,7 @@ namespace EvtaVel
 			this.tbSonstigeKosten.TabIndex = 0;
 			this.tbSonstigeKosten.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbSonstigeKosten_KeyPress);
 			this.tbSonstigeKosten.Leave += new System.EventHandler(this.tbSonstigeKosten_Leave);
-			this.tbSonstigeKosten.TextChanged += new System.EventHandler(this.rbVerkäuferKosten_Changed);
+			this.tbSonstigeKosten.TextChanged += new System.EventHandler(this.tbVerpackung_TextChanged);
 			this.tbSonstigeKosten.Enter += new System.EventHandler(this.textbox_Enter);
 			this.tbSonstigeKosten.Leave += new System.EventHandler(this.textbox_Leave);
 			this.tbSonstigeKosten.EnabledChanged += new System.EventHandler(this.tbEmbedded_EnabledChanged);

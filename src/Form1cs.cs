@@ -73,8 +73,10 @@ namespace EvtaVel
                         cbVersandkostenprofil.Items.Add(p.Name);
                     }
                     // The previous selection is restored by name; if it was renamed or deleted,
-                    // Text keeps the old string but no item is selected.
+                    // the main window shows "Freie Eingabe" instead.
                     cbVersandkostenprofil.Text = oldProfile;
+                    if (cbVersandkostenprofil.SelectedIndex == -1)
+                        cbVersandkostenprofil.SelectedIndex = 0;
                     // This re-applies the profile, recalculates the current offer, and then resets
                     // every offer's Version so all are treated as changed after a profile edit.
                     cbVersandkostenprofil_SelectedIndexChanged(sender, e);
@@ -142,6 +144,8 @@ namespace EvtaVel
 						cbVersandkostenprofil.Items.Add(p.Name);
 					}
 					cbVersandkostenprofil.Text = oldProfile;
+					if (cbVersandkostenprofil.SelectedIndex == -1)
+						cbVersandkostenprofil.SelectedIndex = 0;
 					foreach (Dataset p in Angebote)
 					{
 						p.Version = 0;

@@ -135,6 +135,20 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void TheListShowsTheBreakEvenOfAnOfferCalculatedInTheMainWindow()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			NewOffer(form, "Alpha", "35,00", "50,00");
+			CalcFolder list = Open(form);
+			DataGridView grid = TestApp.Control<DataGridView>(list, "dataGridView1");
+			// category 3, 10 % of the price: 35 / 0,9
+			Assert.Equal("38,89", grid[TestApp.Control<DataGridViewColumn>(list, "ColumnBreakEven").Index, 0].FormattedValue);
+			Close(list);
+			TestApp.Close(form);
+		}
+
+		[Fact]
 		public void TheListOpensFromTheMainWindowFindsNavigatesAndLoadsTheChosenOffer()
 		{
 			Form1 form = StartWithFourOffers();

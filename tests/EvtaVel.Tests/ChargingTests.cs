@@ -64,5 +64,36 @@ namespace EvtaVel.Tests
 			Assert.Equal(Amount(form, "tbVerkaufserlös"), Amount(table, "lbSaldo"));
 			TestApp.Close(form);
 		}
+
+		/// <summary>
+		/// A commercial offer with eBay's payment processing pays a fixed fee per order: the
+		/// table counts it as the main window does, on eBay.de and on eBay.at.
+		/// </summary>
+		[Fact]
+		public void TheTableCountsEbaysFixedFeePerOrder()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			foreach (string at in new[] { "", "Austria" })
+			{
+				if (at != "")
+					EbayCalculationTests.Platform(form, "rbVerkaufskanalEbayAt", null);
+				TestApp.Control<RadioButton>(form, "rbGewerblich" + at).Checked = true;
+				TestApp.Control<ComboBox>(form, "cbKategorie1" + at).SelectedIndex = 1;
+				CalcFolderTests.Type(form, "tbEinkaufskosten", "50,00");
+				CalcFolderTests.Type(form, "tbEinstellpreis", "100,00");
+				Assert.Equal("0,35", TestApp.Control<TextBox>(form, "tbProvisionFix").Text);
+
+				TestApp.Call(form, "buttonTabelle_Click", form, EventArgs.Empty);
+				CalcFolderTests.Pump(10);
+				Charging table = TestApp.Get<Charging>(form, "cdlg");
+				Assert.Equal(0.35m, Amount(table, "lbProvVersand"));
+				Assert.Equal(Amount(form, "tbGebühren"), Amount(table, "lbSummeVerkaufsgebühren"));
+				Assert.Equal(Amount(form, "tbVerkaufserlös"), Amount(table, "lbSaldo"));
+				table.Close();
+				CalcFolderTests.Pump(10);
+			}
+			TestApp.Close(form);
+		}
 	}
 }

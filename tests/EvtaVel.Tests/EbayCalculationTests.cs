@@ -57,7 +57,7 @@ namespace EvtaVel.Tests
 		/// Chooses the platform (and a tax rate for all amounts) in the setup dialog as the user
 		/// does: channel button, OK.
 		/// </summary>
-		static void Platform(Form1 form, string channel, string tax, Action<SetupDialog> more = null)
+		internal static void Platform(Form1 form, string channel, string tax, Action<SetupDialog> more = null)
 		{
 			using (TestApp.Answer<SetupDialog>(d =>
 			{
@@ -253,7 +253,67 @@ namespace EvtaVel.Tests
 			TestApp.Close(form);
 		}
 
-		static void Save(Form1 form, string name)
+		[Fact]
+		public void PackagingAndOtherCostsCountAndComeBackWithTheSavedOffer()
+		{
+			Form1 form = StartEbayDe();
+			Type(form, "tbEinkaufskosten", "50");
+			Type(form, "tbEinstellpreis", "100");
+			Assert.Equal("38,30", Text(form, "tbVerkaufserlös"));   // 100 - 50 - 11,70
+			CalcFolderTests.Type(form, "tbVerpackung", "1,20");
+			CalcFolderTests.Type(form, "tbSonstigeKosten", "2");
+			Assert.Equal("53,20", Text(form, "tbSummeVerkäuferKosten"));
+			Assert.Equal("35,10", Text(form, "tbVerkaufserlös"));
+			Save(form, "A");
+			TestApp.Close(form);
+
+			Form1 again = TestApp.Start();
+			Assert.Equal("1,20", Text(again, "tbVerpackung"));
+			Assert.Equal("2,00", Text(again, "tbSonstigeKosten"));
+			Assert.Equal("35,10", Text(again, "tbVerkaufserlös"));
+			TestApp.Close(again);
+		}
+
+		/// <summary>
+		/// A private offer with an own shipping profile and a commercial one without, on eBay.de
+		/// and eBay.at: each shows its own buyer shipping and profit when navigated to.
+		/// </summary>
+		[Fact]
+		public void NavigationShowsEachOffersOwnBuyerShippingAndProfit()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			ShipCostProfile paket = new ShipCostProfile("Paket", "", false, false, false, 0, 0);
+			paket.Add(new ShipCost(1000, 4.00m));
+			ShippingTests.AddProfile(form, paket);
+			foreach (string at in new[] { "", "Austria" })
+			{
+				string n = at == "" ? "A" : "B";
+				if (at != "")
+					Platform(form, "rbVerkaufskanalEbayAt", null);
+				Click(form, "rbGewerblich" + at);
+				Click(form, "rbFestpreis" + at);
+				Choose(form, "cbKategorie1" + at, 1);
+				Type(form, "tbKäuferVersandkosten", "4,90");
+				Type(form, "tbEinstellpreis", "100");
+				Save(form, n + "1 Gewerblich");
+				Click(form, "rbPrivat" + at);
+				Choose(form, "cbVersandkostenprofil", 2);
+				Type(form, "tbGewicht", "500");
+				Type(form, "tbKäuferVersandkosten", "6,00");
+				Save(form, n + "2 Privat");
+				foreach (string button in new[] { "toolStripButtonLeft_Click", "toolStripButtonRight_Click" })
+				{
+					TestApp.Call(form, button, form, EventArgs.Empty);
+					Dataset shown = IoHelp.Offer(form, TestApp.Get<string>(form, "sName"));
+					Assert.Equal(shown.KäuferVersandkosten.ToString("n2"), Text(form, "tbKäuferVersandkosten"));
+					Assert.Equal(shown.Verkaufserlös.ToString("n2"), Text(form, "tbVerkaufserlös"));
+				}
+			}
+			TestApp.Close(form);
+		}
+
+		internal static void Save(Form1 form, string name)
 		{
 			using (TestApp.Answer<NewDialog>(d =>
 			{

@@ -240,6 +240,8 @@ namespace EvtaVel.Tests
 				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
 			}))
 			using (TestApp.Answer<ImportList>(d => { summary = Texts(d); d.Close(); }))
+			// a file with field names that the program does not know is not imported
+			using (TestApp.Answer<CsvImportConfirm>(d => d.DialogResult = DialogResult.Cancel))
 			{
 				TestApp.Call(form, "toolStripItemImport_Click", form, EventArgs.Empty);
 				IoHelp.WaitForWorkers(form);
@@ -334,6 +336,33 @@ namespace EvtaVel.Tests
 			Assert.Equal(4.00m, IoHelp.Offer(form, "Kerze").Einkaufskosten);
 			Assert.Contains("2 Datensätze überschrieben", summary);
 			TestApp.Close(form);
+		}
+
+		[Fact]
+		public void OffersOfACsvWithSomeColumnsGetANewOffersDefaultsAndLoadAndCalculate()
+		{
+			string home = TestApp.NewHome();
+			string path = Path.Combine(home, "teile.csv");
+			System.IO.File.WriteAllText(path, "Name;FolderName;Einkaufskosten\r\nKerze;Deko;3,50\r\nVase;Deko;12,00\r\n", Encoding.Default);
+			Form1 form = TestApp.Start();
+			Import(form, path, d => { });
+			// the offer edited is not saved when the next one is chosen
+			using (TestApp.Answer<StoreRequest>(r => TestApp.Control<Button>(r, "buttonRejectBack").PerformClick()))
+			{
+				TestApp.Control<ToolStripComboBox>(form, "toolStripAngebotsordner").SelectedItem = "Deko";
+				foreach (string[] offer in new[] { new[] { "Kerze", "3,50", "14,50" }, new[] { "Vase", "12,00", "6,00" } })
+				{
+					TestApp.Control<ToolStripComboBox>(form, "toolStripAngebot").SelectedItem = offer[0];
+					Assert.Equal(offer[0], TestApp.Get<string>(form, "sName"));
+					Assert.Equal(offer[1], TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text);
+					// a file without a profile column leaves the profile to be chosen, as the list tells
+					TestApp.Control<ComboBox>(form, "cbVersandkostenprofil").SelectedIndex = 0;
+					TestApp.Control<ComboBox>(form, "cbKategorie1").SelectedIndex = 3;
+					CalcFolderTests.Type(form, "tbEinstellpreis", "20,00");
+					Assert.Equal(offer[2], TestApp.Control<TextBox>(form, "tbVerkaufserlös").Text);
+				}
+				TestApp.Close(form);
+			}
 		}
 
 		[Fact]

@@ -178,6 +178,27 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void AfterTheShownProfileIsDeletedTheMainWindowShowsFreeEntryAndTheEditorOpensAgain()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			ShipCostProfile paket = new ShipCostProfile("Paket", "", false, false, false, 0, 0);
+			paket.Add(new ShipCost(1000, 4.00m));
+			AddProfile(form, paket);
+			Assert.Equal("4,00", CostAt(form, "Paket", "500"));
+			DeleteInEditor(form, "Paket");
+			Assert.Equal("Freie Eingabe", TestApp.Control<ComboBox>(form, "cbVersandkostenprofil").Text);
+			CalcFolderTests.Type(form, "tbVersandkosten", "3,00");
+			Assert.Equal("3,00", TestApp.Control<TextBox>(form, "tbSummeVerkäuferKosten").Text);
+
+			bool opened = false;
+			using (AnswerEditor(d => { opened = true; d.DialogResult = DialogResult.Cancel; }))
+				TestApp.Call(form, "toolStripItemVersandprofil_Click", form, EventArgs.Empty);
+			Assert.True(opened);
+			TestApp.Close(form);
+		}
+
+		[Fact]
 		public void PresetProfileGivesEveryOfferOfTheFolderTheCurrentProfile()
 		{
 			TestApp.NewHome();
@@ -304,7 +325,7 @@ namespace EvtaVel.Tests
 		}
 
 		/// <summary>An own profile as the program keeps it: in the list and in the profile combo.</summary>
-		static void AddProfile(Form1 form, ShipCostProfile scp)
+		internal static void AddProfile(Form1 form, ShipCostProfile scp)
 		{
 			TestApp.Get<ArrayList>(form, "ShipCostProfileArray").Add(scp);
 			TestApp.Control<ComboBox>(form, "cbVersandkostenprofil").Items.Add(scp.Name);
