@@ -702,6 +702,7 @@ namespace EvtaVel
 					bScale = false;
 				}
 				pd = new PrintDocument();
+				pd.PrinterSettings = prDialog1.PrinterSettings;
 				pd.PrintPage += pd_PrintPage;
 				bPrintLandscape = prDialog1.PrinterSettings.DefaultPageSettings.Landscape;
 				pd.DefaultPageSettings.Landscape = bPrintLandscape;
@@ -782,6 +783,7 @@ namespace EvtaVel
 				printPage = printFromPage + 1;
 				printDS = printFromDS;
 				printCopies = prDialog1.PrinterSettings.Copies;
+				pd.PrinterSettings.Copies = 1;
 				printCopyCount = 0;
 				PrintArea.Print(pd);
 			}
