@@ -470,7 +470,7 @@ namespace EvtaVel
 				// The search starts at the row after the current one. If nothing matches up to the
 				// end, it wraps to the top with a beep, so repeated clicks step through all
 				// matches.
-				for (index = dataGridView1.CurrentCell.RowIndex + 1; index < AngeboteGefiltert.Length; index++)
+				for (index = (dataGridView1.CurrentCell != null) ? dataGridView1.CurrentCell.RowIndex + 1 : 0; index < AngeboteGefiltert.Length; index++)
 				{
 					nameLower2 = AngeboteGefiltert[index].Name.ToLower();
 					if (nameLower2.StartsWith(tbText))
@@ -524,7 +524,7 @@ namespace EvtaVel
 				int selectedRowIndex = (dataGridView1.CurrentRow != null) ? dataGridView1.CurrentRow.Index : 0;
 				selectedNameLower = AngeboteGefiltert[selectedRowIndex].Name.ToLower();
 				matchFound = false;
-				for (index = dataGridView1.CurrentCell.RowIndex + 1; index < AngeboteGefiltert.Length; index++)
+				for (index = (dataGridView1.CurrentCell != null) ? dataGridView1.CurrentCell.RowIndex + 1 : 0; index < AngeboteGefiltert.Length; index++)
 				{
 					selectedName = AngeboteGefiltert[index].Name;
 					nameLower = selectedName.ToLower();
@@ -633,6 +633,7 @@ namespace EvtaVel
 			{
 				Help.ShowHelp(this, helpProvider1.HelpNamespace, HelpNavigator.Topic, "Kalkulationsliste.html#SelectFields");
 				bHelpRequest = false;
+				buttonFields.Enabled = true;
 			}
 			else
 			{
