@@ -173,8 +173,8 @@ namespace EvtaVel
                 cbAmazonWeightRange.SelectedIndex = -1;
 
             cbFilterOp.SelectedIndex = nFilterOp;
-            // The saved calculation base is clipped against the length of ProfileItems.
-            cbFilterCalcBase.SelectedIndex = Math.Min(nFilterCalcBase, ProfileItems.Length - 1);
+            // The saved calculation base is clipped against the number of calculation base items.
+            cbFilterCalcBase.SelectedIndex = Math.Min(nFilterCalcBase, cbFilterCalcBase.Items.Count - 1);
 
             dataArray = AngeboteInOrdner;
             foreach (Dataset ds in dataArray)
