@@ -732,7 +732,7 @@ namespace EvtaVel
 		{
 			int num;
 			int value;
-			decimal num2 = System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
+			decimal num2 = string.IsNullOrEmpty(this.tbShippingChargeThreshold.Text) ? this.dShippingChargeThreshold : System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
 			
 			this.dShippingChargeThreshold = num2;
 			// The list is rebuilt from the combo so the caller also gets folders added through the
