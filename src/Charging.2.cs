@@ -666,7 +666,7 @@ namespace EvtaVel
 
             // Berechnungszeilen
 
-            if (dVerkaufspreis == -1 || ep_ok)
+            if ((dVerkaufspreis == -1 || ep_ok) && !bInvalidCalc)
             {
                 lbResult1.Text = sInvalidCalcMessage;
             }
