@@ -95,12 +95,14 @@ namespace EvtaVel
 					return;
 				}
 				PrintDocument printDocument = new PrintDocument();
+				printDocument.PrinterSettings = printDialog.PrinterSettings;
 			  printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pd_PrintPage);
 				// The orientation chosen in the dialog is stored, so the next dialog opens with
 				// it.
 				bPrintLandscape = printDialog.PrinterSettings.DefaultPageSettings.Landscape;
 				printDocument.DefaultPageSettings.Landscape = bPrintLandscape;
 				printCopies = printDialog.PrinterSettings.Copies;
+				printDocument.PrinterSettings.Copies = 1;
 				// The copy count and counter are reset for each print job before Print starts
 				// raising PrintPage.
 				printCopyCount = 0;
