@@ -1277,6 +1277,7 @@ namespace EvtaVel
                     }
                 }
 
+                cbEdit.Items.Clear();
                 values2 = Angebotsordner.GetEnumerator();
                 while (values2.MoveNext())
                 {
@@ -1890,11 +1891,11 @@ namespace EvtaVel
 				cbEdit.Top = dataGridView1.ColumnHeadersHeight + zeile * rowheight - 1;
 				cbEdit.Left = dataGridView1.RowHeadersWidth + AngeboteSpalte2.Width;
 				cbEdit.Height = rowheight;
-				cbEdit.Visible = true;
-				cbEdit.Text = (string)dataGridView1[2, e.RowIndex].Value;
 				// oldname and oldfid identify the quote for cbEdit_SelectedIndexChanged.
 				oldname = (string)dataGridView1[1, e.RowIndex].Value;
 				oldfid = (int)dataGridView1[3, e.RowIndex].Value;
+				cbEdit.Text = (string)dataGridView1[2, e.RowIndex].Value;
+				cbEdit.Visible = true;
 				cbEdit.Focus();
 				cbEdit.Cursor = Cursors.Hand;
 				cbEdit.DroppedDown = true;
@@ -2214,6 +2215,7 @@ namespace EvtaVel
 								if (fds.FolderID == r)
 								{
 									Angebotsordner.Remove(fds);
+									cbEdit.Items.Remove(fds.FolderName);
 									break;
 								}
 							}
@@ -2602,6 +2604,7 @@ namespace EvtaVel
                     bPrintRangeSelection = (printDlg.PrinterSettings.PrintRange == PrintRange.Selection ? true : false);
                     bPrintRangeCurrentPage = (printDlg.PrinterSettings.PrintRange == PrintRange.CurrentPage ? true : false);
                     pd = new PrintDocument();
+                    pd.PrinterSettings.PrinterName = printDlg.PrinterSettings.PrinterName;
                     pd.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
 
                     bPrintLandscape = printDlg.PrinterSettings.DefaultPageSettings.Landscape;
@@ -2876,7 +2879,7 @@ namespace EvtaVel
 			
 			// printDS has moved past this page's rows, and comparing it with printToDS decides
 			// whether this copy continues.
-			if (printDS < printToDS)
+			if (printDS <= printToDS)
 			{
 				printPage++;
 				ev.HasMorePages = true;
