@@ -119,6 +119,7 @@ namespace EvtaVel
                 else
                 {
                     PrintDoc = new PrintDocument();
+                    PrintDoc.PrinterSettings.PrinterName = printDlg.PrinterSettings.PrinterName;
                     PrintDoc.PrintPage += pd_PrintPage;
                     // The chosen orientation is kept in bPrintLandscape so the next print dialog
                     // opens with it.
