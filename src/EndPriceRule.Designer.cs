@@ -323,12 +323,14 @@ namespace EvtaVel
                 else
                 {
                     document = new PrintDocument();
+                    document.PrinterSettings = this.printDlg.PrinterSettings;
                     document.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
                     this.bPrintLandscape = this.printDlg.PrinterSettings.DefaultPageSettings.Landscape;
                     document.DefaultPageSettings.Landscape = this.bPrintLandscape;
                     this.printFromPage = this.printDlg.PrinterSettings.FromPage;
                     this.printToPage = this.printDlg.PrinterSettings.ToPage;
                     this.printCopies = this.printDlg.PrinterSettings.Copies;
+                    document.PrinterSettings.Copies = 1;
                     this.printCopyCount = 0;
                     this.bFirstPrintPage = true;
                     trimChars = new char[] { '\n' };
