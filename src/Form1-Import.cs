@@ -33,7 +33,7 @@ namespace EvtaVel {
 
 			LoadOldData(oldDataset);
 
-			ret = (string)e.Result;
+			ret = (e.Error != null) ? e.Error.Message : (string)e.Result;
 			
 			// Form für Eingabe der zu importierenden Kalkulationen aufrufen, wenn der Hintergrundworker
 			// kein Ergebnis zurückgibt
