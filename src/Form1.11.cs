@@ -334,7 +334,7 @@ namespace EvtaVel {
         private void bgWorkerCsvExportAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             string str = null;
             wm.Visible = false;
-            str = (string)e.Result;
+            str = (e.Error != null) ? e.Error.Message : (string)e.Result;
             // A null or empty Result means success.
             if (string.IsNullOrEmpty(str)) {
                 if (nSaveDsCount < 0) {
@@ -433,7 +433,7 @@ namespace EvtaVel {
         private void bgWorkerCsvExportFolder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             string str = null;
             wm.Visible = false;
-            str = (string)e.Result;
+            str = (e.Error != null) ? e.Error.Message : (string)e.Result;
             if (string.IsNullOrEmpty(str)) {
                 // 0 comes from an empty folder, a negative value from the 10-offer limit.
                 if (nSaveDsCount == 0) {
@@ -502,7 +502,7 @@ namespace EvtaVel {
         private void bgWorkerXmlExportAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             string str = null;
             wm.Visible = false;
-            str = (string)e.Result;
+            str = (e.Error != null) ? e.Error.Message : (string)e.Result;
             if (string.IsNullOrEmpty(str)) {
                 MessageBox.Show("Alle Daten wurden erfolgreich gesichert!", "Angebotsdaten sichern (.xml)",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -592,7 +592,7 @@ namespace EvtaVel {
         private void bgWorkerXmlExportFolder_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             string str = null;
             wm.Visible = false;
-            str = (string)e.Result;
+            str = (e.Error != null) ? e.Error.Message : (string)e.Result;
             if (string.IsNullOrEmpty(str)) {
                 // An empty folder still produces a file with no offers; only the message differs.
                 if (nSaveDsCount == 0) {
