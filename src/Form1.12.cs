@@ -242,7 +242,7 @@ namespace EvtaVel
 			while(sr.Peek() > 0)
 			{
                 char[] c1 = new char[1];
-                c1[0] = (char)csvFieldDelimiter;
+                c1[0] = delimiter;
                 s = sr.ReadLine().Trim(c1).Trim();
 
                 if (s == "")
@@ -254,7 +254,7 @@ namespace EvtaVel
 				}
 
                 c1 = new char[1];
-                c1[0] = (char)csvFieldDelimiter;
+                c1[0] = delimiter;
                 fieldsLine = s.Split(c1);
                 
                 if (fieldsLine.Length == 2)
