@@ -345,6 +345,7 @@ namespace EvtaVel
                                 }
                                 toolStripSearchAngebot.Text = fname;
                                 LoadDataset((uint)nCalcCounter);
+                                mFolder.LastDataset = fname;
                             }
                         }
                         else
@@ -421,9 +422,9 @@ namespace EvtaVel
                             {
                                 cbKategorie1Austria.DroppedDown = true;
                             }
+                            mFolder.LastDataset = fname;
+                            mFolder.Count++;
                         }
-                        mFolder.LastDataset = fname;
-                        mFolder.Count++;
                         UpdateNaviPos();
                         bFolderDirty = true;
                         ClearUpdate();
@@ -568,13 +569,14 @@ namespace EvtaVel
                             // nFolder is the folder matched above, or the last folder in the list
                             // if none matched.
                             nFolder.Count++;
+                            bFolderDirty = true;
                         }
                     }
 
                     bLoadExtern = true;
                     LoadToolstripAngebote(iFolderID, true);
                     toolStripSearchAngebot.Text = sName;
-                    bFolderDirty = (nFolder.LastDataset != sName);
+                    bFolderDirty = bFolderDirty || (nFolder.LastDataset != sName);
                     nFolder.LastDataset = sName;
                     UpdateNaviPos();
                     bLoadExtern = false;
