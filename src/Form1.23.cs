@@ -146,11 +146,11 @@ namespace EvtaVel
                     xAngebotsnamen[j] = ds.Name;
                 }
                 progress = 0;
-                // Sized to nLines as an upper bound and trimmed to the used length after the
-                // import.
+                // Sized to upper bounds (nLines for offers, nFolders for folders) and trimmed to
+                // the used length after the import.
                 Importnamen = new string[nLines];
-                Ordnernamen = new string[nLines];
-                IOrdnernamen = new string[nLines];
+                Ordnernamen = new string[nFolders];
+                IOrdnernamen = new string[nFolders];
 
                 UpdateFolderCount();
 
@@ -479,7 +479,7 @@ namespace EvtaVel
 
             LoadOldData(oldDataset);
 
-            result = (string)e.Result;
+            result = (e.Error != null) ? e.Error.Message : (string)e.Result;
 
             if (string.IsNullOrEmpty(result))
             {
@@ -789,10 +789,7 @@ namespace EvtaVel
                                 // Overrides the file's FolderID with the ID resolved above.
                                 dsImport.FolderID = fdsOrdner.FolderID; // Import wird generell in aktuellen Ordner importiert
 
-                                if (i == 46)
-                                {
-                                    dsImport.Version = 0;
-                                }
+                                dsImport.Version = 0;
 
                                 if (dsImport.VersandkostenProfil == varsprof1)
                                     dsImport.VersandkostenProfil = varsprof2;
