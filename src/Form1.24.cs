@@ -480,7 +480,7 @@ namespace EvtaVel
         }
 
         /// <summary>
-        /// On an error only the message is shown, with code E040, and EndCalculate is not called.
+        /// On an error the message is shown, with code E040, and EndCalculate is called afterwards.
         /// </summary>
         private void bgWorkerMassCalc_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
         {
@@ -488,6 +488,7 @@ namespace EvtaVel
             {
                 MessageBox.Show( "E040: " + e.Error.Message, "CSV-Angebotsliste kalkulieren", 
                     MessageBoxButtons.OK, MessageBoxIcon.Error );
+                this.Invoke( new MethodInvoker( EndCalculate ) );
             }
             else
             {
