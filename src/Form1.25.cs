@@ -68,10 +68,10 @@ namespace EvtaVel
 
 						foreach (FolderDS folderDS in this.Angebotsordner){
 							if (folderDS.FolderID == this.dsCalculation.FolderID){
-								// Sets the folder count to the number of added offers instead of
-								// adding to it. Only the first folder whose ID matches the current
-								// calculation folder is updated.
-								folderDS.Count = this.nAddImport;
+								// Adds the number of added offers to the folder count. Only the
+								// first folder whose ID matches the current calculation folder is
+								// updated.
+								folderDS.Count += this.nAddImport;
 								break;
 							}
 						}                        
