@@ -994,7 +994,7 @@ namespace EvtaVel
 								dKäuferVersandkosten = dKäuferVersandkostenVorgabe;
 								dsCalculation.KäuferVersandkosten = dKäuferVersandkosten;
 								control5 = MassCalcProfit(dsCalculation);
-								error = dEinstellpreis < dShippingChargeThreshold;
+								error = dEinstellpreis != -1m && dEinstellpreis < dShippingChargeThreshold;
 							}
 						}
 						else
@@ -1002,7 +1002,7 @@ namespace EvtaVel
 							dKäuferVersandkosten = dKäuferVersandkostenVorgabe;
 							dsCalculation.KäuferVersandkosten = dKäuferVersandkosten;
 							control5 = MassCalcProfit(dsCalculation);
-							error = dEinstellpreis < dShippingChargeThreshold;
+							error = dEinstellpreis != -1m && dEinstellpreis < dShippingChargeThreshold;
 						}
 					}
 					else
