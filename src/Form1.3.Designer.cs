@@ -263,7 +263,7 @@ namespace EvtaVel
                         fs = (FolderDS)Angebotsordner[j];
                         if (fs.FolderID == id)
                         {
-                            bFolderDirty = fs.LastDataset != name;
+                            bFolderDirty |= fs.LastDataset != name;
                             fs.LastDataset = name;
                             break;
                         }
@@ -357,7 +357,7 @@ namespace EvtaVel
             else
             {
                 edlg.Visible = false;
-                bFolderDirty = edlg.bFolderRenamed == true || edlg.bFolderDeleted == true || edlg.bFolderCopied == true || edlg.bFolderAdded == true;
+                bFolderDirty |= edlg.bFolderRenamed == true || edlg.bFolderDeleted == true || edlg.bFolderCopied == true || edlg.bFolderAdded == true;
                 if (edlg.bFolderRenamed == true || edlg.bFolderDeleted == true || edlg.bFolderAdded == true)
                 {
                     bLoadExtern = true;
