@@ -81,8 +81,15 @@ namespace EvtaVel
             else
             {
                 // Dots are stripped as thousands separators before parsing with the current
-                // culture. Text that cannot be parsed throws here.
-                dTemp = Convert.ToDecimal(tbKäuferVersandkosten.Text.Replace(".", ""));
+                // culture. Text that cannot be parsed is ignored and the stored value is kept.
+                try
+                {
+                    dTemp = Convert.ToDecimal(tbKäuferVersandkosten.Text.Replace(".", ""));
+                }
+                catch (System.Exception)
+                {
+                    return;
+                }
             }
             decimal dGlobal = dTemp;
             // Nothing is recalculated when the parsed value has not changed. An empty box counts
@@ -129,7 +136,14 @@ namespace EvtaVel
                 }
                 else
                 {
-                    dTemp = Convert.ToDecimal(tbSonderertrag.Text.Replace(".", ""));
+                    try
+                    {
+                        dTemp = Convert.ToDecimal(tbSonderertrag.Text.Replace(".", ""));
+                    }
+                    catch (System.Exception)
+                    {
+                        return;
+                    }
                 }
                 decimal dGlobal = dTemp;
                 if (dGlobal != dSonderertrag)
@@ -166,7 +180,7 @@ namespace EvtaVel
         }
 
         /// <summary>
-        /// Parses the listing price. Unlike the other boxes, unparsable text is ignored here and
+        /// Parses the listing price. Unparsable text is ignored here and
         /// the previous dEinstellpreis is kept.
         /// </summary>
         private void EinstellpreisTextChanged()
@@ -293,7 +307,14 @@ namespace EvtaVel
                 }
                 else
                 {
-                    dTemp = Convert.ToDecimal(tbVerkaufserlös.Text.Replace(".", ""));
+                    try
+                    {
+                        dTemp = Convert.ToDecimal(tbVerkaufserlös.Text.Replace(".", ""));
+                    }
+                    catch (System.Exception)
+                    {
+                        return;
+                    }
                 }
                 decimal dGlobal = dTemp;
                 // When the slider has focus, the value is applied even if it is unchanged, so
