@@ -104,6 +104,8 @@ namespace EvtaVel
 							// re-enter this method and recalculate.
 							cbVersandkostenprofil.SelectedIndexChanged -= new System.EventHandler(this.cbVersandkostenprofil_SelectedIndexChanged);
 							cbVersandkostenprofil.Text = sv_past;
+							sVersandkostenProfil = sv_past;
+							this.tbVersandkosten.ReadOnly = sv_past != "Freie Eingabe";
 							cbVersandkostenprofil.SelectedIndexChanged += new System.EventHandler(this.cbVersandkostenprofil_SelectedIndexChanged);
 							bUpdate = bPast;
 							return;
