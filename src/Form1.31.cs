@@ -592,6 +592,7 @@ namespace EvtaVel {
 			{
 				Help.ShowHelp(this, this.helpProvider1.HelpNamespace, HelpNavigator.Topic, "AngebotsdatenOrdnerweitAendern.html");
 				bHelpFlag = false;
+				bHelpRequest = false;
 				return;
 			}
 			folderIDFilter = 0;
