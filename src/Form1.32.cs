@@ -90,10 +90,10 @@ namespace EvtaVel
 					{
 						if ( olddata.FolderID == nFolderID )
 						{
-                            // The write side tests cbMindestpreis, while the message side tests
-                            // cbMindestpreisAustria. Both take their values from bMindestpreis and
+                            // The write side tests cbMindestpreisAustria, as the message side does.
+                            // Both take their values from bMindestpreis and
                             // dMindestpreis.
-                            if (cbMindestpreis.Enabled)
+                            if (cbMindestpreisAustria.Enabled)
                             {
                                 olddata.OptionMindestpreis = bMindestpreis;
                                 olddata.Mindestpreis = dMindestpreis;
