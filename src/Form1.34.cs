@@ -855,7 +855,7 @@ namespace EvtaVel
 			WaitMessageLocation = wm.Location;
 			wm.Visible = false;
 
-			message = (string)e.Result;
+			message = e.Error != null ? e.Error.Message : (string)e.Result;
 			if (!string.IsNullOrEmpty(message))
 			{
 				MessageBox.Show("E025: " + message, "EvtaVel", MessageBoxButtons.OK, MessageBoxIcon.Error);
