@@ -398,7 +398,7 @@ string message = null;
 			// reappear at the same place.
 			WaitMessageLocation = newLocation;
 			wm.Visible = false;
-			message = (string)e.Result;
+			message = (e.Error != null) ? e.Error.Message : (string)e.Result;
 			if (string.IsNullOrEmpty(message) == false)
 			{
 				MessageBox.Show("E004: " + message, "EvtaVel" + " Programmstart",
