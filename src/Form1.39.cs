@@ -729,7 +729,10 @@ namespace EvtaVel
             {
                 // Dots are removed before conversion, so they are taken as thousands separators.
                 // Empty text means 0.
-                dNewValue = (string.IsNullOrEmpty(tbAnzeigentarif.Text)) ? nTest : Convert.ToDecimal(tbAnzeigentarif.Text.Replace(".", ""));
+                if (string.IsNullOrEmpty(tbAnzeigentarif.Text))
+                    dNewValue = nTest;
+                else if (!decimal.TryParse(tbAnzeigentarif.Text.Replace(".", ""), out dNewValue))
+                    dNewValue = dAnzeigenTarif;
                 if (dNewValue != dAnzeigenTarif)
                 {
                     dAnzeigenTarif = dNewValue;
