@@ -137,7 +137,7 @@ namespace EvtaVel
 			if( ds.Anzeigen && iServicestatus != 2 )
 			{
 				decimal p41 = Convert.ToDecimal( 100 );
-				decimal tmpAngebotsgebührAnzeigen = ( p10 - ds.KäuferVersandkosten ) * dAnzeigenTarif / p41;
+				decimal tmpAngebotsgebührAnzeigen = ( p10 - ds.KäuferVersandkosten ) * ds.Anzeigentarif / p41;
 
 				// add UStVerkaufsgebühr
 				decimal p42 = Convert.ToDecimal( 100 );
@@ -656,7 +656,7 @@ namespace EvtaVel
 			min = p10;										// min is default
 
 			// min ist wie max
-			if( bNetto )
+			if( ds.Netto )
 			{
 				decimal p04 = Convert.ToDecimal( 100 );
 				decimal p05 = Convert.ToDecimal( dUStVerkauf );
