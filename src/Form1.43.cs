@@ -203,8 +203,7 @@ namespace EvtaVel
 					case 110:
 					case 111:
 					case 112:
-						// This group writes rates1, not rates2, in every branch.
-						rates1 = defRatesAllAustria;
+						rates2 = defRatesAllAustria;
 						rbInseratAustria.Checked = true;
 						bConstEbayProvRate = true;
 						break;
@@ -505,7 +504,7 @@ namespace EvtaVel
 					case 110:
 					case 111:
 					case 112:
-						rates1 = defRatesAllAustria;
+						rates2 = defRatesAllAustria;
 						rbInseratAustria.Checked = true;
 						bConstEbayProvRate = true;
 						break;
@@ -805,7 +804,7 @@ namespace EvtaVel
 				case 110:
 				case 111:
 				case 112:
-					rates1 = defRatesAllAustria;
+					rates2 = defRatesAllAustria;
 					rbInseratAustria.Checked = true;
 					bConstEbayProvRate = true;
 					break;
@@ -1103,7 +1102,7 @@ namespace EvtaVel
 				case 110:
 				case 111:
 				case 112:
-					rates1 = defRatesAllAustria;
+					rates2 = defRatesAllAustria;
 					rbInseratAustria.Checked = true;
 					bConstEbayProvRate = true;
 					break;
