@@ -92,7 +92,7 @@ namespace EvtaVel
 							decimal variablePart = (this.dEinstellpreis - threshold) * provRate;
 							decimal provision = provFix + variablePart;
 							this.dProvision = provision;
-							decimal undiscounted = this.dProvision + this.dEbayProvFixInit;
+							decimal undiscounted = this.dProvision + (this.dEbayProvFixInit * divBasis);
 							this.dEbayProvDiscount = undiscounted;
 							decimal discounted = this.dProvision * discountFactor;
 							this.dProvision = discounted;
