@@ -624,8 +624,8 @@ namespace EvtaVel {
                 decimal dAngebot;
                 if (string.IsNullOrEmpty(tbAngebotsgebühr.Text))
                     dAngebot = iZeroValue;
-                else
-                    dAngebot = Convert.ToDecimal(tbAngebotsgebühr.Text.Replace(".", ""));
+                else if (!decimal.TryParse(tbAngebotsgebühr.Text.Replace(".", ""), out dAngebot))
+                    return;
                 if (dAngebot != dAngebotsgebühr) {
                     dAngebotsgebühr = dAngebot;
                     decimal dSummeGebührenEintrag = SummeGebühren();
@@ -644,8 +644,8 @@ namespace EvtaVel {
                 decimal dOption;
                 if (string.IsNullOrEmpty(tbOptionsgebühr.Text))
                     dOption = iZeroValue;
-                else
-                    dOption = Convert.ToDecimal(tbOptionsgebühr.Text.Replace(".", ""));
+                else if (!decimal.TryParse(tbOptionsgebühr.Text.Replace(".", ""), out dOption))
+                    return;
                 if (bEnableEbay || bEnableEbayAustria) {
                     if (!cbUStOptionsgebühr.Checked) {
                         decimal dOptionUStTemp = iPercentage + dUStVerkaufsgebühr;
