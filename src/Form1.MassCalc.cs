@@ -72,11 +72,11 @@ namespace EvtaVel
 					// quotient is decimal; with 19 % VAT, 119 becomes 119 * 100 / 119 = 100.
 					dVerkaufserlös = dVerkaufserlös * (iBoxHundred / (iBoxHundred + dUStVerkauf)); //Erlöse sind ebenfalls in Brutto
 				}
-				if (ds.Netto && ds.UStSonderertrag)
+				if (bSonderertrag && ds.Netto && ds.UStSonderertrag)
 				{ //Sonderertrag ist Netto
 					dVerkaufserlös = dVerkaufserlös + (dSonderertrag * iBoxHundred / (iBoxHundred + dUStSonderertrag));
 				}
-				else
+				else if (bSonderertrag)
 				{
 					dVerkaufserlös = dVerkaufserlös + dSonderertrag; //Sonderertrag ist Brutto
 				}
@@ -91,7 +91,7 @@ namespace EvtaVel
 					if (bUStEinkaufskosten) dEinkaufskosten = dEinkaufskosten * iBoxHundred / (iBoxHundred + dUStEinkaufskosten);
 					// Only freely entered shipping is converted to net here; the profile-based
 					// costs from CalcShipCost already receive ds.Netto.
-					if (bUStVersandkosten && ds.VersandkostenProfil == "Freie Eingabe")
+					if (ds.UStVersandkosten && ds.VersandkostenProfil == "Freie Eingabe")
 						dVersandkosten = dVersandkosten * iBoxHundred / (iBoxHundred + dUStVersandkosten);
 					if (bUStVerpackung) dVerpackungskosten = dVerpackungskosten * iBoxHundred / (iBoxHundred + dUStVerpackung);
 					if (bUStSonstigeKosten)
