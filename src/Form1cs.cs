@@ -481,7 +481,10 @@ namespace EvtaVel
 				// profile combo itself, so that change is kept and then applied to the whole
 				// folder.
 				if (nUpdateCount > 1 || objUpdate != (object)cbVersandkostenprofil)
-					ServeUpdateRequest(true);
+				{
+					if (!ServeUpdateRequest(true))
+						return;
+				}
 
 				profile = cbVersandkostenprofil.Text;
 				addMessage = profile == "Freie Eingabe" ? "\nübernommen werden?" : "\n- unabhängig vom eingestellten Gewicht -\nübernommen werden?";
