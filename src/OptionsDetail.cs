@@ -417,6 +417,7 @@ namespace EvtaVel
 			}
 
 			p = new PrintDocument();
+			p.PrinterSettings.PrinterName = pd.PrinterSettings.PrinterName;
 			p.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
 			// The orientation chosen by the user is kept, so the next print dialog opens with it.
 			bPrintLandscape = pd.PrinterSettings.DefaultPageSettings.Landscape;
@@ -841,7 +842,8 @@ namespace EvtaVel
 			string s = null;
 			
 			s = Convert.ToString(@decimal);
-			s = s.Trim(new char[]{'0'});
+			if (s.IndexOf(',') >= 0)
+				s = s.TrimEnd(new char[]{'0'});
 			s = s.Trim(new char[]{','});
 			
 			return s;
