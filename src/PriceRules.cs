@@ -269,6 +269,7 @@ namespace EvtaVel
                 }
 
                 PrintDocument pd2 = new PrintDocument();
+                pd2.PrinterSettings.PrinterName = pd.PrinterSettings.PrinterName;
                 pd2.PrintPage += new PrintPageEventHandler(pd_PrintPage);
 
                 // Keeps the orientation chosen in the dialog for the next print.
@@ -405,10 +406,9 @@ namespace EvtaVel
                 printPage = printFromPage;
                 // Index of the first row of the start page: page 2 with 47 lines starts at row 47.
                 printDS = (printFromPage - 1) * linesPerPage;
-                // printToDS is the last row index, capped at RowCount - 1. With the whole range
-                // selected that index is the empty new-row placeholder, and the loop below never
-                // prints the row at printToDS.
-                printToDS = Math.Min(printToPage * linesPerPage - 1, dataGridView1.RowCount - 1);
+                // printToDS is the row after the last one to print, capped at RowCount - 1, the
+                // empty new-row placeholder, which the loop below never prints.
+                printToDS = Math.Min(printToPage * linesPerPage, dataGridView1.RowCount - 1);
 
                 bFirstPrintPage = false;
             }
@@ -495,7 +495,7 @@ namespace EvtaVel
 
             // Rows printDS up to but not including bodyRows are printed. The next page resumes at
             // bodyRows, so no row between pages is lost.
-            int bodyRows = Math.Min(printDS + linesPerPage - 1, printToDS);
+            int bodyRows = Math.Min(printDS + linesPerPage, printToDS);
             int printRowsBegin = printDS;
 
             while (printDS < bodyRows)
