@@ -78,7 +78,7 @@ namespace EvtaVel
 			else if(boolDecimal2 == false)
 				result = sortOrderModifier;
 			else if (decimal1 == decimal2)
-				result = String.Compare(rx.Cells[column2].Value.ToString(), ry.Cells[column2].Value.ToString());
+				result = String.Compare(Convert.ToString(rx.Cells[column2].Value), Convert.ToString(ry.Cells[column2].Value));
 			else if(decimal1 > decimal2)
 				result = 1 * sortOrderModifier;
 			else
