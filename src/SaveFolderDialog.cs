@@ -188,6 +188,7 @@ namespace EvtaVel
 
 		private void SaveFolderDialog_Load(object sender, System.EventArgs e)
 		{
+			object oAlle = cbFolder.Items[0];
 			// Sorted is set before the folders are added, so they are inserted in order.
 			cbFolder.Sorted = bSortList;
 			// Angebotsordner must be set before the dialog is shown, or Load throws.
@@ -195,6 +196,10 @@ namespace EvtaVel
 			{
 				cbFolder.Items.Add(Angebotsordner[i]);
 			}
+			// The "-- Alle Ordner sichern --" entry goes back to index 0 after sorting.
+			cbFolder.Sorted = false;
+			cbFolder.Items.Remove(oAlle);
+			cbFolder.Items.Insert(0, oAlle);
 			// In a DropDownList combo, Text can only select an existing entry equal to
 			// sAngebotsordner.
 			cbFolder.Text = sAngebotsordner;
