@@ -234,6 +234,7 @@ namespace EvtaVel
 				cbProfile_SelectedIndexChanged(sender, e);
 				
 				pdoc = new PrintDocument();
+				pdoc.PrinterSettings = pd.PrinterSettings;
 				
 				pdoc.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
 				
@@ -243,6 +244,7 @@ namespace EvtaVel
 				printFromPage = pd.PrinterSettings.FromPage;
 				printToPage = pd.PrinterSettings.ToPage;
 				printCopies = pd.PrinterSettings.Copies;
+				pdoc.PrinterSettings.Copies = 1;
 				// Copy counting restarts for each print job.
 				printCopyCount = 0;
 				
@@ -293,9 +295,9 @@ namespace EvtaVel
 				// Rows index of the first row of the start page. For example, with linesPerPage 40
 				// and printFromPage 2, printing starts at row 40.
 				printDS = (this.printFromPage - 1)*this.linesPerPage;
-				// Index of the last row to print, capped at the last grid row. For example,
-				// printToPage 3 with 40 lines gives 119, or RowCount - 1 if the grid is shorter.
-				printToDS = Math.Min((this.printToPage*this.linesPerPage - 1), this.dataGridView1.RowCount - 1);
+				// Index of the last row to print, capped at the last grid row before the new-row
+				// placeholder. For example, printToPage 3 with 40 lines gives 119.
+				printToDS = Math.Min((this.printToPage*this.linesPerPage - 1), this.dataGridView1.RowCount - (this.dataGridView1.AllowUserToAddRows ? 2 : 1));
 				bFirstPrintPage = false;
 			}
 			
@@ -475,9 +477,9 @@ namespace EvtaVel
 			
 			int firstDS = printDS;
 			// printDS carries over between calls, so the next page starts where this loop stopped.
-			// The loop stops before lim, which is the smaller of printDS + linesPerPage - 1 and
+			// The loop stops after lim, which is the smaller of printDS + linesPerPage - 1 and
 			// printToDS.
-			for(int lim = Math.Min(printDS + linesPerPage - 1, printToDS); printDS < lim; printDS = printDS + 1) {
+			for(int lim = Math.Min(printDS + linesPerPage - 1, printToDS); printDS <= lim; printDS = printDS + 1) {
 				rectLableL.Y = (float)(rectLableL.Y + rectLableL.Height);
 				rectLableR.Y = rectLableL.Y;
 				
@@ -506,7 +508,7 @@ namespace EvtaVel
 			}else{
 				printCopyCount = 0;
 				printPage = printPage + 1;
-				e.HasMorePages = this.printDS < printToDS;
+				e.HasMorePages = this.printDS <= printToDS;
 			}
 		}
 		
