@@ -812,6 +812,11 @@ namespace EvtaVel {
                     // restore previous value in case of error
                     dGewicht = iResult2;
                 }
+                catch (System.OverflowException) {
+                    bResult = false;
+                    // restore previous value in case of error
+                    dGewicht = iResult2;
+                }
             }
             if (bResult) {
                 // The other platform's weight box is filled only when this box has the focus, so
