@@ -465,9 +465,9 @@ namespace EvtaVel
 					{
 						iAngebot = i;
 						LoadDataset((uint)iAngebot);
-						// The folder counts as changed only when a different offer than the last
-						// remembered one is loaded.
-						bFolderDirty = folderItem.LastDataset == angebotssuche? false: true;
+						// Loading a different offer than the last remembered one marks the folder
+						// as changed; a change marked before stays.
+						bFolderDirty |= folderItem.LastDataset != angebotssuche;
 						folderItem.LastDataset = angebotssuche;
 						break;
 					}

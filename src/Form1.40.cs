@@ -360,7 +360,7 @@ namespace EvtaVel
 						if (fds.FolderName == toolStripAngebotsordner.Text) {
 							iFolderID = fds.FolderID;
 							// Angebotsordner geändert ?
-							bFolderDirty = (fds.LastDataset != sName);
+							bFolderDirty |= (fds.LastDataset != sName);
 							fds.LastDataset = sName;
 							break;
 						}
