@@ -821,8 +821,15 @@ namespace EvtaVel
             else if (!bRetroCalc)
             {
                 // Thousands dots are removed before parsing. Convert.ToDecimal uses the current
-                // culture and throws on text it cannot parse.
-                dEinkaufskosten = Convert.ToDecimal(tbEinkaufskosten.Text.Replace(".", ""));
+                // culture; text it cannot parse is ignored and the stored value is kept.
+                try
+                {
+                    dEinkaufskosten = Convert.ToDecimal(tbEinkaufskosten.Text.Replace(".", ""));
+                }
+                catch (System.Exception)
+                {
+                    return;
+                }
             }
             SummeVerkäuferKosten();
 
@@ -866,7 +873,15 @@ namespace EvtaVel
         private void tbVerpackung_TextChanged(object sender, System.EventArgs e)
         {
             TextBox tb = (TextBox)sender;
-            decimal value = string.IsNullOrEmpty(tb.Text) ? 0m : Convert.ToDecimal(tb.Text.Replace(".", ""));
+            decimal value;
+            try
+            {
+                value = string.IsNullOrEmpty(tb.Text) ? 0m : Convert.ToDecimal(tb.Text.Replace(".", ""));
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
             if (tb == tbVerpackung)
                 dVerpackung = value;
             else

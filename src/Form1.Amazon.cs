@@ -860,7 +860,14 @@ namespace EvtaVel
 
 			if (tbLagergebühr.Focused)
 			{
-				dNewValue = (string.IsNullOrEmpty(tbLagergebühr.Text)) ? nTest : Convert.ToDecimal(tbLagergebühr.Text.Replace(".", ""));
+				try
+				{
+					dNewValue = (string.IsNullOrEmpty(tbLagergebühr.Text)) ? nTest : Convert.ToDecimal(tbLagergebühr.Text.Replace(".", ""));
+				}
+				catch (Exception)
+				{
+					return;
+				}
 				if (dNewValue != dLagergebühr)
 				{
 					dLagergebühr = dNewValue;
@@ -879,7 +886,14 @@ namespace EvtaVel
 
 			if (tbLagergebührMCF.Focused)
 			{
-				dNewValue = (string.IsNullOrEmpty(tbLagergebührMCF.Text)) ? nTest : Convert.ToDecimal(tbLagergebührMCF.Text.Replace(".", ""));
+				try
+				{
+					dNewValue = (string.IsNullOrEmpty(tbLagergebührMCF.Text)) ? nTest : Convert.ToDecimal(tbLagergebührMCF.Text.Replace(".", ""));
+				}
+				catch (Exception)
+				{
+					return;
+				}
 				if (dNewValue != dLagergebühr)
 				{
 					dLagergebühr = dNewValue;

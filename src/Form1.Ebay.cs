@@ -1234,7 +1234,14 @@ namespace EvtaVel
 				decimal dTemp = 0m;
 				if (!string.IsNullOrEmpty(tbUmsatzrendite.Text))
 				{
-					dTemp = Convert.ToDecimal(tbUmsatzrendite.Text.Replace(".", "")) / 100m;
+					try
+					{
+						dTemp = Convert.ToDecimal(tbUmsatzrendite.Text.Replace(".", "")) / 100m;
+					}
+					catch (Exception)
+					{
+						return;
+					}
 				}
 				if (dTemp != dUmsatzrendite || trackBarVerkaufserlös.Focused)
 				{
@@ -1263,7 +1270,14 @@ namespace EvtaVel
 			}
 			else
 			{
-				dVersandkosten = Convert.ToDecimal(tbVersandkosten.Text.Replace(".", ""));
+				try
+				{
+					dVersandkosten = Convert.ToDecimal(tbVersandkosten.Text.Replace(".", ""));
+				}
+				catch (Exception)
+				{
+					return;
+				}
 			}
 			SummeVerkäuferKosten();
 			if (tbVersandkosten.Focused)
