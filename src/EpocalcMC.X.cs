@@ -56,7 +56,8 @@ namespace EvtaVel
 					// when the folder is rewritten.
 					if (nUpdateCount > 1 || objUpdate != (object)tbAngebotsgebühr)
 					{
-						ServeUpdateRequest(true);
+						if (!ServeUpdateRequest(true))
+							return;
 					}
 					string text2;
 					if (string.IsNullOrEmpty(tbAngebotsgebühr.Text))
@@ -155,7 +156,8 @@ namespace EvtaVel
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)tbOptionsgebühr)
 					{
-						ServeUpdateRequest(true);
+						if (!ServeUpdateRequest(true))
+							return;
 					}
 					string text2;
 					if (string.IsNullOrEmpty(tbOptionsgebühr.Text))
@@ -279,7 +281,8 @@ namespace EvtaVel
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)rbNetto)
 					{
-						ServeUpdateRequest(true);
+						if (!ServeUpdateRequest(true))
+							return;
 					}
 					string text = ((!flag) ? "Brutto" : "Netto");
 					string text2 = (flag2 ? " gewerblichen Angebote\n" : " Angebote ");

@@ -230,7 +230,8 @@ namespace EvtaVel
 					// when the bulk change clears the update state.
 					if (nUpdateCount > 1 || objUpdate != rbAmazonBasis)
 					{					// something other then this property has been changed -
-						ServeUpdateRequest(true);	// (about to) close current folder (most recently changed property)
+						if (!ServeUpdateRequest(true))	// (about to) close current folder (most recently changed property)
+							return;
 					}
 					bool bPower = rbAmazonPower.Checked;
 					string sProfil;

@@ -266,8 +266,10 @@ namespace EvtaVel
 				if (nCount>1) {
 					// Pending edits are served first, unless the only pending update comes from
 					// this combo box itself.
-					if (nUpdateCount>1 || objUpdate!=this.cbKategorie1)
-						this.ServeUpdateRequest(true);
+					if (nUpdateCount>1 || objUpdate!=this.cbKategorie1) {
+						if (!this.ServeUpdateRequest(true))
+							return;
+					}
 					if (System.Windows.Forms.MessageBox.Show(
 						"Soll die Einstellung" +
 						"\n    1. Kategorie = " + this.cbKategorie1.Text +
@@ -308,8 +310,10 @@ namespace EvtaVel
 				foreach (Dataset ds in Angebote)
 					if (ds.FolderID==nOrderID) nCount++;				// include current dataset !
 				if (nCount>1) {
-					if (nUpdateCount>1 || objUpdate!=this.cbKategorie1)
-						this.ServeUpdateRequest(true);
+					if (nUpdateCount>1 || objUpdate!=this.cbKategorie1) {
+						if (!this.ServeUpdateRequest(true))
+							return;
+					}
 					if (System.Windows.Forms.MessageBox.Show(
 						"Soll die Einstellung" +
 						"\n    1. Kategorie = " + this.cbKategorie1Austria.Text +
@@ -433,8 +437,10 @@ namespace EvtaVel
 				foreach (Dataset ds in Angebote)
 					if (ds.FolderID==nOrderID) nCount++;	// include current dataset !
 				if (nCount>1) {
-					if (nUpdateCount>1 || objUpdate!=this.cbKategorie2)
-						this.ServeUpdateRequest(true);
+					if (nUpdateCount>1 || objUpdate!=this.cbKategorie2) {
+						if (!this.ServeUpdateRequest(true))
+							return;
+					}
 					if (System.Windows.Forms.MessageBox.Show(
 						"Soll die Einstellung" +
 						"\n    2. Kategorie = " + this.cbKategorie2.Text +
@@ -470,8 +476,10 @@ namespace EvtaVel
 				foreach (Dataset ds in Angebote)
 					if (ds.FolderID==nOrderID) nCount++;	// include current dataset !
 				if (nCount>1) {
-					if (nUpdateCount>1 || objUpdate!=this.cbKategorie2Austria)
-						this.ServeUpdateRequest(true);
+					if (nUpdateCount>1 || objUpdate!=this.cbKategorie2Austria) {
+						if (!this.ServeUpdateRequest(true))
+							return;
+					}
 					if (System.Windows.Forms.MessageBox.Show(
 						"Soll die Einstellung" +
 						"\n    2. Kategorie = " + this.cbKategorie2Austria.Text +

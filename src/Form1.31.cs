@@ -91,7 +91,8 @@ namespace EvtaVel {
 			// the dialog.
 			if (nUpdateCount > 1 || objUpdate != this.cbShop)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			// "n0" groups thousands by the current culture, so 1234 shows as "1.234" under a
 			// German culture.
@@ -204,7 +205,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.cbShopAustria)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			if (MessageBox.Show("Soll die Einstellung" + "\n\teBay Shop = " + this.cbShopAustria.Text + "\nfür alle " + nAnzahl.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?", "EvtaVel", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 			{
@@ -311,7 +313,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.cbServicestatus)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			// The Austria box is used when bEnableEbayAustria is set. The dialog text and the
 			// stored index both come from this same box, so what the user confirms is what gets
@@ -426,7 +429,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.cbRuntime)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			// Here the index is taken before the dialog and is not read again after OK.
 			nArtikel = this.cbRuntime.SelectedIndex;
@@ -538,7 +542,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.cbRuntimeAustria)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			if (MessageBox.Show("Soll die Einstellung" + "\n\t" + this.lbRuntimeAustria.Text + " = " + this.cbRuntimeAustria.Text + "\nfür alle " + nAnzahl.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?", "EvtaVel", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 			{
@@ -644,7 +649,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.numArtikelUpDown)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			// The quantity shown and written comes from iArtikel rather than from
 			// numArtikelUpDown.
@@ -769,7 +775,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.cbUntertitel)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			msg = "Sollen die eBay.de Zusatzoptionen";
 			if (this.cbMindestpreis.Enabled)
@@ -957,7 +964,8 @@ namespace EvtaVel {
 			}
 			if (nUpdateCount > 1 || objUpdate != this.rbGaleriebild)
 			{
-				this.ServeUpdateRequest(true);
+				if (!this.ServeUpdateRequest(true))
+					return;
 			}
 			// The same precedence decides the stored value after OK, so the text matches what is
 			// written.

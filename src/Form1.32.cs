@@ -57,7 +57,8 @@ namespace EvtaVel
 				// yet stored would be missing from, or out of step with, the copied settings.
 				if (nUpdateCount > 1 || objUpdate != cbUntertitelAustria) 
 				{
-					ServeUpdateRequest(true);
+					if (!ServeUpdateRequest(true))
+						return;
 				}
 			    string strMessage = "Sollen die eBay.at Zusatzoptionen";
                 // The minimum price lines appear only while the Austria minimum price checkbox is
@@ -151,7 +152,8 @@ namespace EvtaVel
 			{
 				if (nUpdateCount > 1 || objUpdate != rbGaleriebildAustria) 
 				{
-					ServeUpdateRequest(true);
+					if (!ServeUpdateRequest(true))
+						return;
 				}
 				string strUseXXL = bXXL ? "ein" : "aus";
 				string subject = iBilder.ToString();
@@ -252,7 +254,8 @@ namespace EvtaVel
 			{
 				if (nUpdateCount > 1 || objUpdate != cbEbayPlusAngebot) 
 				{
-					ServeUpdateRequest(true);
+					if (!ServeUpdateRequest(true))
+						return;
 				}
 			    // The value is read from the checkbox at click time, not from the bEbayPlusAngebot
 			    // field.
@@ -342,7 +345,8 @@ namespace EvtaVel
 			{
 				if (nUpdateCount > 1 || objUpdate != cbPowersellerRabatt) 
 				{
-					ServeUpdateRequest(true);
+					if (!ServeUpdateRequest(true))
+						return;
 				}
 				bool bUsePowersellerRabatt = cbPowersellerRabatt.Checked;
                 string strUsePowersellerAngebot = bUsePowersellerRabatt ? "ein" : "aus";
@@ -513,7 +517,8 @@ namespace EvtaVel
 				// cbKeineAngebotsgebühr, so this single comparison covers both.
 				if (nUpdateCount > 1 || objUpdate != cbKeineAngebotsgebühr)
 				{
-					ServeUpdateRequest(true);
+					if (!ServeUpdateRequest(true))
+						return;
 				}
 				string strUseErstattung = bUseErstattung ? "ein" : "aus";
                     if (MessageBox.Show("Soll die Einstellung" +
@@ -585,7 +590,8 @@ namespace EvtaVel
                 {
                     if (nUpdateCount > 1 || objUpdate != cbAmazonKategorie)
                     {
-                        ServeUpdateRequest(true);
+                        if (!ServeUpdateRequest(true))
+                            return;
                     }
                     if (MessageBox.Show("Soll die Einstellung" +
                         "\n\tAmazon Kategorie = " + cbAmazonKategorie.Text +

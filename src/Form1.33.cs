@@ -50,7 +50,10 @@ namespace EvtaVel
 					// Pending edits are served before the prompt reads the combo box text when
 					// more than one is queued or the queued one belongs to another control.
 					if (nUpdateCount > 1 || objUpdate != (object)cbAmazonGewichtsbereich)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					// The "n0" format adds group separators by the current culture, e.g. 1234
 					// shows as "1.234" under German settings.
@@ -115,7 +118,10 @@ namespace EvtaVel
 				if (n > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)cbAmazonGewichtsbereichMCF)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Soll die Einstellung" + 
@@ -176,7 +182,10 @@ namespace EvtaVel
 				if (n > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)cbAmazonSite)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Soll die Einstellung" + 
@@ -240,7 +249,10 @@ namespace EvtaVel
 					// The pending-update check compares against cbVersandkostenprofil, while the
 					// value applied is cbAmazonVersand.Checked.
 					if (nUpdateCount > 1 || objUpdate != (object)cbVersandkostenprofil)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					// Read once so the prompt text and the loop use the same value.
 					bool bSelection = cbAmazonVersand.Checked;
@@ -325,7 +337,10 @@ namespace EvtaVel
 				if (n > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)cbAmazonVersandwegMCF)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Soll die Einstellung" + 
@@ -384,7 +399,10 @@ namespace EvtaVel
 				if (n > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)cbAmazonCountry)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Soll die Einstellung" + 
@@ -447,7 +465,10 @@ namespace EvtaVel
 					// Only cbRücksendung is compared against the pending update, though all seven
 					// check boxes are read below.
 					if (nUpdateCount > 1 || objUpdate != (object)cbRücksendung)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Sollen die optionalen Dienstleistungen" + 
@@ -519,7 +540,10 @@ namespace EvtaVel
 				if (n > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)cbRücksendungMCF)
-						ServeUpdateRequest(true);
+					{
+						if (!ServeUpdateRequest(true))
+							return;
+					}
 				
 					if (MessageBox.Show(
 						"Sollen die optionalen Dienstleistungen" + 

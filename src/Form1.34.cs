@@ -67,7 +67,8 @@ namespace EvtaVel
 			// ask for Confirm Preset
 			if (nUpdateCount > 1 || objUpdate != (Control)cbExpressversand)
 			{
-				ServeUpdateRequest(true);
+				if (!ServeUpdateRequest(true))
+					return;
 			}
 			if (bExpressversand)
 			{
@@ -150,7 +151,8 @@ namespace EvtaVel
 			// ask for Confirm Preset
 			if (nUpdateCount > 1 || objUpdate != (Control)tbLagergebühr)
 			{
-				ServeUpdateRequest(true);
+				if (!ServeUpdateRequest(true))
+					return;
 			}
 			// The dialog shows the box text, or 0,00 when it is empty. The value written to the
 			// offers is dLagergebühr.

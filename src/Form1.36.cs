@@ -402,7 +402,8 @@ public partial class Form1 : System.Windows.Forms.Form {
                 // current entries. It is skipped only when at most one update is queued and that
                 // one belongs to rbGewerblich itself.
                 if (nUpdateCount > 1 || objUpdate != rbGewerblich) {
-                    ServeUpdateRequest(true);
+                    if (!ServeUpdateRequest(true))
+                        return;
                 }
                 // Despite its name, bPrivat is true when the commercial radio button is checked.
                 // In that case the prompt and the loop below apply 'gewerblich' to every offer in
@@ -469,7 +470,8 @@ public partial class Form1 : System.Windows.Forms.Form {
                 // A pending update is served first unless it is the only one queued and it belongs
                 // to rbFestpreis.
                 if (nUpdateCount > 1 || objUpdate != rbFestpreis) {
-                    ServeUpdateRequest(true);
+                    if (!ServeUpdateRequest(true))
+                        return;
                 }
                 string sFormat;
                 // The Austria layout has three formats, so fixed price, classified ad and auction

@@ -874,7 +874,10 @@ namespace EvtaVel
                 // Pending edits are saved first, so the current offer is stored before the bulk
                 // change.
                 if (nUpdateCount > 1 || objUpdate != cbUntertitel)
-                    ServeUpdateRequest(true);
+                {
+                    if (!ServeUpdateRequest(true))
+                        return;
+                }
                 string sState;
                 if (bAnzeigen)
                     sState = "ein";

@@ -800,7 +800,10 @@ namespace EvtaVel
 				return;
 
 			if (nUpdateCount > 1 || objUpdate != (object)cbEuropazuschlag)
-				ServeUpdateRequest(true);
+			{
+				if (!ServeUpdateRequest(true))
+					return;
+			}
 
 			bool bValue = cbEuropazuschlag.Checked;
 			if (MessageBox.Show(
@@ -843,7 +846,10 @@ namespace EvtaVel
 				return;
 
 			if (nUpdateCount > 1 || objUpdate != (object)cbPrimeSales)
-				ServeUpdateRequest(true);
+			{
+				if (!ServeUpdateRequest(true))
+					return;
+			}
 
 			bool bValue = cbPrimeSales.Checked;
 			if (MessageBox.Show(
@@ -888,7 +894,10 @@ namespace EvtaVel
 				return;
 
 			if (nUpdateCount > 1 || objUpdate != (object)cb)
-				ServeUpdateRequest(true);
+			{
+				if (!ServeUpdateRequest(true))
+					return;
+			}
 
 			if (MessageBox.Show(
 				"Soll die Einstellung" +
