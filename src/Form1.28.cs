@@ -733,6 +733,7 @@ namespace EvtaVel
 
 						using (PrintDocument pd = new PrintDocument())
 						{
+							pd.PrinterSettings.PrinterName = dlgPrint.PrinterSettings.PrinterName;
 							pd.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
 							this.bPrintLandscape = dlgPrint.PrinterSettings.DefaultPageSettings.Landscape;
 							pd.DefaultPageSettings.Landscape = this.bPrintLandscape;
