@@ -384,6 +384,46 @@ namespace EvtaVel.Tests
 			TestApp.Close(form);
 		}
 
+		/// <summary>File, Import of a backup CSV with the lines it writes for empty folders: the folders and the offer come in.</summary>
+		[Fact]
+		public void ABackupCsvWithEmptyFolderLinesImportsTheEmptyFoldersAndTheOffers()
+		{
+			string home = TestApp.NewHome();
+			string path = Path.Combine(home, "leer.csv");
+			System.IO.File.WriteAllText(path, "Name;FolderName;Einkaufskosten\r\n;Leer A;\r\n;Leer B;\r\nKerze;Deko;3,50\r\n", Encoding.Default);
+			Form1 form = TestApp.Start();
+			IoHelp.Shown.Clear();
+			Import(form, path, d => { });
+			Assert.Empty(IoHelp.Shown);
+			List<string> folders = new List<string>();
+			foreach (FolderDS f in TestApp.Get<ArrayList>(form, "Angebotsordner"))
+				folders.Add(f.FolderName);
+			Assert.Subset(new HashSet<string>(folders), new HashSet<string> { "Leer A", "Leer B", "Deko" });
+			Assert.Equal("Deko", IoHelp.FolderOf(form, IoHelp.Offer(form, "Kerze")));
+			TestApp.Close(form);
+		}
+
+		/// <summary>File, Export of all folders to a path that is a folder: the program's E036 message, and the main window usable again.</summary>
+		[Fact]
+		public void ABackupOfAllFoldersThatCannotBeWrittenShowsTheErrorAndUnlocksTheWindow()
+		{
+			string home = TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			IoHelp.Offer(form, "Artikel A", "Allgemeine Angebote", "10,00", "4,90", "300", "20");
+			foreach (string ext in new string[] { ".csv", ".xml" })
+			{
+				// a folder of the file's name; the save dialog adds the extension of its first file type
+				Directory.CreateDirectory(Path.Combine(home, "ziel" + ext));
+				TestApp.Set(form, "bCsvImportPref", ext == ".csv");
+				IoHelp.Shown.Clear();
+				Export(form, "-- Alle Ordner sichern --", Path.Combine(home, "ziel"));
+				Assert.Single(IoHelp.Shown);
+				Assert.StartsWith("Angebotsdaten sichern (" + ext + "): E036: ", IoHelp.Shown[0]);
+				Assert.True(TestApp.Control<Button>(form, "buttonSpeichern").Enabled);
+			}
+			TestApp.Close(form);
+		}
+
 		[Fact]
 		public void TheFieldExportWritesTheChosenColumnsOfTheOffersThatPassTheFilter()
 		{
