@@ -237,6 +237,28 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void OnAFirstStartTheCalculationBaseFilterKeepsItsThirdAndFourthEntryAfterReopening()
+		{
+			// On a first start the user filters the list by calculation base 2 or 3, closes and reopens it: the same base is chosen.
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			NewOffer(form, "Alpha", "10,00", "19,99");
+			Assert.Equal(2, TestApp.Control<ComboBox>(form, "cbVersandkostenprofil").Items.Count);
+			foreach (int index in new[] { 2, 3 })
+			{
+				CalcFolder list = Open(form);
+				Pick(list, "cbFilter", 15);
+				Assert.Equal(4, TestApp.Control<ComboBox>(list, "cbFilterCalcBase").Items.Count);
+				Pick(list, "cbFilterCalcBase", index);
+				Close(list);
+				list = Open(form);
+				Assert.Equal(index, TestApp.Control<ComboBox>(list, "cbFilterCalcBase").SelectedIndex);
+				Close(list);
+			}
+			TestApp.Close(form);
+		}
+
+		[Fact]
 		public void AHiddenColumnStaysHiddenAfterReopeningAndComesBack()
 		{
 			Form1 form = StartWithFourOffers();

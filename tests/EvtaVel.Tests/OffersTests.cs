@@ -138,6 +138,39 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void AFolderRenamedInTheOrganizerWithTheShownOfferSelectedKeepsItsNameAfterARestart()
+		{
+			// The user renames the default folder in the organizer, keeps the shown offer, OK: after a restart the folder has the new name.
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			TestApp.Control<TextBox>(form, "tbEinkaufskosten").Text = "10,00";
+			Save(form, "Angebot A");
+			Save(form, "Angebot B");
+			TestApp.Close(form);
+
+			form = TestApp.Start();
+			TestApp.Call(form, "toolStripMenuItemOrganize_Click", form, EventArgs.Empty);
+			EditDialog organizer = TestApp.Get<EditDialog>(form, "edlg");
+			Wait(() => organizer.Visible);
+			TestApp.Call(organizer, "buttonAngebotsordnerOff_Click", organizer, EventArgs.Empty);
+			Select(TestApp.Control<DataGridView>(organizer, "dataGridView2"), "Allgemeine Angebote");
+			TestApp.Call(organizer, "buttonRename_Click", organizer, EventArgs.Empty);
+			TextBox editor = TestApp.Control<TextBox>(organizer, "tbEdit2");
+			editor.Text = "Haupt";
+			TestApp.Call(organizer, "tbEdit2_Leave", editor, EventArgs.Empty);
+			TestApp.Call(organizer, "buttonAngeboteOff_Click", organizer, EventArgs.Empty);
+			Select(TestApp.Control<DataGridView>(organizer, "dataGridView1"), "Angebot B");
+			TestApp.Call(organizer, "buttonOK_Click", organizer, EventArgs.Empty);
+			Wait(() => TestApp.Get<EditDialog>(form, "edlg") == null);
+			Assert.Equal("Angebot B", TestApp.Get<string>(form, "sName"));
+			TestApp.Close(form);
+
+			Form1 again = TestApp.Start();
+			Assert.Equal(new[] { "Haupt" }, Folder(again).Items.Cast<string>().ToArray());
+			TestApp.Close(again);
+		}
+
+		[Fact]
 		public void ANewFolderWithAnEmptyOrATakenNameIsRefused()
 		{
 			TestApp.NewHome();

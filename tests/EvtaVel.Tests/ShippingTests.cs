@@ -254,6 +254,28 @@ namespace EvtaVel.Tests
 			Assert.DoesNotContain("Freie Eingabe", File.ReadAllText(ship));
 		}
 
+		[Fact]
+		public void CancelOnTheWarningOfAnOutdatedProfileKeepsFreeEntryAndAWritableShippingBox()
+		{
+			// The user picks an outdated profile and answers Cancel on the warning: free entry stays, and the shipping box can be typed in.
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			ShipCostProfile alt = new ShipCostProfile("Alt", "nicht mehr angeboten!", false, false, false, 0, 0);
+			alt.Add(new ShipCost(1000, 4.00m));
+			AddProfile(form, alt);
+			ComboBox profiles = TestApp.Control<ComboBox>(form, "cbVersandkostenprofil");
+			profiles.Focus();
+			Application.DoEvents();
+			List<string> messages = new List<string>();
+			using (AnswerMessageBoxes(messages, DialogResult.Cancel))
+				profiles.Text = "Alt";
+			Assert.Contains("nicht mehr angeboten", messages.Single());
+			Assert.Equal("Freie Eingabe", profiles.Text);
+			Assert.Equal("Freie Eingabe", TestApp.Get<string>(form, "sVersandkostenProfil"));
+			Assert.False(TestApp.Control<TextBox>(form, "tbVersandkosten").ReadOnly);
+			TestApp.Close(form);
+		}
+
 		// ---- helpers ----
 
 		static string CostAt(Form1 form, string profile, string weight)
