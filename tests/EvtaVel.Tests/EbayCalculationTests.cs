@@ -231,6 +231,44 @@ namespace EvtaVel.Tests
 			TestApp.Close(form);
 		}
 
+		/// <summary>Text that cannot be read (a lone ',', a weight too large) keeps the earlier amount, without error.</summary>
+		[Fact]
+		public void AmountBoxesKeepTheirValueWhenTheTypedTextCannotBeRead()
+		{
+			Form1 form = StartEbayDe();
+			Type(form, "tbEinkaufskosten", "50");
+			Type(form, "tbEinstellpreis", "100");
+			Type(form, "tbKäuferVersandkosten", "1,");
+			Type(form, "tbKäuferVersandkosten", ",");
+			Assert.Equal(1m, TestApp.Get<decimal>(form, "dKäuferVersandkosten"));
+			Click(form, "rbVerkaufserlös");
+			Type(form, "tbVerkaufserlös", "1,");
+			Type(form, "tbVerkaufserlös", ",");
+			Assert.Equal(1m, TestApp.Get<decimal>(form, "dVerkaufserlös"));
+			Type(form, "tbGewicht", "500");
+			Type(form, "tbGewicht", "99999999999");
+			Assert.Equal(500, TestApp.Get<int>(form, "dGewicht"));
+			TestApp.Close(form);
+		}
+
+		/// <summary>eBay.at: a second category of the fixed-table group leaves the fee table of a 15 % first category.</summary>
+		[Fact]
+		public void EbayAtSecondCategoryKeepsTheFeeTableOfTheFirst()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			Platform(form, "rbVerkaufskanalEbayAt", null);
+			Click(form, "rbGewerblichAustria");
+			Click(form, "rbFestpreisAustria");
+			Choose(form, "cbKategorie1Austria", 52);                // Uhren & Schmuck, 15 %
+			Type(form, "tbEinstellpreis", "100");
+			Assert.Equal("15,00", Text(form, "tbProvision"));
+			object first = TestApp.Get<object>(form, "rates1");
+			Choose(form, "cbKategorie2Austria", 27);                // Auslandsimmobilien, 11 %
+			Assert.Same(first, TestApp.Get<object>(form, "rates1"));
+			TestApp.Close(form);
+		}
+
 		[Fact]
 		public void PriceFromReturnCrossesTheTableLimitAndRefusesAnUnreachableReturn()
 		{
