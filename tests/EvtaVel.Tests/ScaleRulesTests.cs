@@ -10,7 +10,7 @@ namespace EvtaVel.Tests
 {
 	/// <summary>
 	/// Scale tables, price rules applied to a folder, the free-shipping threshold and the
-	/// folder-wide changes (issue 11). The offers are made on the "other platform", whose fees are
+	/// folder-wide changes. The offers are made on the "other platform", whose fees are
 	/// the user's own (none here), so that prices follow from the rules alone.
 	/// </summary>
 	public class ScaleRulesTests
