@@ -13,15 +13,15 @@ namespace EvtaVel
 		/// </summary>
 		public CalcFreeShipChargeThreshold()
 		{
-		  bool flag = false;
+		  bool initialized = false;
 		  try
 			{
 				this.InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -32,10 +32,10 @@ namespace EvtaVel
 	  {
 	    if (this.components != null)
 	    {
-	      System.IDisposable obj = this.components;
-	      if (obj != null)
+	      System.IDisposable disposable = this.components;
+	      if (disposable != null)
 	      {
-	        obj.Dispose();
+	        disposable.Dispose();
 	      }
       }
     }
@@ -101,65 +101,23 @@ namespace EvtaVel
 			this.cbEmptyFolder.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 			this.helpProvider1.SetHelpKeyword(this.cbEmptyFolder, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.cbEmptyFolder, HelpNavigator.Topic);
-			System.Drawing.Point pp = default(System.Drawing.Point);
-			System.Drawing.Size pf = default(System.Drawing.Size);
-			System.Windows.Forms.Padding c = default(System.Windows.Forms.Padding);
-			System.Drawing.Size d = default(System.Drawing.Size);
-			System.Drawing.Color e = default(System.Drawing.Color);
-			System.Drawing.SizeF f = default(System.Drawing.SizeF);
-			System.Drawing.Size g = default(System.Drawing.Size);
-			System.Drawing.Point i = default(System.Drawing.Point);
-			System.Drawing.Color m = default(System.Drawing.Color);
-			System.Drawing.Size n = default(System.Drawing.Size);
-			System.Drawing.Point p = default(System.Drawing.Point);
-			System.Drawing.Size r = default(System.Drawing.Size);
-			System.Drawing.Point s = default(System.Drawing.Point);
-			System.Drawing.Color t = default(System.Drawing.Color);
-			System.Drawing.Color x = default(System.Drawing.Color);
-			System.Drawing.Size y = default(System.Drawing.Size);
-			System.Drawing.Point @as = default(System.Drawing.Point);
-			System.Drawing.Color bg = default(System.Drawing.Color);
-			System.Drawing.Point @in = default(System.Drawing.Point);
-			System.Drawing.Size by = default(System.Drawing.Size);
-			System.Drawing.Point cb = default(System.Drawing.Point);
-			System.Drawing.Size ch = default(System.Drawing.Size);
-			System.Drawing.Point @do = default(System.Drawing.Point);
-			System.Drawing.Color ds = default(System.Drawing.Color);
-			System.Drawing.Color dt = default(System.Drawing.Color);
-			System.Drawing.Size ep = default(System.Drawing.Size);
-			System.Drawing.Point fd = default(System.Drawing.Point);
-			System.Drawing.Size id = default(System.Drawing.Size);
-			System.Drawing.Point @if = default(System.Drawing.Point);
-			System.Drawing.Size ik = default(System.Drawing.Size);
-			System.Drawing.Point iv = default(System.Drawing.Point);
-			System.Drawing.Size @is = default(System.Drawing.Size);
-			System.Drawing.Size kw = default(System.Drawing.Size);
-			System.Drawing.Point lb = default(System.Drawing.Point);
-			System.Drawing.Point on = default(System.Drawing.Point);
-			System.Drawing.Color or = default(System.Drawing.Color);
-			System.Drawing.Size pf2 = default(System.Drawing.Size);
-			pp = new System.Drawing.Point(29, 215);
-			this.cbEmptyFolder.Location = pp;
+			this.cbEmptyFolder.Location = new System.Drawing.Point(29, 215);
 			this.cbEmptyFolder.Name = "cbEmptyFolder";
 			this.helpProvider1.SetShowHelp(this.cbEmptyFolder, true);
-			pf = new System.Drawing.Size(215, 17);
-			this.cbEmptyFolder.Size = pf;
+			this.cbEmptyFolder.Size = new System.Drawing.Size(215, 17);
 			this.cbEmptyFolder.TabIndex = 5;
 			this.cbEmptyFolder.Text = "&Gewählten Ausgabeordner vorher leeren";
 			this.toolTip1.SetToolTip(this.cbEmptyFolder, "Löscht vor der Ausführung alle evtl. vorhandenen Daten\r\nim Ausgabeordner. Dies ist die empfohlene, weil bei\r\nsehr großen Datenmengen zeitsparende Einstellung");
 			this.cbEmptyFolder.UseVisualStyleBackColor = true;
-			or = System.Drawing.Color.White;
-			this.buttonNewFolder.BackColor = or;
+			this.buttonNewFolder.BackColor = System.Drawing.Color.White;
 			this.buttonNewFolder.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.helpProvider1.SetHelpKeyword(this.buttonNewFolder, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.buttonNewFolder, HelpNavigator.Topic);
 			this.buttonNewFolder.Image = (System.Drawing.Image)componentResourceManager.GetObject("buttonNewFolder.Image");
-			on = new System.Drawing.Point(360, 181);
-			this.buttonNewFolder.Location = on;
+			this.buttonNewFolder.Location = new System.Drawing.Point(360, 181);
 			this.buttonNewFolder.Name = "buttonNewFolder";
 			this.helpProvider1.SetShowHelp(this.buttonNewFolder, true);
-			pf2 = new System.Drawing.Size(26, 26);
-			this.buttonNewFolder.Size = pf2;
+			this.buttonNewFolder.Size = new System.Drawing.Size(26, 26);
 			this.buttonNewFolder.TabIndex = 4;
 			this.buttonNewFolder.Tag = "";
 			this.toolTip1.SetToolTip(this.buttonNewFolder, "Neuen Angebotsordner erstellen");
@@ -173,12 +131,10 @@ namespace EvtaVel
 			this.cbFolder.FormattingEnabled = true;
 			this.helpProvider1.SetHelpKeyword(this.cbFolder, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.cbFolder, HelpNavigator.Topic);
-			lb = new System.Drawing.Point(-1, -1);
-			this.cbFolder.Location = lb;
+			this.cbFolder.Location = new System.Drawing.Point(-1, -1);
 			this.cbFolder.Name = "cbFolder";
 			this.helpProvider1.SetShowHelp(this.cbFolder, true);
-			kw = new System.Drawing.Size(320, 21);
-			this.cbFolder.Size = kw;
+			this.cbFolder.Size = new System.Drawing.Size(320, 21);
 			this.cbFolder.TabIndex = 0;
 			this.toolTip1.SetToolTip(this.cbFolder, "Wählen Sie einen Zielordner für ihre Kalkulationen");
 			this.cbFolder.SelectedIndexChanged += new System.EventHandler(this.cbFolder_SelectedIndexChanged);
@@ -187,12 +143,10 @@ namespace EvtaVel
 			this.buttonCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.helpProvider1.SetHelpKeyword(this.buttonCancel, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.buttonCancel, HelpNavigator.Topic);
-			iv = new System.Drawing.Point(311, 257);
-			this.buttonCancel.Location = iv;
+			this.buttonCancel.Location = new System.Drawing.Point(311, 257);
 			this.buttonCancel.Name = "buttonCancel";
 			this.helpProvider1.SetShowHelp(this.buttonCancel, true);
-			@is = new System.Drawing.Size(75, 23);
-			this.buttonCancel.Size = @is;
+			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
 			this.buttonCancel.TabIndex = 7;
 			this.buttonCancel.Text = "A&bbrechen";
 			this.toolTip1.SetToolTip(this.buttonCancel, "Operation abbrechen");
@@ -204,12 +158,10 @@ namespace EvtaVel
 			this.buttonOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.helpProvider1.SetHelpKeyword(this.buttonOK, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.buttonOK, HelpNavigator.Topic);
-			@in = new System.Drawing.Point(231, 257);
-			this.buttonOK.Location = @in;
+			this.buttonOK.Location = new System.Drawing.Point(231, 257);
 			this.buttonOK.Name = "buttonOK";
 			this.helpProvider1.SetShowHelp(this.buttonOK, true);
-			ik = new System.Drawing.Size(75, 23);
-			this.buttonOK.Size = ik;
+			this.buttonOK.Size = new System.Drawing.Size(75, 23);
 			this.buttonOK.TabIndex = 6;
 			this.buttonOK.Text = "&OK";
 			this.toolTip1.SetToolTip(this.buttonOK, "Berechnung starten");
@@ -221,12 +173,10 @@ namespace EvtaVel
 			this.tbShippingChargeThreshold.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.helpProvider1.SetHelpKeyword(this.tbShippingChargeThreshold, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.tbShippingChargeThreshold, HelpNavigator.Topic);
-			@if = new System.Drawing.Point(5, 3);
-			this.tbShippingChargeThreshold.Location = @if;
+			this.tbShippingChargeThreshold.Location = new System.Drawing.Point(5, 3);
 			this.tbShippingChargeThreshold.Name = "tbShippingChargeThreshold";
 			this.helpProvider1.SetShowHelp(this.tbShippingChargeThreshold, true);
-			id = new System.Drawing.Size(66, 13);
-			this.tbShippingChargeThreshold.Size = id;
+			this.tbShippingChargeThreshold.Size = new System.Drawing.Size(66, 13);
 			this.tbShippingChargeThreshold.TabIndex = 0;
 			this.tbShippingChargeThreshold.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.toolTip1.SetToolTip(this.tbShippingChargeThreshold, "Geben Sie hier einen Mindest-Verkaufspreis\r\nfür Ihre versandkostenfreie Lieferung ein");
@@ -237,72 +187,57 @@ namespace EvtaVel
 			this.labelThreshold.AutoSize = true;
 			this.helpProvider1.SetHelpKeyword(this.labelThreshold, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.labelThreshold, HelpNavigator.Topic);
-			fd = new System.Drawing.Point(0, 3);
-			this.labelThreshold.Location = fd;
+			this.labelThreshold.Location = new System.Drawing.Point(0, 3);
 			this.labelThreshold.Name = "labelThreshold";
 			this.helpProvider1.SetShowHelp(this.labelThreshold, true);
-			ep = new System.Drawing.Size(230, 13);
-			this.labelThreshold.Size = ep;
+			this.labelThreshold.Size = new System.Drawing.Size(230, 13);
 			this.labelThreshold.TabIndex = 0;
 			this.labelThreshold.Text = "&Versandkostenfreie Lieferung ab Verkaufspreis:";
 			this.toolTip1.SetToolTip(this.labelThreshold, "Das Entfallen der Käufer-Versandkosten ab dem\r\nangegebenen Verkaufspreis wird einkalkuliert");
 			this.helpProvider1.HelpNamespace = ".\\\\EvtaVel.chm";
-			dt = System.Drawing.SystemColors.ControlLight;
-			this.rtb.BackColor = dt;
+			this.rtb.BackColor = System.Drawing.SystemColors.ControlLight;
 			this.rtb.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.rtb.Dock = System.Windows.Forms.DockStyle.Top;
-			ds = System.Drawing.SystemColors.ControlText;
-			this.rtb.ForeColor = ds;
+			this.rtb.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.helpProvider1.SetHelpKeyword(this.rtb, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.rtb, HelpNavigator.Topic);
-			@do = new System.Drawing.Point(24, 24);
-			this.rtb.Location = @do;
+			this.rtb.Location = new System.Drawing.Point(24, 24);
 			this.rtb.Name = "rtb";
 			this.rtb.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.None;
 			this.helpProvider1.SetShowHelp(this.rtb, true);
-			ch = new System.Drawing.Size(366, 91);
-			this.rtb.Size = ch;
+			this.rtb.Size = new System.Drawing.Size(366, 91);
 			this.rtb.TabIndex = 0;
 			this.rtb.TabStop = false;
 			this.rtb.Text = "";
 			this.label4.AutoSize = true;
 			this.helpProvider1.SetHelpKeyword(this.label4, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.label4, HelpNavigator.Topic);
-			cb = new System.Drawing.Point(29, 167);
-			this.label4.Location = cb;
+			this.label4.Location = new System.Drawing.Point(29, 167);
 			this.label4.Name = "label4";
 			this.helpProvider1.SetShowHelp(this.label4, true);
-			by = new System.Drawing.Size(202, 13);
-			this.label4.Size = by;
+			this.label4.Size = new System.Drawing.Size(202, 13);
 			this.label4.TabIndex = 2;
 			this.label4.Text = "&Ausgabeordner nach erfolgter Kalkulation";
-			bg = System.Drawing.Color.White;
-			this.panelShippingChargeThreshold.BackColor = bg;
+			this.panelShippingChargeThreshold.BackColor = System.Drawing.Color.White;
 			this.panelShippingChargeThreshold.Controls.Add(this.tbShippingChargeThreshold);
 			this.panelShippingChargeThreshold.Cursor = System.Windows.Forms.Cursors.IBeam;
 			this.helpProvider1.SetHelpKeyword(this.panelShippingChargeThreshold, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.panelShippingChargeThreshold, HelpNavigator.Topic);
-			@as = new System.Drawing.Point(245, 0);
-			this.panelShippingChargeThreshold.Location = @as;
+			this.panelShippingChargeThreshold.Location = new System.Drawing.Point(245, 0);
 			this.panelShippingChargeThreshold.Name = "panelShippingChargeThreshold";
 			this.helpProvider1.SetShowHelp(this.panelShippingChargeThreshold, true);
-			y = new System.Drawing.Size(75, 20);
-			this.panelShippingChargeThreshold.Size = y;
+			this.panelShippingChargeThreshold.Size = new System.Drawing.Size(75, 20);
 			this.panelShippingChargeThreshold.TabIndex = 1;
 			this.panelShippingChargeThreshold.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Paint);
 			this.label1.AutoSize = true;
-			x = System.Drawing.Color.Transparent;
-			this.label1.BackColor = x;
-			t = System.Drawing.Color.Black;
-			this.label1.ForeColor = t;
+			this.label1.BackColor = System.Drawing.Color.Transparent;
+			this.label1.ForeColor = System.Drawing.Color.Black;
 			this.helpProvider1.SetHelpKeyword(this.label1, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.label1, HelpNavigator.Topic);
-			s = new System.Drawing.Point(324, 3);
-			this.label1.Location = s;
+			this.label1.Location = new System.Drawing.Point(324, 3);
 			this.label1.Name = "label1";
 			this.helpProvider1.SetShowHelp(this.label1, true);
-			r = new System.Drawing.Size(13, 13);
-			this.label1.Size = r;
+			this.label1.Size = new System.Drawing.Size(13, 13);
 			this.label1.TabIndex = 2;
 			this.label1.Text = "€";
 			this.panelThreshold.Controls.Add(this.labelThreshold);
@@ -310,34 +245,26 @@ namespace EvtaVel
 			this.panelThreshold.Controls.Add(this.panelShippingChargeThreshold);
 			this.helpProvider1.SetHelpKeyword(this.panelThreshold, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.panelThreshold, HelpNavigator.Topic);
-			p = new System.Drawing.Point(29, 126);
-			this.panelThreshold.Location = p;
+			this.panelThreshold.Location = new System.Drawing.Point(29, 126);
 			this.panelThreshold.Name = "panelThreshold";
 			this.helpProvider1.SetShowHelp(this.panelThreshold, true);
-			n = new System.Drawing.Size(357, 20);
-			this.panelThreshold.Size = n;
+			this.panelThreshold.Size = new System.Drawing.Size(357, 20);
 			this.panelThreshold.TabIndex = 1;
-			m = System.Drawing.Color.White;
-			this.panelFolder.BackColor = m;
+			this.panelFolder.BackColor = System.Drawing.Color.White;
 			this.panelFolder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.panelFolder.Controls.Add(this.cbFolder);
 			this.helpProvider1.SetHelpKeyword(this.panelFolder, "BedingteVersandkostenOrdnerweit.html");
 			this.helpProvider1.SetHelpNavigator(this.panelFolder, HelpNavigator.Topic);
-			i = new System.Drawing.Point(29, 184);
-			this.panelFolder.Location = i;
+			this.panelFolder.Location = new System.Drawing.Point(29, 184);
 			this.panelFolder.Name = "panelFolder";
 			this.helpProvider1.SetShowHelp(this.panelFolder, true);
-			g = new System.Drawing.Size(320, 21);
-			this.panelFolder.Size = g;
+			this.panelFolder.Size = new System.Drawing.Size(320, 21);
 			this.panelFolder.TabIndex = 3;
 			this.panelFolder.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Paint);
-			f = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleDimensions = f;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			e = System.Drawing.SystemColors.ControlLight;
-			this.BackColor = e;
-			d = new System.Drawing.Size(414, 294);
-			this.ClientSize = d;
+			this.BackColor = System.Drawing.SystemColors.ControlLight;
+			this.ClientSize = new System.Drawing.Size(414, 294);
 			this.Controls.Add(this.panelFolder);
 			this.Controls.Add(this.panelThreshold);
 			this.Controls.Add(this.cbEmptyFolder);
@@ -354,8 +281,7 @@ namespace EvtaVel
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "CalcFreeShipChargeThreshold";
-			c = new System.Windows.Forms.Padding(24, 24, 24, 0);
-			this.Padding = c;
+			this.Padding = new System.Windows.Forms.Padding(24, 24, 24, 0);
 			this.helpProvider1.SetShowHelp(this, true);
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
@@ -376,9 +302,7 @@ namespace EvtaVel
 			int i;
 			// The value is rounded to two places before display, so 29.999 is shown as 30.00 in
 			// the current culture's format.
-			decimal d = decimal.Round(this.dShippingChargeThreshold, 2);
-			
-			this.tbShippingChargeThreshold.Text = d.ToString("n2");
+			this.tbShippingChargeThreshold.Text = decimal.Round(this.dShippingChargeThreshold, 2).ToString("n2");
 			// Sorted is set before the items are added so they are inserted in sorted order.
 			this.cbFolder.Sorted = this.bSortList;
 			for (i = 0; i < this.Angebotsordner.Length; i++)
@@ -455,21 +379,17 @@ namespace EvtaVel
 		/// </summary>
 		private void tbShippingChargeThreshold_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			int num = 0;
 			if ((!string.IsNullOrEmpty(this.tbShippingChargeThreshold.Text)))
 			{
 				try
 				{
-					decimal d = System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
-					decimal d2 = num;
-					if ((d < d2))
+					decimal threshold = System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
+					if ((threshold < 0))
 					{
 						throw new System.Exception();
 					}
 				
-					decimal d3 = decimal.Round(d, 2);
-					
-					this.tbShippingChargeThreshold.Text = d3.ToString("n2");
+					this.tbShippingChargeThreshold.Text = decimal.Round(threshold, 2).ToString("n2");
 					
 				}
 				catch (System.Exception)
@@ -497,8 +417,7 @@ namespace EvtaVel
 			{
 				color = this.Monochrome(128);
 			}
-			Rectangle rectangle = e.ClipRectangle;
-			System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, rectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
+			System.Windows.Forms.ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
 		}
 
 		/// <summary>
@@ -512,51 +431,37 @@ namespace EvtaVel
 			float x;
 		  Graphics graphics = null;
 		  Point[] points = null;
-			int num, left, top;
+			int cornerCut, left, top;
 		  Brush lightBush = null;
 			float y;
-		  string text2;
-		  bool flag;
-		  Point[] points2;
+		  bool mouseOver;
 		  Color lightColor;
-			string text4;
-		  Font font;
-		  Font font2;
+			string buttonText;
+		  Font underlineFont;
 		  Pen pen;
 		  Brush darkBrush = null;
 		  Rectangle rectangle;
-			Point point2, point3, point4, point5, point6, point7, point8, point9;
-			Rectangle rectangle3;
-		  Color color2;
 		  Brush blueBrush = null;
-			int num2;
-			Point point18, point19, point20, point21, point22, point23, point24, point25;
-			SizeF sizef, sizef2, sizef3;
-			Rectangle bounds2;
-			Rectangle bounds, clientRect, rectangle15;
+			int ampersandIndex;
+			SizeF charSize, prefixSize;
 			pen = null;
 			points = null;
-			points2 = null;
-			text2 = null;
-			font2 = null;
-			font = null;
-			text4 = null;
+			underlineFont = null;
+			buttonText = null;
 			button = (System.Windows.Forms.Button)sender;
 			graphics = e.Graphics;
-			bool flag2;
 			if ((this.buttonMouseOver == button))
 			{
-				flag2 = true;
+				mouseOver = true;
 			}
 			else
 			{
-				flag2 = false;
+				mouseOver = false;
 
 			}
-			flag = flag2;
 			darkBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 			System.Drawing.Color color;
-			if (flag)
+			if (mouseOver)
 			{
 				color = System.Drawing.Color.FromArgb(194, 224, 255);
 			}
@@ -565,17 +470,17 @@ namespace EvtaVel
 				color = System.Drawing.Color.White;
 			}
 			lightBush = new System.Drawing.SolidBrush(color);
-			System.Drawing.Color color3;
-			if (flag)
+			System.Drawing.Color shadowColor;
+			if (mouseOver)
 			{
-				color3 = System.Drawing.Color.FromArgb(0,148,255);
+				shadowColor = System.Drawing.Color.FromArgb(0,148,255);
 			}
 			else
 			{
-				color3 = this.Monochrome(128);
+				shadowColor = this.Monochrome(128);
 			}
-			blueBrush = new System.Drawing.SolidBrush(color3);
-			if (!flag && !button.Focused)
+			blueBrush = new System.Drawing.SolidBrush(shadowColor);
+			if (!mouseOver && !button.Focused)
 			{
 				lightColor = this.Monochrome(128);
 			}
@@ -584,90 +489,73 @@ namespace EvtaVel
 				lightColor = System.Drawing.Color.FromArgb(0,148,255);
 			}
 			pen = new System.Drawing.Pen(lightColor);
-			color2 = button.Parent.BackColor;
-			graphics.Clear(color2);
+			graphics.Clear(button.Parent.BackColor);
 			System.Drawing.SizeF measurement;
-			Rectangle bounds4;
-			Rectangle bounds3 = button.ClientRectangle;
-			rectangle3 = button.ClientRectangle;
-			bounds2 = button.ClientRectangle;
-			bounds = button.ClientRectangle;
 			// The frame is inset by 1 and shrunk by 3 so the outline stays inside the client area.
 			// For a 75x23 button it is (1,1,72,20).
-			bounds4 = new Rectangle(bounds.X + 1, bounds2.Y + 1, rectangle3.Width - 3, bounds3.Height - 3);
-			rectangle = bounds4;
+			rectangle = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
 			// The '&' is removed before measuring so centring uses only the visible characters.
 			measurement = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
-			x = (float)(((((float)rectangle.Width) - measurement.Width) / 2) + 2);
-			y = (float)(((((float)rectangle.Height) - measurement.Height) / 2) + 2);
-			num = 3;
-			point2 = new Point(rectangle.X, rectangle.Y + num);
-			point3 = point2;
-			point4 = new Point(rectangle.X, (rectangle.Y + rectangle.Height) - num);
-			point5 = point4;
-			point6 = new Point(rectangle.X + num, rectangle.Y + rectangle.Height);
-			point7 = point6;
-			point8 = new Point(rectangle.X + rectangle.Width - num, rectangle.Y + rectangle.Height);
-			point9 = point8;
-			point21 = new Point(rectangle.X + rectangle.Width, (rectangle.Y + rectangle.Height) - num);
-			point22 = point21;
-			point23 = new Point(rectangle.X + rectangle.Width, rectangle.Y + num);
-			point24 = point23;
-			point25 = new Point(rectangle.X + rectangle.Width - num, rectangle.Y);
-			point18 = point25;
-			point19 = new Point(rectangle.X + num, rectangle.Y);
-			point20 = point19;
-			points = new Point[] { point3, point5, point7, point9, point22, point24, point18, point20 };
-			points2 = points;
-			graphics.FillPolygon(lightBush, points2);
-			graphics.DrawPolygon(pen, points2);
+			x = (float)(((rectangle.Width - measurement.Width) / 2) + 2);
+			y = (float)(((rectangle.Height - measurement.Height) / 2) + 2);
+			cornerCut = 3;
+			points = new Point[]
+			{
+				new Point(rectangle.X, rectangle.Y + cornerCut),
+				new Point(rectangle.X, (rectangle.Y + rectangle.Height) - cornerCut),
+				new Point(rectangle.X + cornerCut, rectangle.Y + rectangle.Height),
+				new Point(rectangle.X + rectangle.Width - cornerCut, rectangle.Y + rectangle.Height),
+				new Point(rectangle.X + rectangle.Width, (rectangle.Y + rectangle.Height) - cornerCut),
+				new Point(rectangle.X + rectangle.Width, rectangle.Y + cornerCut),
+				new Point(rectangle.X + rectangle.Width - cornerCut, rectangle.Y),
+				new Point(rectangle.X + cornerCut, rectangle.Y)
+			};
+			graphics.FillPolygon(lightBush, points);
+			graphics.DrawPolygon(pen, points);
 			if (button.Focused)
 			{
-				rectangle15 = new Rectangle(rectangle.X + 2, rectangle.Y + 2, rectangle.Width - 3, rectangle.Height - 3);
-				clientRect = rectangle15;
-				System.Windows.Forms.ControlPaint.DrawFocusRectangle(e.Graphics, clientRect);
+				System.Windows.Forms.ControlPaint.DrawFocusRectangle(e.Graphics, new Rectangle(rectangle.X + 2, rectangle.Y + 2, rectangle.Width - 3, rectangle.Height - 3));
 			}
 			if (!string.IsNullOrEmpty(button.Text))
 			{
-				num2 = button.Text.IndexOf('&');
-				text4 = button.Text;
-				if ((button.UseMnemonic && (num2 == 0)))
+				ampersandIndex = button.Text.IndexOf('&');
+				buttonText = button.Text;
+				if ((button.UseMnemonic && (ampersandIndex == 0)))
 				{
-					font2 = new System.Drawing.Font(button.Font, System.Drawing.FontStyle.Underline);
-					graphics.DrawString(text4.Substring(1, 1), font2, darkBrush, x, y);
-					sizef = graphics.MeasureString(button.Text.Substring(1, 1), button.Font);
+					underlineFont = new System.Drawing.Font(button.Font, System.Drawing.FontStyle.Underline);
+					graphics.DrawString(buttonText.Substring(1, 1), underlineFont, darkBrush, x, y);
+					charSize = graphics.MeasureString(button.Text.Substring(1, 1), button.Font);
 					// The 4 subtracted here offsets the padding MeasureString adds, so the pieces
 					// join without gaps.
-					x = (float)(x + (sizef.Width - 4));
+					x = (float)(x + (charSize.Width - 4));
 					graphics.DrawString(button.Text.Substring(2), button.Font, darkBrush, x, y);
 				}
 				else
 				{
-					if ((button.UseMnemonic && (num2 > 0)))
+					if ((button.UseMnemonic && (ampersandIndex > 0)))
 					{
-						font = new System.Drawing.Font(button.Font, System.Drawing.FontStyle.Underline);
+						underlineFont = new System.Drawing.Font(button.Font, System.Drawing.FontStyle.Underline);
 						// For "A&bbrechen", "A" is drawn plainly, "b" underlined, then "brechen".
-						graphics.DrawString(button.Text.Substring(0, num2), button.Font, darkBrush, x, y);
-						text2 = text4.Substring(0, num2);
-						sizef2 = graphics.MeasureString(text2, button.Font);
-						x = (float)(x + (sizef2.Width - 4));
+						graphics.DrawString(button.Text.Substring(0, ampersandIndex), button.Font, darkBrush, x, y);
+						prefixSize = graphics.MeasureString(buttonText.Substring(0, ampersandIndex), button.Font);
+						x = (float)(x + (prefixSize.Width - 4));
 						// One space before the '&' adds 1 px, and a second space adds 4 px more.
-						if ((text4[num2 - 1] == ' '))
+						if ((buttonText[ampersandIndex - 1] == ' '))
 						{
 							x = (float)(x + 1);
-							if ((text4[num2 - 2] == ' '))
+							if ((buttonText[ampersandIndex - 2] == ' '))
 							{
 								x = (float)(x + 4);
 							}
 						}
-						graphics.DrawString(button.Text.Substring(num2 + 1, 1), font, darkBrush, x, y);
-						sizef3 = graphics.MeasureString(button.Text.Substring(num2 + 1, 1), button.Font);
-						x = (float)(x + (sizef3.Width - 4));
-						graphics.DrawString(button.Text.Substring(num2 + 2), button.Font, darkBrush, x, y);
+						graphics.DrawString(button.Text.Substring(ampersandIndex + 1, 1), underlineFont, darkBrush, x, y);
+						charSize = graphics.MeasureString(button.Text.Substring(ampersandIndex + 1, 1), button.Font);
+						x = (float)(x + (charSize.Width - 4));
+						graphics.DrawString(button.Text.Substring(ampersandIndex + 2), button.Font, darkBrush, x, y);
 					}
 					else
 					{
-						graphics.DrawString(text4, button.Font, darkBrush, x, y);
+						graphics.DrawString(buttonText, button.Font, darkBrush, x, y);
 					}
 				}
 			}
@@ -691,31 +579,28 @@ namespace EvtaVel
 		/// </summary>
 		private void tbShippingChargeThreshold_Enter(object sender, System.EventArgs e)
 		{
-			Rectangle inflateDisplayRectangle;
+			Rectangle displayRectangle;
 			System.Drawing.Color color = System.Drawing.Color.FromArgb(0,148,255);
-			inflateDisplayRectangle = panelShippingChargeThreshold.DisplayRectangle;
-			System.Windows.Forms.ControlPaint.DrawBorder(this.panelShippingChargeThreshold.CreateGraphics(), inflateDisplayRectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
+			displayRectangle = panelShippingChargeThreshold.DisplayRectangle;
+			System.Windows.Forms.ControlPaint.DrawBorder(this.panelShippingChargeThreshold.CreateGraphics(), displayRectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
 		}
 
 		private void tbShippingChargeThreshold_Leave(object sender, System.EventArgs e)
 		{
 			System.Drawing.Color color = this.Monochrome(128);
-			Rectangle inflateDisplayRectangle;
-			inflateDisplayRectangle = panelShippingChargeThreshold.DisplayRectangle;
-			System.Windows.Forms.ControlPaint.DrawBorder(this.panelShippingChargeThreshold.CreateGraphics(), inflateDisplayRectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
+			Rectangle displayRectangle;
+			displayRectangle = panelShippingChargeThreshold.DisplayRectangle;
+			System.Windows.Forms.ControlPaint.DrawBorder(this.panelShippingChargeThreshold.CreateGraphics(), displayRectangle, color, System.Windows.Forms.ButtonBorderStyle.Solid);
 		}
 
 		private void button_MouseEnter(object sender, System.EventArgs e)
 		{
-		  System.Windows.Forms.Button button = null;
-			button = (System.Windows.Forms.Button)sender;
-			this.buttonMouseOver = button;
+			this.buttonMouseOver = (System.Windows.Forms.Button)sender;
 		}
 
 		private void button_MouseLeave(object sender, System.EventArgs e)
 		{
-		  System.Windows.Forms.Button button = null;
-			button = (System.Windows.Forms.Button)sender;
+		  System.Windows.Forms.Button button = (System.Windows.Forms.Button)sender;
 			this.buttonMouseOver = null;
 		}
 
@@ -724,40 +609,36 @@ namespace EvtaVel
 		/// </summary>
 		private System.Drawing.Color Monochrome(int col)
 		{
-			System.Drawing.Color result = System.Drawing.Color.FromArgb(col, col, col);
-			return result;
+			return System.Drawing.Color.FromArgb(col, col, col);
 		}
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			int num;
-			int value;
-			decimal num2 = string.IsNullOrEmpty(this.tbShippingChargeThreshold.Text) ? this.dShippingChargeThreshold : System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
+			int i;
 			
-			this.dShippingChargeThreshold = num2;
+			this.dShippingChargeThreshold = string.IsNullOrEmpty(this.tbShippingChargeThreshold.Text) ? this.dShippingChargeThreshold : System.Convert.ToDecimal(this.tbShippingChargeThreshold.Text);
 			// The list is rebuilt from the combo so the caller also gets folders added through the
 			// new-folder button.
 			this.Angebotsordner = new string[this.cbFolder.Items.Count];
-			for (num = 0; num < this.cbFolder.Items.Count; num++)
+			for (i = 0; i < this.cbFolder.Items.Count; i++)
 			{
-				this.Angebotsordner[num] = (string)this.cbFolder.Items[num];
+				this.Angebotsordner[i] = (string)this.cbFolder.Items[i];
 			}
 			this.sAngebotsordner = this.cbFolder.Text;
-			bool flag;
+			bool emptyFolder;
 			
 			// A tick left over while the checkbox is disabled is ignored, so the original folder
 			// is never reported for emptying.
 			if ((this.cbEmptyFolder.Enabled && this.cbEmptyFolder.Checked))
 			{
-				flag = true;
+				emptyFolder = true;
 			}
 			else
 			{
-				flag = false;
+				emptyFolder = false;
 
 			}
-			value = (flag ? 1 : 0);
-			this.bEmptyFolder = (value != 0);
+			this.bEmptyFolder = emptyFolder;
 			this.DialogResult = DialogResult.OK;
 			base.Close();
 		}
