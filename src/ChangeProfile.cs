@@ -39,15 +39,15 @@ namespace EvtaVel
         /// </summary>
         public ChangeProfile()
         {
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -292,8 +292,8 @@ namespace EvtaVel
         {
             int index = 0;
             this.cbOldProfile.Items.Add("------ Alle Datensätze ------");
-            int num2 = this.Profile.Length - 1;
-            for (index = 0; index <= num2; index++)
+            int lastIndex = this.Profile.Length - 1;
+            for (index = 0; index <= lastIndex; index++)
             {
                 this.cbOldProfile.Items.Add(this.Profile[index]);
                 this.cbNewProfile.Items.Add(this.Profile[index]);
@@ -347,46 +347,46 @@ namespace EvtaVel
 
         private void cbOldProfile_DrawItem(object sender, DrawItemEventArgs e)
         {
-            Brush some = new SolidBrush(Color.White);
+            Brush brush = new SolidBrush(Color.White);
             // The edit portion is painted from the selected index and the combo's Text. The list
             // rows below are painted from e.Index.
             if ((e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)
             {
-                Color empty = Color.White;
+                Color backColor = Color.White;
                 if (this.cbOldProfile.DroppedDown)
                 {
-                    empty = Color.FromArgb(0xcc, 0xe4, 0xf7);
+                    backColor = Color.FromArgb(0xcc, 0xe4, 0xf7);
                 }
                 else if (this.timerMouseOver.Enabled && (this.controlMouseOver == this.cbOldProfile))
                 {
-                    empty = Color.FromArgb(0xe5, 0xf1, 0xfb);
+                    backColor = Color.FromArgb(0xe5, 0xf1, 0xfb);
                 }
-                some = new SolidBrush(empty);
+                brush = new SolidBrush(backColor);
                 Rectangle bounds = e.Bounds;
-                e.Graphics.FillRectangle(some, bounds);
+                e.Graphics.FillRectangle(brush, bounds);
                 int selectedIndex = this.cbOldProfile.SelectedIndex;
                 if (e.Index == (this.cbOldProfile.Items.Count - 1))
                 {
-                    some = Brushes.Red;
+                    brush = Brushes.Red;
                 }
                 else if (selectedIndex == 1)
                 {
-                    some = Brushes.Chocolate;
+                    brush = Brushes.Chocolate;
                 }
                 else if (selectedIndex == 2)
                 {
-                    some = Brushes.Maroon;
+                    brush = Brushes.Maroon;
                 }
                 else if (selectedIndex >= (this.PreloadProfileCount + 2))
                 {
-                    some = Brushes.Blue;
+                    brush = Brushes.Blue;
                 }
                 else
                 {
-                    some = new SolidBrush(SystemColors.WindowText);
+                    brush = new SolidBrush(SystemColors.WindowText);
                 }
                 RectangleF textBounds = (RectangleF) e.Bounds;
-                e.Graphics.DrawString(this.cbOldProfile.Text, e.Font, some, textBounds);
+                e.Graphics.DrawString(this.cbOldProfile.Text, e.Font, brush, textBounds);
                 if (this.cbOldProfile.Focused)
                 {
                     Rectangle rect = e.Bounds;
@@ -398,81 +398,80 @@ namespace EvtaVel
                 if (((e.State & DrawItemState.Focus) == DrawItemState.Focus) || ((e.State & DrawItemState.Selected) == DrawItemState.Selected))
                 {
                     e.DrawBackground();
-                    some = Brushes.White;
+                    brush = Brushes.White;
                 }
                 else
                 {
-                    Rectangle rectangle3 = e.Bounds;
-                    e.Graphics.FillRectangle(some, rectangle3);
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                     // Colours here must stay in step with cbNewProfile_DrawItem, which is shifted
                     // by one index. With PreloadProfileCount 3, Profile[0] is chocolate and
                     // Profile[1] maroon, Profile[2] and Profile[3] use the normal colour, and
                     // Profile[4] onward is blue; here that means indices 1, 2, 3–4 and 5 onward.
                     if (e.Index == (this.cbOldProfile.Items.Count - 1))
                     {
-                        some = Brushes.Red;
+                        brush = Brushes.Red;
                     }
                     else if (e.Index == 1)
                     {
-                        some = Brushes.Chocolate;
+                        brush = Brushes.Chocolate;
                     }
                     else if (e.Index == 2)
                     {
-                        some = Brushes.Maroon;
+                        brush = Brushes.Maroon;
                     }
                     else if (e.Index < (this.PreloadProfileCount + 2))
                     {
-                        some = new SolidBrush(e.ForeColor);
+                        brush = new SolidBrush(e.ForeColor);
                     }
                     else
                     {
-                        some = Brushes.Blue;
+                        brush = Brushes.Blue;
                     }
                 }
                 if (e.Index != -1)
                 {
-                    RectangleF ef2 = (RectangleF) e.Bounds;
-                    e.Graphics.DrawString((string) this.cbOldProfile.Items[e.Index], e.Font, some, ef2);
+                    RectangleF textBounds = (RectangleF) e.Bounds;
+                    e.Graphics.DrawString((string) this.cbOldProfile.Items[e.Index], e.Font, brush, textBounds);
                 }
             }
         }
 
         private void cbNewProfile_DrawItem(object sender, DrawItemEventArgs e)
         {
-            Brush some = new SolidBrush(Color.White);
+            Brush brush = new SolidBrush(Color.White);
             if ((e.State & DrawItemState.ComboBoxEdit) == DrawItemState.ComboBoxEdit)
             {
-                Color empty = Color.White;
+                Color backColor = Color.White;
                 if (this.cbNewProfile.DroppedDown)
                 {
-                    empty = Color.FromArgb(0xcc, 0xe4, 0xf7);
+                    backColor = Color.FromArgb(0xcc, 0xe4, 0xf7);
                 }
                 else if (this.timerMouseOver.Enabled && (this.controlMouseOver == this.cbNewProfile))
                 {
-                    empty = Color.FromArgb(0xe5, 0xf1, 0xfb);
+                    backColor = Color.FromArgb(0xe5, 0xf1, 0xfb);
                 }
-                some = new SolidBrush(empty);
+                brush = new SolidBrush(backColor);
                 Rectangle bounds = e.Bounds;
-                e.Graphics.FillRectangle(some, bounds);
+                e.Graphics.FillRectangle(brush, bounds);
                 int selectedIndex = this.cbNewProfile.SelectedIndex;
                 if (selectedIndex == 0)
                 {
-                    some = Brushes.Chocolate;
+                    brush = Brushes.Chocolate;
                 }
                 else if (selectedIndex == 1)
                 {
-                    some = Brushes.Maroon;
+                    brush = Brushes.Maroon;
                 }
                 else if (selectedIndex > this.PreloadProfileCount)
                 {
-                    some = Brushes.Blue;
+                    brush = Brushes.Blue;
                 }
                 else
                 {
-                    some = new SolidBrush(SystemColors.WindowText);
+                    brush = new SolidBrush(SystemColors.WindowText);
                 }
                 RectangleF textBounds = (RectangleF) e.Bounds;
-                e.Graphics.DrawString(this.cbNewProfile.Text, e.Font, some, textBounds);
+                e.Graphics.DrawString(this.cbNewProfile.Text, e.Font, brush, textBounds);
                 if (this.cbNewProfile.Focused)
                 {
                     Rectangle rect = e.Bounds;
@@ -484,36 +483,35 @@ namespace EvtaVel
                 if (((e.State & DrawItemState.Focus) == DrawItemState.Focus) || ((e.State & DrawItemState.Selected) == DrawItemState.Selected))
                 {
                     e.DrawBackground();
-                    some = Brushes.White;
+                    brush = Brushes.White;
                 }
                 else
                 {
-                    Rectangle rectangle3 = e.Bounds;
-                    e.Graphics.FillRectangle(some, rectangle3);
+                    e.Graphics.FillRectangle(brush, e.Bounds);
                     // This matches cbOldProfile_DrawItem shifted down by one. With
                     // PreloadProfileCount 3, indices 0 and 1 are coloured, 2–3 are normal and 4
                     // onward is blue.
                     if (e.Index == 0)
                     {
-                        some = Brushes.Chocolate;
+                        brush = Brushes.Chocolate;
                     }
                     else if (e.Index == 1)
                     {
-                        some = Brushes.Maroon;
+                        brush = Brushes.Maroon;
                     }
                     else if (e.Index <= this.PreloadProfileCount)
                     {
-                        some = new SolidBrush(e.ForeColor);
+                        brush = new SolidBrush(e.ForeColor);
                     }
                     else
                     {
-                        some = Brushes.Blue;
+                        brush = Brushes.Blue;
                     }
                 }
                 if (e.Index != -1)
                 {
-                    RectangleF ef2 = (RectangleF) e.Bounds;
-                    e.Graphics.DrawString((string) this.cbNewProfile.Items[e.Index], e.Font, some, ef2);
+                    RectangleF textBounds = (RectangleF) e.Bounds;
+                    e.Graphics.DrawString((string) this.cbNewProfile.Items[e.Index], e.Font, brush, textBounds);
                 }
             }
         }
@@ -522,45 +520,39 @@ namespace EvtaVel
         {
             // Stopping the hover timer here lets the dropped-down tint win in DrawItem.
             this.timerMouseOver.Enabled = false;
-            Color focusIndicator = Color.FromArgb(0xcc, 0xe4, 0xf7);
-            this.cbOldProfile.BackColor = focusIndicator;
+            this.cbOldProfile.BackColor = Color.FromArgb(0xcc, 0xe4, 0xf7);
         }
 
         private void cbOldProfile_DropDownClosed(object sender, EventArgs e)
         {
-            Color menu = SystemColors.Menu;
-            this.cbOldProfile.BackColor = menu;
+            this.cbOldProfile.BackColor = SystemColors.Menu;
         }
 
         private void cbNewProfile_DropDown(object sender, EventArgs e)
         {
             this.timerMouseOver.Enabled = false;
-            Color focusIndicator = Color.FromArgb(0xcc, 0xe4, 0xf7);
-            this.cbNewProfile.BackColor = focusIndicator;
+            this.cbNewProfile.BackColor = Color.FromArgb(0xcc, 0xe4, 0xf7);
         }
 
         private void cbNewProfile_DropDownClosed(object sender, EventArgs e)
         {
-            Color menu = SystemColors.Menu;
-            this.cbNewProfile.BackColor = menu;
+            this.cbNewProfile.BackColor = SystemColors.Menu;
         }
 
         private void panel_Paint(object sender, PaintEventArgs e)
         {
-            Color gray;
-            Panel panel = null;
-            panel = (Panel) sender;
+            Color borderColor;
+            Panel panel = (Panel) sender;
             // The border is blue while focused, otherwise mid grey (128, 128, 128).
             if (panel.Focused)
             {
-                gray = Color.FromArgb(0, 0x94, 0xff);
+                borderColor = Color.FromArgb(0, 0x94, 0xff);
             }
             else
             {
-                gray = this.Monochrome(0x80);
+                borderColor = this.Monochrome(0x80);
             }
-            Rectangle clipRectangle = e.ClipRectangle;
-            ControlPaint.DrawBorder(e.Graphics, clipRectangle, gray, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, borderColor, ButtonBorderStyle.Solid);
         }
 
         private void button_Paint(object sender, PaintEventArgs e)
@@ -568,23 +560,21 @@ namespace EvtaVel
             Button button = null;
             Graphics graphics = null;
             Point[] points;
-            const int num2 = 3;
+            const int cornerCut = 3;
             string text = null;
             Brush blackBrush = new SolidBrush(Color.Black);
-            int index = 0;
-            string s = null;
-            bool flag = false;
+            int ampersandIndex = 0;
+            string part = null;
+            bool mouseOver = false;
             Pen pen = null;
-            Point[] closedCurve = null;
             Color color;
-            Font font8 = null;
-            Font font9 = null;
+            Font underlineFont = null;
             button = (Button) sender;
             graphics = e.Graphics;
             // The hover state is a reference match with buttonMouseOver, which is set on
             // MouseEnter and cleared on MouseLeave.
-            flag = object.ReferenceEquals(this.buttonMouseOver, button);
-            if (flag)
+            mouseOver = object.ReferenceEquals(this.buttonMouseOver, button);
+            if (mouseOver)
             {
                 color = Color.FromArgb(0xc2, 0xe0, 0xff);
             }
@@ -592,8 +582,8 @@ namespace EvtaVel
             {
                 color = Color.White;
             }
-            Brush brush5 = new SolidBrush(color);
-            if (!flag && !button.Focused)
+            Brush fillBrush = new SolidBrush(color);
+            if (!mouseOver && !button.Focused)
             {
                 color = Monochrome(0x80);
             }
@@ -605,42 +595,29 @@ namespace EvtaVel
             color = button.Parent.BackColor;
             // The form colour fills the corners outside the octagon.
             graphics.Clear(color);
-            Rectangle clientRectangle = button.ClientRectangle;
-            Rectangle rect3 = button.ClientRectangle;
-            Rectangle rect4 = button.ClientRectangle;
-            Rectangle rect5 = button.ClientRectangle;
             // The outline is inset by 1 px and shrunk by 3 px so the pen stays inside the client
             // area. A 75×23 button gives rect (1, 1, 72, 20).
-            Rectangle rect = new Rectangle(rect5.X + 1, rect4.Y + 1, rect3.Width - 3, clientRectangle.Height - 3);
-            SizeF ef1 = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
+            Rectangle rect = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
+            SizeF textSize = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
             // The text is centred in rect with a 2 px shift. A 40 px wide text on a 72 px rect
             // starts at x = 18.
-            float x = (float)((((rect.Width - ef1.Width) / 2f) + 2f));
-            float basey = (float)((((rect.Height - ef1.Height) / 2f) + 2f));
+            float x = (float)((((rect.Width - textSize.Width) / 2f) + 2f));
+            float basey = (float)((((rect.Height - textSize.Height) / 2f) + 2f));
             // These eight points form an octagon with 3 px cut corners, listed in order around the
             // outline.
-            Point point5 = new Point(rect.X, rect.Y + num2);
-            Point point4 = new Point(rect.X, (rect.Y + rect.Height) - num2);
-            Point point3 = new Point(rect.X + num2, rect.Y + rect.Height);
-            Point point2 = new Point((rect.X + rect.Width) - num2, rect.Y + rect.Height);
-            Point point = new Point(rect.X + rect.Width, (rect.Y + rect.Height) - num2);
-            Point point6 = new Point(rect.X + rect.Width, rect.Y + num2);
-            Point point7 = new Point((rect.X + rect.Width) - num2, rect.Y);
-            Point point8 = new Point(rect.X + num2, rect.Y);
             points = new Point[]
             {
-                point5,
-                point4,
-                point3,
-                point2,
-                point,
-                point6,
-                point7,
-                point8
+                new Point(rect.X, rect.Y + cornerCut),
+                new Point(rect.X, (rect.Y + rect.Height) - cornerCut),
+                new Point(rect.X + cornerCut, rect.Y + rect.Height),
+                new Point((rect.X + rect.Width) - cornerCut, rect.Y + rect.Height),
+                new Point(rect.X + rect.Width, (rect.Y + rect.Height) - cornerCut),
+                new Point(rect.X + rect.Width, rect.Y + cornerCut),
+                new Point((rect.X + rect.Width) - cornerCut, rect.Y),
+                new Point(rect.X + cornerCut, rect.Y)
             };
-            closedCurve = points;
-            graphics.FillPolygon(brush5, closedCurve);
-            graphics.DrawPolygon(pen, closedCurve);
+            graphics.FillPolygon(fillBrush, points);
+            graphics.DrawPolygon(pen, points);
             if (button.Focused)
             {
                 // The focus rectangle sits 2 px inside the outline.
@@ -652,35 +629,35 @@ namespace EvtaVel
             }
             // Only the first '&' is treated as the mnemonic. Its following character is drawn
             // underlined and the rest plainly, so "&OK" draws an underlined "O" followed by "K".
-            index = button.Text.IndexOf('&');
+            ampersandIndex = button.Text.IndexOf('&');
             text = button.Text;
-            if (button.UseMnemonic && (index == 0))
+            if (button.UseMnemonic && (ampersandIndex == 0))
             {
-                font8 = new Font(button.Font, FontStyle.Underline);
-                graphics.DrawString(text.Substring(1, 1), font8, blackBrush, x, basey);
-                SizeF ef2 = graphics.MeasureString(text.Substring(1, 1), button.Font);
+                underlineFont = new Font(button.Font, FontStyle.Underline);
+                graphics.DrawString(text.Substring(1, 1), underlineFont, blackBrush, x, basey);
+                SizeF charSize = graphics.MeasureString(text.Substring(1, 1), button.Font);
                 // MeasureString includes padding, so 4 px are taken back to keep the pieces
                 // together.
-                x += ef2.Width - 4f;
+                x += charSize.Width - 4f;
                 graphics.DrawString(text.Substring(2), button.Font, blackBrush, x, basey);
             }
-            else if (button.UseMnemonic && (index > 0))
+            else if (button.UseMnemonic && (ampersandIndex > 0))
             {
-                font9 = new Font(button.Font, FontStyle.Underline);
-                s = text.Substring(0, index);
-                graphics.DrawString(s, button.Font, blackBrush, x, basey);
-                SizeF ef3 = graphics.MeasureString(s, button.Font);
-                x += ef3.Width - 4f;
+                underlineFont = new Font(button.Font, FontStyle.Underline);
+                part = text.Substring(0, ampersandIndex);
+                graphics.DrawString(part, button.Font, blackBrush, x, basey);
+                SizeF prefixSize = graphics.MeasureString(part, button.Font);
+                x += prefixSize.Width - 4f;
                 // After a space before the mnemonic, 3 px are added back.
-                if (text[index - 1] == ' ')
+                if (text[ampersandIndex - 1] == ' ')
                 {
                     x += 3f;
                 }
-                s = text.Substring(index + 1, 1);
-                graphics.DrawString(s, font9, blackBrush, x, basey);
-                SizeF ef4 = graphics.MeasureString(s, button.Font);
-                x += ef4.Width - 4f;
-                graphics.DrawString(text.Substring(index + 2), button.Font, blackBrush, x, basey);
+                part = text.Substring(ampersandIndex + 1, 1);
+                graphics.DrawString(part, underlineFont, blackBrush, x, basey);
+                SizeF charSize = graphics.MeasureString(part, button.Font);
+                x += charSize.Width - 4f;
+                graphics.DrawString(text.Substring(ampersandIndex + 2), button.Font, blackBrush, x, basey);
             }
             else
             {
@@ -690,35 +667,28 @@ namespace EvtaVel
 
         private void button_MouseEnter(object sender, EventArgs e)
         {
-            Button button2 = null;
-            button2 = (Button) sender;
-            this.buttonMouseOver = button2;
+            this.buttonMouseOver = (Button) sender;
         }
 
         private void button_MouseLeave(object sender, EventArgs e)
         {
-            Button button2 = null;
-            button2 = (Button) sender;
+            Button button = (Button) sender;
             this.buttonMouseOver = null;
         }
 
         private void cbOldProfile_MouseHover(object sender, EventArgs e)
         {
             // Only one box is tinted at a time. The other is set to white, not to its menu colour.
-            Color focusIndicator = Color.White;
-            this.cbNewProfile.BackColor = focusIndicator;
-            focusIndicator = Color.FromArgb(0xe5, 0xf1, 0xfb);
-            this.cbOldProfile.BackColor = focusIndicator;
+            this.cbNewProfile.BackColor = Color.White;
+            this.cbOldProfile.BackColor = Color.FromArgb(0xe5, 0xf1, 0xfb);
             this.controlMouseOver = this.cbOldProfile;
             this.timerMouseOver.Enabled = true;
         }
 
         private void cbNewProfile_MouseHover(object sender, EventArgs e)
         {
-            Color focusIndicator = Color.White;
-            this.cbOldProfile.BackColor = focusIndicator;
-            focusIndicator = Color.FromArgb(0xe5, 0xf1, 0xfb);
-            this.cbNewProfile.BackColor = focusIndicator;
+            this.cbOldProfile.BackColor = Color.White;
+            this.cbNewProfile.BackColor = Color.FromArgb(0xe5, 0xf1, 0xfb);
             this.controlMouseOver = this.cbNewProfile;
             this.timerMouseOver.Enabled = true;
         }
