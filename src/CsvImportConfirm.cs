@@ -28,16 +28,16 @@ namespace EvtaVel
         {
             checked
             {
-                bool flag = false;
+                bool initialized = false;
                 try
                 {
                     // If InitializeComponent throws, the finally disposes the half-built form.
                     this.InitializeComponent();
-                    flag = true;
+                    initialized = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!initialized)
                     {
                         base.Dispose(true);
                     }
@@ -138,10 +138,8 @@ namespace EvtaVel
             this.helpProvider1.HelpNamespace = ".\\\\EvtaVel.chm";
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            Color backColor = SystemColors.ControlLight;
-            base.BackColor = backColor;
-            Size clientSize = new Size(395, 212);
-            base.ClientSize = clientSize;
+            base.BackColor = SystemColors.ControlLight;
+            base.ClientSize = new Size(395, 212);
             base.Controls.Add(this.lbStatus);
             base.Controls.Add(this.buttonCancel);
             base.Controls.Add(this.buttonAlternate);
@@ -175,58 +173,46 @@ namespace EvtaVel
                 Graphics graphics = e.Graphics;
                 // Hover gives a light blue fill. Hover or focus gives a blue border, and mid grey
                 // is used otherwise.
-                bool flag = this.buttonMouseOver == button;
-                Brush brush = new SolidBrush(Color.Black);
-                Brush brush2;
-                if (flag)
+                bool mouseOver = this.buttonMouseOver == button;
+                Brush textBrush = new SolidBrush(Color.Black);
+                Brush fillBrush;
+                if (mouseOver)
                 {
-                    Color color = Color.FromArgb(194, 224, 255);
-                    brush2 = new SolidBrush(color);
+                    fillBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
                 }
                 else
                 {
-                    Color color = Color.White;
-                    brush2 = new SolidBrush(color);
+                    fillBrush = new SolidBrush(Color.White);
                 }
                 Pen pen;
-                if (!flag && !button.Focused)
+                if (!mouseOver && !button.Focused)
                 {
-                    Color color3 = this.Monochrome(128);
-                    pen = new Pen(color3);
+                    pen = new Pen(this.Monochrome(128));
                 }
                 else
                 {
-                    Color color3 = Color.FromArgb(0, 148, 255);
-                    pen = new Pen(color3);
+                    pen = new Pen(Color.FromArgb(0, 148, 255));
                 }
-                Color backColor = button.Parent.BackColor;
                 // Clearing with the parent's back colour makes the cut corners show the form
                 // background.
-                graphics.Clear(backColor);
+                graphics.Clear(button.Parent.BackColor);
                 Rectangle r = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
-                SizeF sizeF = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
-                float x = (float)((double)r.Width - (double)sizeF.Width) / 2f + 2f;
-                float y = (float)((double)r.Height - (double)sizeF.Height) / 2f + 2f;
-                int num = 3;
-                Point point = new Point(r.X, r.Y + num);
-                Point point2 = new Point(r.X, r.Y + r.Height - num);
-                Point point3 = new Point(r.X + num, r.Y + r.Height);
-                Point point4 = new Point(r.X + r.Width - num, r.Y + r.Height);
-                Point point5 = new Point(r.X + r.Width, r.Y + r.Height - num);
-                Point point6 = new Point(r.X + r.Width, r.Y + num);
-                Point point7 = new Point(r.X + r.Width - num, r.Y);
-                Point point8 = new Point(r.X + num, r.Y);
-                Point[] array = new Point[8];
-                array[0] = point;
-                array[1] = point2;
-                array[2] = point3;
-                array[3] = point4;
-                array[4] = point5;
-                array[5] = point6;
-                array[6] = point7;
-                array[7] = point8;
-                Point[] points = array;
-                graphics.FillPolygon(brush2, points);
+                SizeF textSize = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
+                float x = (float)((double)r.Width - (double)textSize.Width) / 2f + 2f;
+                float y = (float)((double)r.Height - (double)textSize.Height) / 2f + 2f;
+                int cornerCut = 3;
+                Point[] points = new Point[]
+                {
+                    new Point(r.X, r.Y + cornerCut),
+                    new Point(r.X, r.Y + r.Height - cornerCut),
+                    new Point(r.X + cornerCut, r.Y + r.Height),
+                    new Point(r.X + r.Width - cornerCut, r.Y + r.Height),
+                    new Point(r.X + r.Width, r.Y + r.Height - cornerCut),
+                    new Point(r.X + r.Width, r.Y + cornerCut),
+                    new Point(r.X + r.Width - cornerCut, r.Y),
+                    new Point(r.X + cornerCut, r.Y)
+                };
+                graphics.FillPolygon(fillBrush, points);
                 graphics.DrawPolygon(pen, points);
                 if (button.Focused)
                 {
@@ -236,41 +222,41 @@ namespace EvtaVel
                     r.Height -= 3;
                     ControlPaint.DrawFocusRectangle(e.Graphics, r);
                 }
-                int num3 = button.Text.IndexOf('&');
+                int ampersandIndex = button.Text.IndexOf('&');
                 string text = button.Text;
                 // For "&Abbrechen" the index is 0. "A" is drawn underlined, then x moves on by its
                 // width minus 4 to drop the padding MeasureString adds, then "bbrechen" follows.
-                if (button.UseMnemonic && num3 == 0)
+                if (button.UseMnemonic && ampersandIndex == 0)
                 {
-                    Font font = new Font(button.Font, FontStyle.Underline);
-                    graphics.DrawString(text.Substring(1, 1), font, brush, x, y);
-                    SizeF sizeF2 = graphics.MeasureString(text.Substring(1, 1), button.Font);
-                    x += sizeF2.Width - 4f;
-                    graphics.DrawString(text.Substring(2), button.Font, brush, x, y);
+                    Font underlineFont = new Font(button.Font, FontStyle.Underline);
+                    graphics.DrawString(text.Substring(1, 1), underlineFont, textBrush, x, y);
+                    SizeF charSize = graphics.MeasureString(text.Substring(1, 1), button.Font);
+                    x += charSize.Width - 4f;
+                    graphics.DrawString(text.Substring(2), button.Font, textBrush, x, y);
                 }
-                else if (button.UseMnemonic && num3 > 0)
+                else if (button.UseMnemonic && ampersandIndex > 0)
                 {
-                    Font font2 = new Font(button.Font, FontStyle.Underline);
-                    string s = text.Substring(0, num3);
-                    graphics.DrawString(s, button.Font, brush, x, y);
-                    SizeF sizeF3 = graphics.MeasureString(s, button.Font);
-                    x += sizeF3.Width - 4f;
+                    Font underlineFont = new Font(button.Font, FontStyle.Underline);
+                    string part = text.Substring(0, ampersandIndex);
+                    graphics.DrawString(part, button.Font, textBrush, x, y);
+                    SizeF prefixSize = graphics.MeasureString(part, button.Font);
+                    x += prefixSize.Width - 4f;
                     // MeasureString leaves out trailing spaces by default, so 3 px are added back
                     // when the prefix ends in a space.
-                    if (text[num3 - 1] == ' ')
+                    if (text[ampersandIndex - 1] == ' ')
                     {
                         x += 3f;
                     }
-                    s = text.Substring(num3 + 1, 1);
-                    graphics.DrawString(s, font2, brush, x, y);
-                    SizeF sizeF4 = graphics.MeasureString(s, button.Font);
-                    x += sizeF4.Width - 4f;
-                    graphics.DrawString(text.Substring(num3 + 2), button.Font, brush, x, y);
+                    part = text.Substring(ampersandIndex + 1, 1);
+                    graphics.DrawString(part, underlineFont, textBrush, x, y);
+                    SizeF charSize = graphics.MeasureString(part, button.Font);
+                    x += charSize.Width - 4f;
+                    graphics.DrawString(text.Substring(ampersandIndex + 2), button.Font, textBrush, x, y);
                 }
                 else
                 {
                     // With UseMnemonic false, any '&' is drawn as a literal character.
-                    graphics.DrawString(button.Text, button.Font, brush, x, y);
+                    graphics.DrawString(button.Text, button.Font, textBrush, x, y);
                 }
             }
         }
@@ -280,8 +266,7 @@ namespace EvtaVel
         /// </summary>
         private void button_MouseEnter(object sender, EventArgs e)
         {
-            Button button = (Button)sender;
-            this.buttonMouseOver = button;
+            this.buttonMouseOver = (Button)sender;
         }
         private void button_MouseLeave(object sender, EventArgs e)
         {
@@ -292,8 +277,7 @@ namespace EvtaVel
         {
             checked
             {
-                Color result = Color.FromArgb(col, col, col);
-                return result;
+                return Color.FromArgb(col, col, col);
             }
         }
         /// <summary>
