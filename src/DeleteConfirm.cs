@@ -31,7 +31,7 @@ namespace EvtaVel
 			this.sHelpKeyword = helpKeyword;
 			checked
 			{
-				bool flag = false;
+				bool initialized = false;
 				try
 				{
 					// If InitializeComponent throws, the finally disposes the half-built form
@@ -39,11 +39,11 @@ namespace EvtaVel
 					this.InitializeComponent();
 					this.Text = caption;
 					this.label2.Text = note;
-					flag = true;
+					initialized = true;
 				}
 				finally
 				{
-					if (!flag)
+					if (!initialized)
 					{
 						base.Dispose(true);
 					}
@@ -139,10 +139,8 @@ namespace EvtaVel
 			this.helpProvider1.HelpNamespace = ".\\\\EvtaVel.chm";
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			Color backColor = SystemColors.ControlLight;
-			base.BackColor = backColor;
-			Size clientSize = new Size(394, 182);
-			base.ClientSize = clientSize;
+			base.BackColor = SystemColors.ControlLight;
+			base.ClientSize = new Size(394, 182);
 			base.Controls.Add(this.label2);
 			base.Controls.Add(this.lbToDelete);
 			base.Controls.Add(this.label1);
@@ -204,60 +202,48 @@ namespace EvtaVel
 			{
 				Button button = (Button)sender;
 				Graphics graphics = e.Graphics;
-				bool flag = this.buttonMouseOver == button;
-				Brush brush = new SolidBrush(Color.Black);
-				Brush brush2;
-				if (flag)
+				bool mouseOver = this.buttonMouseOver == button;
+				Brush textBrush = new SolidBrush(Color.Black);
+				Brush fillBrush;
+				if (mouseOver)
 				{
-					Color color = Color.FromArgb(194, 224, 255);
-					brush2 = new SolidBrush(color);
+					fillBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
 				}
 				else
 				{
-					Color color = Color.White;
-					brush2 = new SolidBrush(color);
+					fillBrush = new SolidBrush(Color.White);
 				}
 				Pen pen;
-				if (!flag && !button.Focused)
+				if (!mouseOver && !button.Focused)
 				{
-					Color color3 = this.Monochrome(128);
-					pen = new Pen(color3);
+					pen = new Pen(this.Monochrome(128));
 				}
 				else
 				{
-					Color color3 = Color.FromArgb(0, 148, 255);
-					pen = new Pen(color3);
+					pen = new Pen(Color.FromArgb(0, 148, 255));
 				}
-				Color backColor = button.Parent.BackColor;
-				graphics.Clear(backColor);
+				graphics.Clear(button.Parent.BackColor);
 				// For a 75x23 button, r is (1,1,72,20). The corners are cut by 3 px, giving an
 				// octagon that runs from (1,4) down to (1,18), then (4,21) and across to (70,21).
 				Rectangle r = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
-				SizeF sizeF = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
+				SizeF textSize = graphics.MeasureString(button.Text.Replace("&", ""), button.Font);
 				// Centres the text measured without '&'. For a width of 20, x is (72 - 20) / 2 + 2
 				// = 28.
-				float x = (float)((double)r.Width - (double)sizeF.Width) / 2f + 2f;
-				float y = (float)((double)r.Height - (double)sizeF.Height) / 2f + 2f;
-				int num = 3;
-				Point point = new Point(r.X, r.Y + num);
-				Point point2 = new Point(r.X, r.Y + r.Height - num);
-				Point point3 = new Point(r.X + num, r.Y + r.Height);
-				Point point4 = new Point(r.X + r.Width - num, r.Y + r.Height);
-				Point point5 = new Point(r.X + r.Width, r.Y + r.Height - num);
-				Point point6 = new Point(r.X + r.Width, r.Y + num);
-				Point point7 = new Point(r.X + r.Width - num, r.Y);
-				Point point8 = new Point(r.X + num, r.Y);
-				Point[] array = new Point[8];
-				array[0] = point;
-				array[1] = point2;
-				array[2] = point3;
-				array[3] = point4;
-				array[4] = point5;
-				array[5] = point6;
-				array[6] = point7;
-				array[7] = point8;
-				Point[] points = array;
-				graphics.FillPolygon(brush2, points);
+				float x = (float)((double)r.Width - (double)textSize.Width) / 2f + 2f;
+				float y = (float)((double)r.Height - (double)textSize.Height) / 2f + 2f;
+				int cornerCut = 3;
+				Point[] points = new Point[]
+				{
+					new Point(r.X, r.Y + cornerCut),
+					new Point(r.X, r.Y + r.Height - cornerCut),
+					new Point(r.X + cornerCut, r.Y + r.Height),
+					new Point(r.X + r.Width - cornerCut, r.Y + r.Height),
+					new Point(r.X + r.Width, r.Y + r.Height - cornerCut),
+					new Point(r.X + r.Width, r.Y + cornerCut),
+					new Point(r.X + r.Width - cornerCut, r.Y),
+					new Point(r.X + cornerCut, r.Y)
+				};
+				graphics.FillPolygon(fillBrush, points);
 				graphics.DrawPolygon(pen, points);
 				if (button.Focused)
 				{
@@ -269,43 +255,42 @@ namespace EvtaVel
 				}
 				// Only the first '&' is handled. The character after it is drawn underlined as the
 				// access key.
-				int num3 = button.Text.IndexOf('&');
+				int ampersandIndex = button.Text.IndexOf('&');
 				string text = button.Text;
-				if (button.UseMnemonic && num3 == 0)
+				if (button.UseMnemonic && ampersandIndex == 0)
 				{
-					Font font = new Font(button.Font, FontStyle.Underline);
-					graphics.DrawString(text.Substring(1, 1), font, brush, x, y);
-					SizeF sizeF2 = graphics.MeasureString(text.Substring(1, 1), button.Font);
-					x += sizeF2.Width - 4f;
-					graphics.DrawString(text.Substring(2), button.Font, brush, x, y);
+					Font underlineFont = new Font(button.Font, FontStyle.Underline);
+					graphics.DrawString(text.Substring(1, 1), underlineFont, textBrush, x, y);
+					SizeF charSize = graphics.MeasureString(text.Substring(1, 1), button.Font);
+					x += charSize.Width - 4f;
+					graphics.DrawString(text.Substring(2), button.Font, textBrush, x, y);
 				}
-				else if (button.UseMnemonic && num3 > 0)
+				else if (button.UseMnemonic && ampersandIndex > 0)
 				{
-					Font font2 = new Font(button.Font, FontStyle.Underline);
-					string s = text.Substring(0, num3);
-					graphics.DrawString(s, button.Font, brush, x, y);
-					SizeF sizeF3 = graphics.MeasureString(s, button.Font);
-					x += sizeF3.Width - 4f;
-					if (text[num3 - 1] == ' ')
+					Font underlineFont = new Font(button.Font, FontStyle.Underline);
+					string part = text.Substring(0, ampersandIndex);
+					graphics.DrawString(part, button.Font, textBrush, x, y);
+					SizeF prefixSize = graphics.MeasureString(part, button.Font);
+					x += prefixSize.Width - 4f;
+					if (text[ampersandIndex - 1] == ' ')
 					{
 						x += 3f;
 					}
-					s = text.Substring(num3 + 1, 1);
-					graphics.DrawString(s, font2, brush, x, y);
-					SizeF sizeF4 = graphics.MeasureString(s, button.Font);
-					x += sizeF4.Width - 4f;
-					graphics.DrawString(text.Substring(num3 + 2), button.Font, brush, x, y);
+					part = text.Substring(ampersandIndex + 1, 1);
+					graphics.DrawString(part, underlineFont, textBrush, x, y);
+					SizeF charSize = graphics.MeasureString(part, button.Font);
+					x += charSize.Width - 4f;
+					graphics.DrawString(text.Substring(ampersandIndex + 2), button.Font, textBrush, x, y);
 				}
 				else
 				{
-					graphics.DrawString(button.Text, button.Font, brush, x, y);
+					graphics.DrawString(button.Text, button.Font, textBrush, x, y);
 				}
 			}
 		}
 		private void button_MouseEnter(object sender, EventArgs e)
 		{
-			Button button = (Button)sender;
-			this.buttonMouseOver = button;
+			this.buttonMouseOver = (Button)sender;
 		}
 		private void button_MouseLeave(object sender, EventArgs e)
 		{
@@ -319,8 +304,7 @@ namespace EvtaVel
 		{
 			checked
 			{
-				Color result = Color.FromArgb(col, col, col);
-				return result;
+				return Color.FromArgb(col, col, col);
 			}
 		}
 		protected override void Dispose(bool disposing)
