@@ -16,14 +16,9 @@ namespace EvtaVel
             {
                 ds.VersandkostenProfil = "Amazon Versand";
             }
-            decimal umsatzrendite;
-            decimal verkaufserlös;
-            decimal einstellpreis = Decimal.Round(dEinstellpreis, 6);
-            ds.Einstellpreis = einstellpreis;
-            verkaufserlös = Decimal.Round(dVerkaufserlös, 6);
-            ds.Verkaufserlös = verkaufserlös;
-            umsatzrendite = Decimal.Round(dUmsatzrendite, 6);
-            ds.Umsatzrendite = umsatzrendite;
+            ds.Einstellpreis = Decimal.Round(dEinstellpreis, 6);
+            ds.Verkaufserlös = Decimal.Round(dVerkaufserlös, 6);
+            ds.Umsatzrendite = Decimal.Round(dUmsatzrendite, 6);
             ds.UStVersandkosten = bUStVersandkosten;
             ds.Verkaufsgebühren = dVerkaufsgebühren;
             ds.BreakEven = dBreakEven;
@@ -34,7 +29,6 @@ namespace EvtaVel
         {
             int secondDot;
             int build;
-            int version;
             int major;
             int minor;
             // Expects at least four dot-separated numeric parts; a missing dot yields -1 and the
@@ -45,13 +39,12 @@ namespace EvtaVel
             major = Convert.ToInt32(pv.Substring(0, firstDot));
             minor = Convert.ToInt32(pv.Substring(firstDot + 1, secondDot - firstDot - 1));
             build = Convert.ToInt32(pv.Substring(secondDot + 1, thirdDot - secondDot - 1));
-            version = (major << 24) + (minor << 16) + build;
-            return version;
+            return (major << 24) + (minor << 16) + build;
         }
 
         private bool isQualified(int version)
         {
-            bool flag = false;
+            bool qualified = false;
             // The general and shipping-fee thresholds gate every marketplace; only then is the
             // marketplace-specific minimum checked.
             if (version >= nGeneralUpdateVersion && version >= nShippingFeesUpdateVersion)
@@ -62,40 +55,38 @@ namespace EvtaVel
                 if (bEnableEbay)
                 {
 
-                    flag = (version >= nEbayDeUpdateVersion ? true : false);
+                    qualified = (version >= nEbayDeUpdateVersion ? true : false);
                 }
                 else if (bEnableEbayAustria)
                 {
 
-                    flag = (version >= nEbayAtUpdateVersion ? true : false);
+                    qualified = (version >= nEbayAtUpdateVersion ? true : false);
                 }
                 else if (bEnableAmazon)
                 {
 
-                    flag = (version >= nAmazonUpdateVersion ? true : false);
+                    qualified = (version >= nAmazonUpdateVersion ? true : false);
                 }
                 else
                 {
 
-                    flag = (version >= nWebshopUpdateVersion ? true : false);
+                    qualified = (version >= nWebshopUpdateVersion ? true : false);
                 }
                 // MCF adds a further minimum on top of the marketplace check and can only turn a
                 // pass into a fail.
-                if (flag && bAmazonMCF)
+                if (qualified && bAmazonMCF)
                 {
-                    flag = (version >= nMCFUpdateVersion ? true : false);
+                    qualified = (version >= nMCFUpdateVersion ? true : false);
                 }
             }
-            return flag;
+            return qualified;
         }
 
         private bool isOlderAmazonVersion(int version)
         {
-            bool flag;
             // Any version below 1.39.279 counts as older.
-            int num = GetProgVersion("1.39.279.0");
-            flag = (version < num ? true : false);
-            return flag;
+            int threshold = GetProgVersion("1.39.279.0");
+            return (version < threshold ? true : false);
         }
 
         private void trackBarEinstellpreis_Scroll(object sender, EventArgs e)
@@ -109,7 +100,7 @@ namespace EvtaVel
             }
             else
             {
-                decimal income = trackBarEinstellpreis.Value;
+                decimal sliderValue = trackBarEinstellpreis.Value;
                 decimal einstellpreis;
                 // Below 1 € the slider maps in cent steps. For eBay auctions the start is 1 €, so
                 // value 50 gives 1.50 €; otherwise value 0 is lifted to 0.01 € so the price is
@@ -118,11 +109,11 @@ namespace EvtaVel
                 {
                     if (!bFestpreis && (bEnableEbay || bEnableEbayAustria))
                     {
-                        einstellpreis = 1 + income / 100;
+                        einstellpreis = 1 + sliderValue / 100;
                     }
                     else
                     {
-                        einstellpreis = Math.Max(income / 100, 0.01m);
+                        einstellpreis = Math.Max(sliderValue / 100, 0.01m);
                     }
                 }
                 else
@@ -143,7 +134,7 @@ namespace EvtaVel
                     {
                         schrittweite = 0.1m;
                     }
-                    einstellpreis = dEinstellpreisMin + schrittweite * income;
+                    einstellpreis = dEinstellpreisMin + schrittweite * sliderValue;
                 }
                 tbEinstellpreis.Text = EinstellpreisConvert(einstellpreis);
                 // If a minimum-price hint is showing, the new price is checked again so the user
@@ -164,17 +155,17 @@ namespace EvtaVel
             }
             else
             {
-                decimal income = trackBarVerkaufserlös.Value;
+                decimal sliderValue = trackBarVerkaufserlös.Value;
                 // The Tag holds the slider value at the last preset; comparing against it records
                 // the move direction.
-                decimal num = (int)trackBarVerkaufserlös.Tag;
-                bTrackMovesLeft = income < num;
+                decimal presetValue = (int)trackBarVerkaufserlös.Tag;
+                bTrackMovesLeft = sliderValue < presetValue;
                 decimal maximum = trackBarVerkaufserlös.Maximum;
                 if (!bRenditeVorgabe)
                 {
                     if (dVerkaufserlösBar < 1)
                     {
-                        dVerkaufserlös = income / 100;
+                        dVerkaufserlös = sliderValue / 100;
                     }
                     else
                     {
@@ -191,7 +182,7 @@ namespace EvtaVel
                         {
                             schrittweite = 0.1m;
                         }
-                        dVerkaufserlös = dVerkaufserlösMin + schrittweite * income;
+                        dVerkaufserlös = dVerkaufserlösMin + schrittweite * sliderValue;
                     }
                     tbVerkaufserlös.Text = ErlösConvert(dVerkaufserlös);
                     if (lbHints.Text.Contains("nicht erreicht") || lbHints.Text.Contains("nicht kleiner als") || lbHints.Text.Contains("muss mindestens"))
@@ -204,21 +195,21 @@ namespace EvtaVel
                     // In margin mode the full slider spans ±10 percentage points around the preset
                     // margin. Example: preset 0.15, value at half of maximum gives 0.15 - 0.1 +
                     // 0.1 = 0.15. The result is clamped to 0..1.
-                    decimal verschiebung = 0.2m * income / maximum;
+                    decimal verschiebung = 0.2m * sliderValue / maximum;
                     dUmsatzrendite = dVerkaufserlösBar - 0.1m + verschiebung;
                     dUmsatzrendite = Math.Max(0m, dUmsatzrendite);
                     dUmsatzrendite = Math.Min(1m, dUmsatzrendite);
                     tbUmsatzrendite.Text = RenditeConvert(dUmsatzrendite);
                     if (lbHints.Text.Contains("nicht erreicht") || lbHints.Text.Contains("nicht kleiner als") || lbHints.Text.Contains("muss mindestens"))
                     {
-                        decimal question = 0.01m;
+                        decimal tiefstpreis = 0.01m;
                         // For eBay auctions the lowest possible price is the reserve price, or the
                         // start price if no reserve is set; otherwise it is 0.01 €.
                         if ((bEnableEbay || bEnableEbayAustria) && !bFestpreis && !bInserat)
                         {
-                            question = (bMindestpreis ? dMindestpreis : dStartpreis);
+                            tiefstpreis = (bMindestpreis ? dMindestpreis : dStartpreis);
                         }
-                        decimal rend = Rendite(question);
+                        decimal rend = Rendite(tiefstpreis);
                         // The margin at 100,000 € stands in for the upper limit of reachable
                         // margins.
                         decimal rend0 = Rendite(100000m);
@@ -277,52 +268,52 @@ namespace EvtaVel
         {
             // The current price is kept so it can be restored after the trial runs and if the user
             // declines.
-            decimal struktur = dEinstellpreis;
-            string hints = "";
-            string lbHints1 = "";
-            decimal durchschnittswert = 0.01m;
+            decimal alterEinstellpreis = dEinstellpreis;
+            string grenzeName = "";
+            string grenzeKurz = "";
+            decimal untergrenze = 0.01m;
             if ((bEnableEbay || bEnableEbayAustria) && !bFestpreis && !bInserat)
             {
-                if (bMindestpreis && struktur < dMindestpreis)
+                if (bMindestpreis && alterEinstellpreis < dMindestpreis)
                 {
-                    durchschnittswert = dMindestpreis;
-                    hints = "Mindestpreis";
-                    lbHints1 = hints;
+                    untergrenze = dMindestpreis;
+                    grenzeName = "Mindestpreis";
+                    grenzeKurz = grenzeName;
                 }
-                else if (struktur < dStartpreis)
+                else if (alterEinstellpreis < dStartpreis)
                 {
-                    durchschnittswert = dStartpreis;
-                    hints = "Startpreis";
-                    lbHints1 = hints;
+                    untergrenze = dStartpreis;
+                    grenzeName = "Startpreis";
+                    grenzeKurz = grenzeName;
                 }
             }
             // Break-even is cut down to whole cents; if it lies above the reserve or start price
             // it becomes the target floor, and its label then wins.
-            decimal secondhalf = Math.Floor(roi * 100) / 100;
-            if (durchschnittswert < secondhalf)
+            decimal gewinnschwelle = Math.Floor(roi * 100) / 100;
+            if (untergrenze < gewinnschwelle)
             {
-                durchschnittswert = secondhalf;
-                hints = "Gewinnschwelle ('break even')";
-                lbHints1 = "Gewinnschwelle";
+                untergrenze = gewinnschwelle;
+                grenzeName = "Gewinnschwelle ('break even')";
+                grenzeKurz = "Gewinnschwelle";
             }
             // The search starts 2 cents below the floor and climbs in cent steps for up to 20
             // runs, stopping at the first price where Berechnung no longer reports a fee-share
             // hint. If none is found in 20 steps, the last tried value is offered.
-            durchschnittswert = durchschnittswert - 0.02m;
+            untergrenze = untergrenze - 0.02m;
             for (int i = 0; i < 20; i++)
             {
-                tbEinstellpreis.Text = EinstellpreisConvert(durchschnittswert);
+                tbEinstellpreis.Text = EinstellpreisConvert(untergrenze);
                 Berechnung();
                 if (lbHints.Text.Contains("Gebührenanteil"))
                 {
                     break;
                 }
-                durchschnittswert = durchschnittswert + 0.01m;
+                untergrenze = untergrenze + 0.01m;
             }
             // Berechnung is rerun on the original price so that the hint text and fields match
             // what the user entered before the question is asked.
-            dEinstellpreis = struktur;
-            tbEinstellpreis.Text = EinstellpreisConvert(struktur);
+            dEinstellpreis = alterEinstellpreis;
+            tbEinstellpreis.Text = EinstellpreisConvert(alterEinstellpreis);
             Berechnung();
             // In a batch recalculation no dialog appears and the found price is applied straight
             // away.
@@ -331,34 +322,27 @@ namespace EvtaVel
                 // Picks the German articles: "der"/"die" for Gewinnschwelle (feminine),
                 // "dem"/"der" for Mindestpreis and Startpreis (masculine).
                 string artikelMit = "dem ";
-                if (lbHints1.Contains("schwelle"))
+                if (grenzeKurz.Contains("schwelle"))
                 {
                     artikelMit = "der ";
                 }
                 string artikelAls = "der ";
-                if (hints.Contains("schwelle"))
+                if (grenzeName.Contains("schwelle"))
                 {
                     artikelAls = "die ";
                 }
-                string einstellpreis = string.Concat("Der Einstellpreis von ", EinstellpreisConvert(struktur));
-                string einstelppreis1 = string.Concat(einstellpreis, "€ ist kleiner als ");
-                string einstellpre = string.Concat(einstelppreis1, artikelAls);
-                string einstellp = string.Concat(einstellpre, "\n");
-                string einKonjunktive = string.Concat(einstellp, hints);
-                string einkonjunktiv = string.Concat(einKonjunktive, " von ");
-                string einkonj = string.Concat(einkonjunktiv, EinstellpreisConvert(durchschnittswert));
-                string einkons = string.Concat(einkonj, "€\n- soll mit ");
-                string einkonsext = string.Concat(einkons, artikelMit);
-                string einKantenextr = string.Concat(einkonsext, lbHints1);
-                string einKantenufm = string.Concat(einKantenextr, " kalkuliert werden?");
-                DialogResult dialogResultV = MessageBox.Show(einKantenufm, "EvtaVel", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                if (dialogResultV != DialogResult.Yes)
+                string frage = string.Concat(
+                    "Der Einstellpreis von ", EinstellpreisConvert(alterEinstellpreis), "€ ist kleiner als ", artikelAls, "\n",
+                    grenzeName, " von ", EinstellpreisConvert(untergrenze), "€\n- soll mit ", artikelMit,
+                    grenzeKurz, " kalkuliert werden?");
+                DialogResult dialogResult = MessageBox.Show(frage, "EvtaVel", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                if (dialogResult != DialogResult.Yes)
                 {
                     return;
                 }
             }
-            dEinstellpreis = durchschnittswert;
-            tbEinstellpreis.Text = EinstellpreisConvert(durchschnittswert);
+            dEinstellpreis = untergrenze;
+            tbEinstellpreis.Text = EinstellpreisConvert(untergrenze);
             Berechnung();
             // The slider is preset around the new price so its range and step size fit it.
             dEinstellpreisBar = dEinstellpreis;
@@ -367,25 +351,25 @@ namespace EvtaVel
 
         private void CalcMinReturn()
         {
-            decimal derWert;
-            decimal addition = dUmsatzrendite;
+            decimal mindestRendite;
+            decimal vorgabeRendite = dUmsatzrendite;
             // The current update flag is saved so it can be restored if the user declines the
             // suggested margin.
             bool bUpdate = this.bUpdate;
             if (bEnableEbay || bEnableEbayAustria)
             {
-                decimal fest;
+                decimal tiefstpreis;
                 if (!bFestpreis && !bInserat)
                 {
-                    fest = (bMindestpreis ? dMindestpreis : dStartpreis);
+                    tiefstpreis = (bMindestpreis ? dMindestpreis : dStartpreis);
                 }
                 else
                 {
-                    fest = 0.01m;
+                    tiefstpreis = 0.01m;
                 }
                 // The reachable floor is the lower of the margins at the lowest allowed price and
                 // at 100,000 €.
-                derWert = Math.Min(Rendite(fest), Rendite(100000m));
+                mindestRendite = Math.Min(Rendite(tiefstpreis), Rendite(100000m));
                 if (!bInserat)
                 {
                     // Prices named epm1, epm2, ep12 and ep21 are also checked when set; with eBay
@@ -395,13 +379,13 @@ namespace EvtaVel
                     {
                         decimal preisEpm1 = (bEnableEbayPayProc ? epm1 - dKäuferVersandkosten : epm1);
                         decimal renditeEpm1 = Rendite(preisEpm1);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEpm1) : renditeEpm1);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEpm1) : renditeEpm1);
                     }
                     if (epm2 > 0)
                     {
                         decimal preisEpm2 = (bEnableEbayPayProc ? epm2 - dKäuferVersandkosten : epm2);
                         decimal renditeEpm2 = Rendite(preisEpm2);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEpm2) : renditeEpm2);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEpm2) : renditeEpm2);
                     }
                     // For ep12 and ep21 the margin one cent either side is taken too, so a step
                     // change in fees at that price does not hide a lower margin.
@@ -409,54 +393,54 @@ namespace EvtaVel
                     {
                         decimal preisEp12 = (bEnableEbayPayProc ? ep12 - dKäuferVersandkosten : ep12);
                         decimal renditeEp12 = Rendite(preisEp12);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp12) : renditeEp12);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp12) : renditeEp12);
                         renditeEp12 = Rendite(preisEp12 - 0.01m);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp12) : renditeEp12);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp12) : renditeEp12);
                         renditeEp12 = Rendite(preisEp12 + 0.01m);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp12) : renditeEp12);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp12) : renditeEp12);
                     }
                     if (ep21 > 0)
                     {
                         decimal preisEp21 = (bEnableEbayPayProc ? ep21 - dKäuferVersandkosten : ep21);
                         decimal renditeEp21 = Rendite(preisEp21);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp21) : renditeEp21);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp21) : renditeEp21);
                         renditeEp21 = Rendite(preisEp21 - 0.01m);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp21) : renditeEp21);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp21) : renditeEp21);
                         renditeEp21 = Rendite(preisEp21 + 0.01m);
-                        derWert = (derWert > 0 ? Math.Min(derWert, renditeEp21) : renditeEp21);
+                        mindestRendite = (mindestRendite > 0 ? Math.Min(mindestRendite, renditeEp21) : renditeEp21);
                     }
                 }
             }
             else
             {
-                derWert = Math.Min(Rendite(0.01m), Rendite(100000m));
+                mindestRendite = Math.Min(Rendite(0.01m), Rendite(100000m));
             }
             // The search starts 0.06 percentage points below the floor and climbs by 0.01 points
             // for up to 20 runs, until Berechnung shows none of the "not reachable" hints.
-            decimal price3 = derWert - 0.0006m;
+            decimal versuchsRendite = mindestRendite - 0.0006m;
             int i = 0;
             while (i < 20)
             {
-                dUmsatzrendite = price3;
-                tbUmsatzrendite.Text = RenditeConvert(price3);
-                dVerkaufserlösBar = price3;
+                dUmsatzrendite = versuchsRendite;
+                tbUmsatzrendite.Text = RenditeConvert(versuchsRendite);
+                dVerkaufserlösBar = versuchsRendite;
                 PresetTrackBarUmsatzrendite();
                 Berechnung();
                 if (!lbHints.Text.Contains("nicht erreicht") && !lbHints.Text.Contains("nicht kleiner als") && !lbHints.Text.Contains("muss mindestens"))
                 {
                     break;
                 }
-                price3 = price3 + 0.0001m;
+                versuchsRendite = versuchsRendite + 0.0001m;
                 i++;
             }
             // The requested margin is put back before asking, so that declining leaves the user's
             // value in place.
-            dUmsatzrendite = addition;
+            dUmsatzrendite = vorgabeRendite;
             // A smaller value is offered only if the search succeeded and the request lies below
             // the found minimum; otherwise the request is restored with a beep.
-            if (i < 20 && addition < price3)
+            if (i < 20 && vorgabeRendite < versuchsRendite)
             {
-                tbUmsatzrendite.Text = RenditeConvert(addition);
+                tbUmsatzrendite.Text = RenditeConvert(vorgabeRendite);
                 string bezeichnung = sReplaceUmsatzrendite.ToLower();
                 string txt;
                 if (!bezeichnung.EndsWith("rendite") && !bezeichnung.EndsWith("quote"))
@@ -470,19 +454,15 @@ namespace EvtaVel
                 DialogResult dialogResult = DialogResult.Cancel;
                 if (!bRecalcRequest)
                 {
-                    string umsatzrend = string.Concat(txt, " von ");
-                    string umsatzre = string.Concat(umsatzrend, tbUmsatzrendite.Text);
-                    string umsatzr = string.Concat(umsatzre, "% kann nicht erreicht werden,");
-                    string rendite = string.Concat(umsatzr, "\nsoll mit der kleinstmöglichen Vorgabe von ");
-                    string renditew = string.Concat(rendite, RenditeConvert(price3));
-                    string renditeV = string.Concat(renditew, "%\nkalkuliert werden?");
-                    string angebotsname = string.Concat("Angebot '", sName);
-                    string angebotsnam = string.Concat(angebotsname, "'");
-                    dialogResult = MessageBox.Show(renditeV, angebotsnam, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                    string frage = string.Concat(
+                        txt, " von ", tbUmsatzrendite.Text, "% kann nicht erreicht werden,",
+                        "\nsoll mit der kleinstmöglichen Vorgabe von ", RenditeConvert(versuchsRendite), "%\nkalkuliert werden?");
+                    string titel = string.Concat("Angebot '", sName, "'");
+                    dialogResult = MessageBox.Show(frage, titel, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 }
                 if (bRecalcRequest || dialogResult == DialogResult.Yes)
                 {
-                    dUmsatzrendite = price3;
+                    dUmsatzrendite = versuchsRendite;
                     tbUmsatzrendite.Text = RenditeConvert(dUmsatzrendite);
                     dVerkaufserlösBar = dUmsatzrendite;
                     PresetTrackBarUmsatzrendite();
@@ -500,12 +480,12 @@ namespace EvtaVel
                 if (trackBarVerkaufserlös.Focused)
                 {
                     tbNote.Focus();
-                    tbUmsatzrendite.Text = RenditeConvert(addition);
+                    tbUmsatzrendite.Text = RenditeConvert(vorgabeRendite);
                     trackBarVerkaufserlös.Focus();
                 }
                 else
                 {
-                    tbUmsatzrendite.Text = RenditeConvert(addition);
+                    tbUmsatzrendite.Text = RenditeConvert(vorgabeRendite);
                 }
                 Console_Beep();
             }
@@ -514,8 +494,8 @@ namespace EvtaVel
         private void CalcMaxReturn(decimal rend)
         {
             string txt;
-            string konstante = sReplaceUmsatzrendite.ToLower();
-            if (!konstante.EndsWith("rendite") && !konstante.EndsWith("quote"))
+            string bezeichnung = sReplaceUmsatzrendite.ToLower();
+            if (!bezeichnung.EndsWith("rendite") && !bezeichnung.EndsWith("quote"))
             {
                 txt = string.Concat("Ein ", sReplaceUmsatzrendite, "-Betrag");
             }
@@ -526,13 +506,11 @@ namespace EvtaVel
             DialogResult dialogResult = DialogResult.Cancel;
             if (!bRecalcRequest)
             {
-                string umsatzrend = string.Concat(txt, " von ");
-                string umsatzre = string.Concat(umsatzrend, tbUmsatzrendite.Text);
-                string umsatzr = string.Concat(umsatzre, "% kann nicht erreicht werden,");
-                string umsat = string.Concat(umsatzr, "\nsoll mit einer Vorgabe nahe am Maximalbetrag kalkuliert werden?");
-                string ums = string.Concat("Angebot '", sName);
-                string umsatz = string.Concat(ums, "'");
-                dialogResult = MessageBox.Show(umsat, umsatz, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                string frage = string.Concat(
+                    txt, " von ", tbUmsatzrendite.Text, "% kann nicht erreicht werden,",
+                    "\nsoll mit einer Vorgabe nahe am Maximalbetrag kalkuliert werden?");
+                string titel = string.Concat("Angebot '", sName, "'");
+                dialogResult = MessageBox.Show(frage, titel, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             }
             if (bRecalcRequest || dialogResult == DialogResult.Yes)
             {
@@ -588,7 +566,7 @@ namespace EvtaVel
 
         private string StringConvert(decimal value, int decimals)
         {
-            string sAng = "";
+            string result = "";
             if (decimals <= 2)
             {
                 value = Decimal.Round(value, decimals);
@@ -607,45 +585,45 @@ namespace EvtaVel
             {
                 // Relies on a comma decimal separator in the current culture. Missing places are
                 // padded with zeros, so 5 with 2 places gives "5,00".
-                sAng = Convert.ToString(value);
+                result = Convert.ToString(value);
 
-                int i = sAng.IndexOf(',');
+                int i = result.IndexOf(',');
                 if (decimals != 0)
                 {
                     if (i == -1)
                     {
-                        sAng = string.Concat(sAng, ",");
-                        i = sAng.Length - 1;
+                        result = string.Concat(result, ",");
+                        i = result.Length - 1;
                     }
-                    for (i = decimals - sAng.Length + i + 1; i > 0; i--)
+                    for (i = decimals - result.Length + i + 1; i > 0; i--)
                     {
-                        sAng = string.Concat(sAng, "0");
+                        result = string.Concat(result, "0");
                     }
                 }
                 else if (i >= 0)
                 {
-                    sAng = sAng.Substring(0, i);
+                    result = result.Substring(0, i);
                 }
 
             }
             // Only one thousands dot is inserted, before the last three integer digits. Example:
             // "12345,67" becomes "12.345,67"; millions get no second dot.
-            if (sAng.Length > decimals + 4)
+            if (result.Length > decimals + 4)
             {
-                sAng = sAng.Insert(sAng.Length - decimals - 4, ".");
+                result = result.Insert(result.Length - decimals - 4, ".");
             }
-            return sAng;
+            return result;
         }
 
         private string StringConvert(decimal value)
         {
-            string model = "";
+            string result = "";
             value = Decimal.Round(value, 2, MidpointRounding.AwayFromZero);
             if (value != 0)
             {
-                model = value.ToString("n2");
+                result = value.ToString("n2");
             }
-            return model;
+            return result;
         }
 
         private string StringSalesFees(decimal value, int decimals)
@@ -752,109 +730,105 @@ namespace EvtaVel
 
         private string GrammConvert(int weight)
         {
-            string variable = null;
-            variable = string.Empty;
+            string result = null;
+            result = string.Empty;
 
             if (weight != 0)
             {
-                int tableORoutline = weight;
-                variable = tableORoutline.ToString("n0");
+                result = weight.ToString("n0");
             }
-            return variable;
+            return result;
         }
 
         private string EinstellpreisConvert(decimal value)
         {
-            string variable = "";
+            string result = "";
 
-            int index;
+            int decimals;
             if (bVorgaben6stellig)
             {
-                index = 6;
+                decimals = 6;
             }
             else
             {
-                index = 2;
+                decimals = 2;
             }
 
             // Zero gives an empty field, and so does -1.
-            value = Math.Round(value, index, MidpointRounding.AwayFromZero);
+            value = Math.Round(value, decimals, MidpointRounding.AwayFromZero);
             if (value != 0)
             {
                 if (value != -1)
                 {
-                    string Zahl;
+                    string format;
                     if (bVorgaben6stellig)
-                        Zahl = "n6";
+                        format = "n6";
                     else
-                        Zahl = "n2";
+                        format = "n2";
 
-                    variable = value.ToString(Zahl);
+                    result = value.ToString(format);
                 }
             }
-            return variable;
+            return result;
         }
 
         private string ErlösConvert(decimal value)
         {
-            string variable = null;
-            int minzahl;
+            string format = null;
+            int decimals;
             if (bVorgaben6stellig)
             {
-                minzahl = 6;
+                decimals = 6;
             }
             else
             {
-                minzahl = 2;
+                decimals = 2;
             }
             // Unlike EinstellpreisConvert, zero is shown as "0,00".
-            value = Math.Round(value, minzahl, MidpointRounding.AwayFromZero);
+            value = Math.Round(value, decimals, MidpointRounding.AwayFromZero);
             if (bVorgaben6stellig)
             {
-                variable = "n6";
+                format = "n6";
             }
             else
             {
-                variable = "n2";
+                format = "n2";
             }
-            string str2 = value.ToString(variable);
-            return str2;
+            return value.ToString(format);
         }
 
         private string RenditeConvert(decimal value)
         {
-            string variable = null;
-            int minzahl;
+            string format = null;
+            int decimals;
             if (bVorgaben6stellig)
             {
-                minzahl = 6;
+                decimals = 6;
             }
             else
             {
-                minzahl = 2;
+                decimals = 2;
             }
             decimal hundert = 100;
             // The fraction is shown as a percentage. Example: 0.123456 gives "12,35", or
             // "12,345600" with six places.
-            value = Math.Round((value * hundert), minzahl, MidpointRounding.AwayFromZero);
+            value = Math.Round((value * hundert), decimals, MidpointRounding.AwayFromZero);
             if (bVorgaben6stellig)
             {
-                variable = "n6";
+                format = "n6";
             }
             else
             {
-                variable = "n2";
+                format = "n2";
             }
-            string str7 = value.ToString(variable);
-            return str7;
+            return value.ToString(format);
         }
 
         private string RenditeConvertProcent(decimal value)
         {
             decimal hundert = 100;
             value = Math.Round((value * hundert), 2, MidpointRounding.AwayFromZero);
-            string str1 = string.Concat(value.ToString("n2"), "%");
-            return str1;
+            return string.Concat(value.ToString("n2"), "%");
         }
     }
 }
