@@ -17,112 +17,107 @@ namespace EvtaVel
 			{
 				// This factor turns a gross fee into a net one. At a rate of 19 it is 100 / 119 ≈
 				// 0.8403, so 1.19 becomes 1.00.
-				decimal b = 100m / (100m + dUStVerkaufsgebühr);
+				decimal dNettoFaktor = 100m / (100m + dUStVerkaufsgebühr);
 				if (ebay && bEnableEbayPayProc)
 				{
-					decimal num3 = dAngebotsgebühr;
-					decimal num12 = dOptionsgebühr;
-					decimal num13 = dProvision;
+					decimal dAngebot = dAngebotsgebühr;
+					decimal dOptionen = dOptionsgebühr;
+					decimal dProv = dProvision;
 					decimal provFix = dEbayProvFix;
-					decimal num14 = bEnableEbayAustria ? dBetriebskosten : dAnzeigenGebühr;
-					decimal num15 = dIntGebühr;
+					decimal dAnzeigeOderBetrieb = bEnableEbayAustria ? dBetriebskosten : dAnzeigenGebühr;
+					decimal dInt = dIntGebühr;
 					// Fees are reduced to net only when bEbayNetto is set; otherwise they are
 					// taken as entered.
 					if (bEbayNetto)
 					{
-						num3 *= b;
-						num12 *= b;
-						num13 *= b;
-						provFix *= b;
-						num14 *= b;
-						num15 *= b;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
+						dProv *= dNettoFaktor;
+						provFix *= dNettoFaktor;
+						dAnzeigeOderBetrieb *= dNettoFaktor;
+						dInt *= dNettoFaktor;
 					}
 					// Each part is rounded to cents before summing, so the total matches the
 					// rounded parts. Two parts of 0.005 give 0.02 here, not the 0.01 you get by
 					// rounding their sum.
-					num3 = decimal.Round(num3, 2, MidpointRounding.AwayFromZero);
-					num12 = decimal.Round(num12, 2, MidpointRounding.AwayFromZero);
-					num13 = decimal.Round(num13, 2, MidpointRounding.AwayFromZero);
+					dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+					dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+					dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
 					provFix = decimal.Round(provFix, 2, MidpointRounding.AwayFromZero);
-					num14 = decimal.Round(num14, 2, MidpointRounding.AwayFromZero);
-					num15 = decimal.Round(num15, 2, MidpointRounding.AwayFromZero);
-					decimal dec = num3 + num12 + num13 + provFix + num14 + num15;
-					dVerkaufsgebühren = dec;
+					dAnzeigeOderBetrieb = decimal.Round(dAnzeigeOderBetrieb, 2, MidpointRounding.AwayFromZero);
+					dInt = decimal.Round(dInt, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + provFix + dAnzeigeOderBetrieb + dInt;
 				}
 				else if (ebay)
 				{
-					decimal num7 = dAngebotsgebühr;
-					decimal num8 = dOptionsgebühr;
-					decimal num9 = dProvision;
-					decimal num10 = dProvisionKVK;
-					decimal num4 = (bEnableEbayAustria ? dBetriebskosten : dAnzeigenGebühr);
+					decimal dAngebot = dAngebotsgebühr;
+					decimal dOptionen = dOptionsgebühr;
+					decimal dProv = dProvision;
+					decimal dProvKVK = dProvisionKVK;
+					decimal dAnzeigeOderBetrieb = (bEnableEbayAustria ? dBetriebskosten : dAnzeigenGebühr);
 					// dPayPalGebühr is never reduced by the factor; it is only rounded.
-					decimal num5 = dPayPalGebühr;
-					decimal num6 = dIntGebühr;
+					decimal dPayPal = dPayPalGebühr;
+					decimal dInt = dIntGebühr;
 					if (bEbayNetto)
 					{
-						num7 *= b;
-						num8 *= b;
-						num9 *= b;
-						num10 *= b;
-						num4 *= b;
-						num6 *= b;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
+						dProv *= dNettoFaktor;
+						dProvKVK *= dNettoFaktor;
+						dAnzeigeOderBetrieb *= dNettoFaktor;
+						dInt *= dNettoFaktor;
 					}
-					num7 = decimal.Round(num7, 2, MidpointRounding.AwayFromZero);
-					num8 = decimal.Round(num8, 2, MidpointRounding.AwayFromZero);
-					num9 = decimal.Round(num9, 2, MidpointRounding.AwayFromZero);
-					num10 = decimal.Round(num10, 2, MidpointRounding.AwayFromZero);
-					num4 = decimal.Round(num4, 2, MidpointRounding.AwayFromZero);
-					num5 = decimal.Round(num5, 2, MidpointRounding.AwayFromZero);
-					num6 = decimal.Round(num6, 2, MidpointRounding.AwayFromZero);
-					decimal dds = num7 + num8 + num9 + num10 + num4 + num5 + num6;
-					dVerkaufsgebühren = dds;
+					dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+					dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+					dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+					dProvKVK = decimal.Round(dProvKVK, 2, MidpointRounding.AwayFromZero);
+					dAnzeigeOderBetrieb = decimal.Round(dAnzeigeOderBetrieb, 2, MidpointRounding.AwayFromZero);
+					dPayPal = decimal.Round(dPayPal, 2, MidpointRounding.AwayFromZero);
+					dInt = decimal.Round(dInt, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + dProvKVK + dAnzeigeOderBetrieb + dPayPal + dInt;
 				}
 				else if (bEnableAmazon)
 				{
 					// For Amazon, these three fees are always reduced, regardless of bEbayNetto or
 					// bUStAuktionsgebühr.
-					decimal end = dAngebotsgebühr * b;
-					decimal epm = dOptionsgebühr * b;
-					decimal num11 = dProvision * b;
-					decimal dec = dPayPalGebühr;
-					end = decimal.Round(end, 2, MidpointRounding.AwayFromZero);
-					epm = decimal.Round(epm, 2, MidpointRounding.AwayFromZero);
-					num11 = decimal.Round(num11, 2, MidpointRounding.AwayFromZero);
-					dec = decimal.Round(dec, 2, MidpointRounding.AwayFromZero);
-					decimal dds = end + epm + num11 + dec;
-					dVerkaufsgebühren = dds;
+					decimal dAngebot = dAngebotsgebühr * dNettoFaktor;
+					decimal dOptionen = dOptionsgebühr * dNettoFaktor;
+					decimal dProv = dProvision * dNettoFaktor;
+					decimal dPayPal = dPayPalGebühr;
+					dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+					dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+					dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+					dPayPal = decimal.Round(dPayPal, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + dPayPal;
 				}
 				else
 				{
-					decimal num3 = dAngebotsgebühr;
-					decimal num16 = dOptionsgebühr;
+					decimal dAngebot = dAngebotsgebühr;
+					decimal dOptionen = dOptionsgebühr;
 					// Commissions are always reduced. Listing and option fees are reduced only
 					// when bUStAuktionsgebühr is set.
-					decimal num11 = dProvision * b;
-					decimal num10 = dProvisionKVK * b;
-					decimal dec = dPayPalGebühr;
+					decimal dProv = dProvision * dNettoFaktor;
+					decimal dProvKVK = dProvisionKVK * dNettoFaktor;
+					decimal dPayPal = dPayPalGebühr;
 					if (bUStAuktionsgebühr)
 					{
-						num3 *= b;
-						num16 *= b;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
 					}
-					num3 = decimal.Round(num3, 2, MidpointRounding.AwayFromZero);
-					num16 = decimal.Round(num16, 2, MidpointRounding.AwayFromZero);
-					num11 = decimal.Round(num11, 2, MidpointRounding.AwayFromZero);
-					num10 = decimal.Round(num10, 2, MidpointRounding.AwayFromZero);
-					dec = decimal.Round(dec, 2, MidpointRounding.AwayFromZero);
-					decimal sum = num3 + num16 + num11 + num10 + dec;
-					dVerkaufsgebühren = sum;
+					dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+					dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+					dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+					dProvKVK = decimal.Round(dProvKVK, 2, MidpointRounding.AwayFromZero);
+					dPayPal = decimal.Round(dPayPal, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + dProvKVK + dPayPal;
 				}
 			}
 			else
 			{
-				decimal num17 = decimal.Round(dAngebotsgebühr, 2, MidpointRounding.AwayFromZero);
-				decimal num18 = decimal.Round(dOptionsgebühr, 2, MidpointRounding.AwayFromZero);
-				decimal num19 = decimal.Round(dProvision, 2, MidpointRounding.AwayFromZero);
-				decimal num20 = num17 + num18 + num19;
-				dVerkaufsgebühren = num20;
+				decimal dAngebot = decimal.Round(dAngebotsgebühr, 2, MidpointRounding.AwayFromZero);
+				decimal dOptionen = decimal.Round(dOptionsgebühr, 2, MidpointRounding.AwayFromZero);
+				decimal dProv = decimal.Round(dProvision, 2, MidpointRounding.AwayFromZero);
+				dVerkaufsgebühren = dAngebot + dOptionen + dProv;
 				if (ebay)
 				{
 					dVerkaufsgebühren += decimal.Round(dAnzeigenGebühr, 2, MidpointRounding.AwayFromZero);
@@ -177,59 +172,59 @@ namespace EvtaVel
 					dAngebotsgebühr = dAngebotsgebührFix1 + dAngebotsgebührFix2;
 				}
 				// With dVersandkosten at -1 or -2, only the listing and option fees are counted.
-				decimal d = dAngebotsgebühr;
-				decimal num = dOptionsgebühr;
+				decimal dAngebot = dAngebotsgebühr;
+				decimal dOptionen = dOptionsgebühr;
 				if (net)
 				{
 					// This is the same factor as 100 / (100 + rate), written differently. At 19 it
 					// is 1 / 1.19.
-					decimal num3 = 1m / (1m + dUStVerkaufsgebühr / 100m);
+					decimal dNettoFaktor = 1m / (1m + dUStVerkaufsgebühr / 100m);
 					if (ebay)
 					{
 						if (bEbayNetto)
 						{
-							d *= num3;
-							num *= num3;
+							dAngebot *= dNettoFaktor;
+							dOptionen *= dNettoFaktor;
 						}
 					}
 					else if (bEnableAmazon || bUStAuktionsgebühr)
 					{
-						d *= num3;
-						num *= num3;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
 					}
 				}
-				d = decimal.Round(d, 2, MidpointRounding.AwayFromZero);
-				num = decimal.Round(num, 2, MidpointRounding.AwayFromZero);
-				dVerkaufsgebühren = d + num;
+				dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+				dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+				dVerkaufsgebühren = dAngebot + dOptionen;
 			}
 			else if (net)
 			{
-				decimal num3 = 100m / (100m + dUStVerkaufsgebühr);
+				decimal dNettoFaktor = 100m / (100m + dUStVerkaufsgebühr);
 				if (ebay)
 				{
 					// This overwrites the dIntGebühr field with price plus buyer shipping times
 					// the tariff. For example, (50 + 5) × 1.5 / 100 = 0.825, which rounds to 0.83.
-					// Unlike in SummeGebühren, it is not scaled by num3 when bEbayNetto is set.
+					// Unlike in SummeGebühren, it is not scaled by dNettoFaktor when bEbayNetto is set.
 					dIntGebühr = (dEinstellpreis + dKäuferVersandkosten) * dIntTarif / 100m;
 					if (bEnableEbayPayProc)
 					{
-						decimal num4 = dAngebotsgebühr;
-						decimal num5 = dOptionsgebühr;
-						decimal num6 = dProvision;
-						decimal num7 = dEbayProvFix;
+						decimal dAngebot = dAngebotsgebühr;
+						decimal dOptionen = dOptionsgebühr;
+						decimal dProv = dProvision;
+						decimal dProvFix = dEbayProvFix;
 						if (bEbayNetto)
 						{
-							num4 *= num3;
-							num5 *= num3;
-							num6 *= num3;
-							num7 *= num3;
+							dAngebot *= dNettoFaktor;
+							dOptionen *= dNettoFaktor;
+							dProv *= dNettoFaktor;
+							dProvFix *= dNettoFaktor;
 						}
-						num4 = decimal.Round(num4, 2, MidpointRounding.AwayFromZero);
-						num5 = decimal.Round(num5, 2, MidpointRounding.AwayFromZero);
-						num6 = decimal.Round(num6, 2, MidpointRounding.AwayFromZero);
-						num7 = decimal.Round(num7, 2, MidpointRounding.AwayFromZero);
+						dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+						dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+						dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+						dProvFix = decimal.Round(dProvFix, 2, MidpointRounding.AwayFromZero);
 						dIntGebühr = decimal.Round(dIntGebühr, 2, MidpointRounding.AwayFromZero);
-						dVerkaufsgebühren = num4 + num5 + num6 + num7 + dIntGebühr;
+						dVerkaufsgebühren = dAngebot + dOptionen + dProv + dProvFix + dIntGebühr;
 						if (bEnableEbayAustria && !bInserat && bEnableEbayPayProc)
 						{
 							// The rate is 0.35% of price plus buyer shipping for commercial
@@ -240,25 +235,25 @@ namespace EvtaVel
 					}
 					else
 					{
-						decimal num4 = dAngebotsgebühr;
-						decimal num5 = dOptionsgebühr;
-						decimal num6 = dProvision;
-						decimal num8 = dProvisionKVK;
-						decimal num9 = dPayPalGebühr;
+						decimal dAngebot = dAngebotsgebühr;
+						decimal dOptionen = dOptionsgebühr;
+						decimal dProv = dProvision;
+						decimal dProvKVK = dProvisionKVK;
+						decimal dPayPal = dPayPalGebühr;
 						if (bEbayNetto)
 						{
-							num4 *= num3;
-							num5 *= num3;
-							num6 *= num3;
-							num8 *= num3;
+							dAngebot *= dNettoFaktor;
+							dOptionen *= dNettoFaktor;
+							dProv *= dNettoFaktor;
+							dProvKVK *= dNettoFaktor;
 						}
-						num4 = decimal.Round(num4, 2, MidpointRounding.AwayFromZero);
-						num5 = decimal.Round(num5, 2, MidpointRounding.AwayFromZero);
-						num6 = decimal.Round(num6, 2, MidpointRounding.AwayFromZero);
-						num8 = decimal.Round(num8, 2, MidpointRounding.AwayFromZero);
-						num9 = decimal.Round(num9, 2, MidpointRounding.AwayFromZero);
+						dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+						dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+						dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+						dProvKVK = decimal.Round(dProvKVK, 2, MidpointRounding.AwayFromZero);
+						dPayPal = decimal.Round(dPayPal, 2, MidpointRounding.AwayFromZero);
 						dIntGebühr = decimal.Round(dIntGebühr, 2, MidpointRounding.AwayFromZero);
-						dVerkaufsgebühren = num4 + num5 + num6 + num8 + num9 + dIntGebühr;
+						dVerkaufsgebühren = dAngebot + dOptionen + dProv + dProvKVK + dPayPal + dIntGebühr;
 					}
 					// The ad fee applies only to eBay, excluding Austria, for fixed price listings
 					// that are not Inserat, with bAnzeigen set, and not for commercial sellers
@@ -273,29 +268,29 @@ namespace EvtaVel
 				}
 				else if (bEnableAmazon)
 				{
-					decimal num4 = decimal.Round(dAngebotsgebühr * num3, 2, MidpointRounding.AwayFromZero);
-					decimal num5 = decimal.Round(dOptionsgebühr * num3, 2, MidpointRounding.AwayFromZero);
-					decimal num6 = decimal.Round(dProvision * num3, 2, MidpointRounding.AwayFromZero);
-					decimal num9 = decimal.Round(dPayPalGebühr, 2, MidpointRounding.AwayFromZero);
-					dVerkaufsgebühren = num4 + num5 + num6 + num9;
+					decimal dAngebot = decimal.Round(dAngebotsgebühr * dNettoFaktor, 2, MidpointRounding.AwayFromZero);
+					decimal dOptionen = decimal.Round(dOptionsgebühr * dNettoFaktor, 2, MidpointRounding.AwayFromZero);
+					decimal dProv = decimal.Round(dProvision * dNettoFaktor, 2, MidpointRounding.AwayFromZero);
+					decimal dPayPal = decimal.Round(dPayPalGebühr, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + dPayPal;
 				}
 				else
 				{
-					decimal num4 = dAngebotsgebühr;
-					decimal num5 = dOptionsgebühr;
+					decimal dAngebot = dAngebotsgebühr;
+					decimal dOptionen = dOptionsgebühr;
 					if (bUStAuktionsgebühr)
 					{
-						num4 *= num3;
-						num5 *= num3;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
 					}
-					decimal num6 = dProvision * num3;
-					decimal num8 = dProvisionKVK * num3;
-					num4 = decimal.Round(num4, 2, MidpointRounding.AwayFromZero);
-					num5 = decimal.Round(num5, 2, MidpointRounding.AwayFromZero);
-					num6 = decimal.Round(num6, 2, MidpointRounding.AwayFromZero);
-					num8 = decimal.Round(num8, 2, MidpointRounding.AwayFromZero);
-					decimal num9 = decimal.Round(dPayPalGebühr, 2, MidpointRounding.AwayFromZero);
-					dVerkaufsgebühren = num4 + num5 + num6 + num8 + num9;
+					decimal dProv = dProvision * dNettoFaktor;
+					decimal dProvKVK = dProvisionKVK * dNettoFaktor;
+					dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+					dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+					dProv = decimal.Round(dProv, 2, MidpointRounding.AwayFromZero);
+					dProvKVK = decimal.Round(dProvKVK, 2, MidpointRounding.AwayFromZero);
+					decimal dPayPal = decimal.Round(dPayPalGebühr, 2, MidpointRounding.AwayFromZero);
+					dVerkaufsgebühren = dAngebot + dOptionen + dProv + dProvKVK + dPayPal;
 				}
 			}
 			else
@@ -340,8 +335,7 @@ namespace EvtaVel
 					dVerkaufsgebühren += decimal.Round((dEinstellpreis + dKäuferVersandkosten) * rate, 2, MidpointRounding.AwayFromZero);
 				}
 			}
-			decimal num12 = dVerkaufsgebühren;
-			return num12;
+			return dVerkaufsgebühren;
 		}
 
 		/// <summary>
@@ -351,30 +345,29 @@ namespace EvtaVel
 		/// </summary>
 		private decimal MassCalcFeesNoProv(bool net)
 		{
-			decimal num = dAngebotsgebühr;
-			decimal num2 = dOptionsgebühr;
+			decimal dAngebot = dAngebotsgebühr;
+			decimal dOptionen = dOptionsgebühr;
 			if (net)
 			{
-				decimal num5 = 100m / (100m + dUStVerkaufsgebühr);
+				decimal dNettoFaktor = 100m / (100m + dUStVerkaufsgebühr);
 				if ((!bEnableEbay && !bEnableEbayAustria) || !bEbayNetto)
 				{
 					if (!bEnableEbay && !bEnableEbayAustria && (bEnableAmazon || bUStAuktionsgebühr))
 					{
-						num *= num5;
-						num2 *= num5;
+						dAngebot *= dNettoFaktor;
+						dOptionen *= dNettoFaktor;
 					}
 				}
 				else
 				{
-					num *= num5;
-					num2 *= num5;
+					dAngebot *= dNettoFaktor;
+					dOptionen *= dNettoFaktor;
 				}
 			}
-			num = decimal.Round(num, 2, MidpointRounding.AwayFromZero);
-			num2 = decimal.Round(num2, 2, MidpointRounding.AwayFromZero);
-			dVerkaufsgebühren = num + num2;
-			decimal num6 = dVerkaufsgebühren;
-			return num6;
+			dAngebot = decimal.Round(dAngebot, 2, MidpointRounding.AwayFromZero);
+			dOptionen = decimal.Round(dOptionen, 2, MidpointRounding.AwayFromZero);
+			dVerkaufsgebühren = dAngebot + dOptionen;
+			return dVerkaufsgebühren;
 		}
 
 		private void tbMindestpreis_Leave(object sender, EventArgs e)
@@ -460,8 +453,7 @@ namespace EvtaVel
 		/// </summary>
 		private void tbPayPal_Leave(object sender, EventArgs e)
 		{
-			string text = bNetto ? StringConvert(dPayPalGebühr, 2) : StringConvert(dPayPalGebühr);
-			tbPayPal.Text = text;
+			tbPayPal.Text = bNetto ? StringConvert(dPayPalGebühr, 2) : StringConvert(dPayPalGebühr);
 		}
 
 		private void tbAngebotsgebühr_Leave(object sender, EventArgs e)
@@ -588,25 +580,24 @@ namespace EvtaVel
 				{
 					price = bMindestpreis ? dMindestpreis : dStartpreis;
 				}
-				decimal num3 = Rendite(price);
+				decimal dRenditeUnten = Rendite(price);
 				// The return at a price of 100000 serves as the upper probe. If even the lowest
 				// price gives a negative return, a target above the upper probe is capped to it.
-				decimal num4 = Rendite(100000m);
-				if (num3 < 0m)
+				decimal dRenditeOben = Rendite(100000m);
+				if (dRenditeUnten < 0m)
 				{
-					if (dUmsatzrendite > num4)
+					if (dUmsatzrendite > dRenditeOben)
 					{
-						CalcMaxReturn(num4);
+						CalcMaxReturn(dRenditeOben);
 					}
 					else
 					{
 						CalcMinReturn();
 					}
 				}
-				else if (dUmsatzrendite > num3 && dUmsatzrendite > num4)
+				else if (dUmsatzrendite > dRenditeUnten && dUmsatzrendite > dRenditeOben)
 				{
-					decimal val = Math.Max(num3, num4);
-					CalcMaxReturn(val);
+					CalcMaxReturn(Math.Max(dRenditeUnten, dRenditeOben));
 				}
 				else
 				{
@@ -616,8 +607,8 @@ namespace EvtaVel
 			else if (!lbHints.Text.Contains("Bitte ") && !lbHints.Text.Contains("nicht verfügbar") && bKonstanteRendite && bUmsatzrenditeEntered)
 			{
 				// With a constant return, any price gives the same result, so 1 is used.
-				decimal num6 = Rendite(1m);
-				tbUmsatzrendite.Text = RenditeConvert(num6);
+				decimal dRenditeKonstant = Rendite(1m);
+				tbUmsatzrendite.Text = RenditeConvert(dRenditeKonstant);
 				string lower = sReplaceUmsatzrendite.ToLower();
 				string text;
 				// "umsatzrendite" and names ending in "quote" take the article "Die"; all others
