@@ -37,31 +37,26 @@ namespace EvtaVel
         /// </summary>
         private void graphicBox_MouseMove(object sender, MouseEventArgs e)
         {
-            int num = 0;
-            string text = null;
-            string str2 = null;
-            int num2;
-            Point point;
-            Point point2;
-            if ((e.Button == MouseButtons.Left) && (Math.Abs((int) (e.Y - this.startloc.Y)) < 10))
+            int iZero = 0;
+            string sErlösLabel = null;
+            string sToolTip = null;
+            int iInZone;
+            if ((e.Button == MouseButtons.Left) && (Math.Abs(e.Y - this.startloc.Y) < 10))
             {
                 if (this.graphicBox.Cursor == Cursors.SizeWE)
                 {
-                    Point location;
                     // Each step resets startloc to the current point. The range therefore moves
                     // one step for every further 10 px dragged, not once per drag. Dragging left
                     // calls buttonUp and dragging right calls buttonDown.
                     if (e.X < (this.startloc.X - 10))
                     {
                         this.buttonUp_Click(sender, null);
-                        Point point3 = e.Location;
-                        this.startloc = point3;
+                        this.startloc = e.Location;
                     }
                     else if (e.X > (this.startloc.X + 10))
                     {
                         this.buttonDown_Click(sender, null);
-                        location = e.Location;
-                        this.startloc = location;
+                        this.startloc = e.Location;
                     }
                 }
             }
@@ -71,24 +66,24 @@ namespace EvtaVel
                 // 22 px below it.
                 if (((e.X >= (this.roiX - 10)) && (e.X <= (this.roiX + 10))) && ((e.Y >= (this.roiY - 2)) && (e.Y <= (this.roiY + 0x16))))
                 {
-                    num2 = 1;
+                    iInZone = 1;
                 }
                 else
                 {
-                    num2 = 0;
+                    iInZone = 0;
                 }
-                bool flag = num2 != 0;
+                bool bInZone = iInZone != 0;
                 // roi must be above zero; without a positive break-even value the marker zone is
                 // ignored.
-                if ((this.roi > num) && flag)
+                if ((this.roi > iZero) && bInZone)
                 {
                     // Ampersands are stripped because they mark mnemonics in WinForms label text.
                     // "der " is prefixed only when the label contains "erlös" or "beitrag",
                     // compared in lower case.
-                    text = this.lbVerkaufserlös.Text.Replace("&", "");
-                    if ((text.ToLower().Contains("erlös") || text.ToLower().Contains("beitrag")))
+                    sErlösLabel = this.lbVerkaufserlös.Text.Replace("&", "");
+                    if ((sErlösLabel.ToLower().Contains("erlös") || sErlösLabel.ToLower().Contains("beitrag")))
                     {
-                        text = "der " + text;
+                        sErlösLabel = "der " + sErlösLabel;
                     }
                     // The tooltip is set once on entering the zone. After that it is refreshed
                     // only when the pointer moves more than 2 px.
@@ -97,41 +92,39 @@ namespace EvtaVel
                         this.bNearRoi = true;
                         // sReplaceBreakEven replaces the default heading unless it still holds
                         // "Break Even".
-                        str2 = ((((((this.sReplaceBreakEven != "Break Even") ? this.sReplaceBreakEven : "Gewinnschwelle (break even)") + " = ") + this.BreakEvenConvert(this.roi)) + "€\nab diesem Preis ist ") + text) + " >= 0";
-                        this.toolTip2.SetToolTip(this.graphicBox, str2);
+                        sToolTip = ((((((this.sReplaceBreakEven != "Break Even") ? this.sReplaceBreakEven : "Gewinnschwelle (break even)") + " = ") + this.BreakEvenConvert(this.roi)) + "€\nab diesem Preis ist ") + sErlösLabel) + " >= 0";
+                        this.toolTip2.SetToolTip(this.graphicBox, sToolTip);
                     }
-                    else if ((Math.Abs((int) (e.X - this.startloc.X)) > 2) || (Math.Abs((int) (e.Y - this.startloc.Y)) > 2))
+                    else if ((Math.Abs(e.X - this.startloc.X) > 2) || (Math.Abs(e.Y - this.startloc.Y) > 2))
                     {
-                        point = e.Location;
-                        this.startloc = point;
+                        this.startloc = e.Location;
                         this.bNearRoi = true;
-                        this.toolTip2.SetToolTip(this.graphicBox, ((((((this.sReplaceBreakEven != "Break Even") ? this.sReplaceBreakEven : "Gewinnschwelle (break even)") + " = ") + this.BreakEvenConvert(this.roi)) + "€\nab diesem Preis ist ") + text) + " >= 0");
+                        this.toolTip2.SetToolTip(this.graphicBox, ((((((this.sReplaceBreakEven != "Break Even") ? this.sReplaceBreakEven : "Gewinnschwelle (break even)") + " = ") + this.BreakEvenConvert(this.roi)) + "€\nab diesem Preis ist ") + sErlösLabel) + " >= 0");
                     }
                     this.graphicBox.Cursor = Cursors.Default;
                 }
-                else if (this.bNearRoi && !flag)
+                else if (this.bNearRoi && !bInZone)
                 {
                     // Leaving the zone restarts timerTooltip from zero.
                     this.bNearRoi = false;
                     this.timerTooltip.Stop();
                     this.timerTooltip.Start();
                 }
-                else if (!flag)
+                else if (!bInZone)
                 {
                     this.bNearRoi = false;
                     // Outside the zone the general tooltip is refreshed only after a move of more
                     // than 10 px. While timerTooltip is off it is cleared instead.
-                    if ((Math.Abs((int) (e.X - this.startloc.X)) > 10) || (Math.Abs((int) (e.Y - this.startloc.Y)) > 10))
+                    if ((Math.Abs(e.X - this.startloc.X) > 10) || (Math.Abs(e.Y - this.startloc.Y) > 10))
                     {
-                        point2 = e.Location;
-                        this.startloc = point2;
-                        str2 = string.Empty;
+                        this.startloc = e.Location;
+                        sToolTip = string.Empty;
                         if (this.timerTooltip.Enabled)
                         {
                             // The drag hint is added only while panelUpDown is visible.
-                            str2 = !this.panelUpDown.Visible ? "Kurvengrafik: Doppelklick setzt den Fokus auf den aktiven Schieber" : ("Kurvengrafik: Doppelklick setzt den Fokus auf den aktiven Schieber\nDrag & Drop: ändern Sie den Anzeigebereich durch Ziehen der\nGrafik nach links oder rechts.");
+                            sToolTip = !this.panelUpDown.Visible ? "Kurvengrafik: Doppelklick setzt den Fokus auf den aktiven Schieber" : ("Kurvengrafik: Doppelklick setzt den Fokus auf den aktiven Schieber\nDrag & Drop: ändern Sie den Anzeigebereich durch Ziehen der\nGrafik nach links oder rechts.");
                         }
-                        this.toolTip2.SetToolTip(this.graphicBox, str2);
+                        this.toolTip2.SetToolTip(this.graphicBox, sToolTip);
                     }
                     this.graphicBox.Cursor = Cursors.SizeWE;
                 }
@@ -147,18 +140,15 @@ namespace EvtaVel
         {
             if (e.Button == MouseButtons.Left)
             {
-                Point location;
-                if (Math.Abs((int) (e.Location.Y - this.startloc.Y)) < 10)
+                if (Math.Abs(e.Location.Y - this.startloc.Y) < 10)
                 {
-                    location = e.Location;
-                    if (location.X < (this.startloc.X - 10))
+                    if (e.Location.X < (this.startloc.X - 10))
                     {
                         this.buttonUp_Click(sender, null);
                     }
                     else
                     {
-                        location = e.Location;
-                        if (location.X > (this.startloc.X + 10))
+                        if (e.Location.X > (this.startloc.X + 10))
                         {
                             this.buttonDown_Click(sender, null);
                         }
@@ -182,10 +172,10 @@ namespace EvtaVel
         /// </summary>
         private void pictureBoxVorgabe_MouseEnter(object sender, EventArgs e)
         {
-            string text = null;
+            string sToolTip = null;
             this.startloc = MousePosition;
-            text = !this.bRetroCalc ? "Wählen Sie eine der 3 Vorgaben und geben Sie einen Euro- bzw.\nProzentbetrag ein; zur retrograden Kalkulation gelangen Sie per\nKlick auf die Einblendung am linken Rand dieses Menüs" : "Geben Sie einen Preis (in Euro) und eine Rendite (in %)\nein; zur progressiven Kalkulation gelangen Sie per Klick\nauf die Einblendung am linken Rand dieses Menüs";
-            this.toolTip1.SetToolTip(this.pictureBoxVorgabe, text);
+            sToolTip = !this.bRetroCalc ? "Wählen Sie eine der 3 Vorgaben und geben Sie einen Euro- bzw.\nProzentbetrag ein; zur retrograden Kalkulation gelangen Sie per\nKlick auf die Einblendung am linken Rand dieses Menüs" : "Geben Sie einen Preis (in Euro) und eine Rendite (in %)\nein; zur progressiven Kalkulation gelangen Sie per Klick\nauf die Einblendung am linken Rand dieses Menüs";
+            this.toolTip1.SetToolTip(this.pictureBoxVorgabe, sToolTip);
             this.timerTooltip.Enabled = true;
         }
 
@@ -195,18 +185,18 @@ namespace EvtaVel
         /// </summary>
         private void pictureBoxVorgabe_MouseMove(object sender, MouseEventArgs e)
         {
-            string text = null;
+            string sToolTip = null;
             if (e.Button == MouseButtons.None)
             {
-                if ((Math.Abs((int) (e.X - this.startloc.X)) > 10) || (Math.Abs((int) (e.Y - this.startloc.Y)) > 10))
+                if ((Math.Abs(e.X - this.startloc.X) > 10) || (Math.Abs(e.Y - this.startloc.Y) > 10))
                 {
                     this.startloc = e.Location;
-                    text = string.Empty;
+                    sToolTip = string.Empty;
                     if (this.timerTooltip.Enabled)
                     {
-                        text = !this.bRetroCalc ? "Wählen Sie eine der 3 Vorgaben und geben Sie einen Euro- bzw.\nProzentbetrag ein; zur retrograden Kalkulation gelangen Sie per\nKlick auf die Einblendung am linken Rand dieses Menüs" : "Geben Sie einen Preis (in Euro) und eine Rendite (in %)\nein; zur progressiven Kalkulation gelangen Sie per Klick\nauf die Einblendung am linken Rand dieses Menüs";
+                        sToolTip = !this.bRetroCalc ? "Wählen Sie eine der 3 Vorgaben und geben Sie einen Euro- bzw.\nProzentbetrag ein; zur retrograden Kalkulation gelangen Sie per\nKlick auf die Einblendung am linken Rand dieses Menüs" : "Geben Sie einen Preis (in Euro) und eine Rendite (in %)\nein; zur progressiven Kalkulation gelangen Sie per Klick\nauf die Einblendung am linken Rand dieses Menüs";
                     }
-                    this.toolTip1.SetToolTip(this.pictureBoxVorgabe, text);
+                    this.toolTip1.SetToolTip(this.pictureBoxVorgabe, sToolTip);
                 }
             }
         }
@@ -486,8 +476,8 @@ namespace EvtaVel
         [return: MarshalAs(UnmanagedType.U1)]
         private bool IsNoNumericInput([MarshalAs(UnmanagedType.U2)] char ch, TextBox tbox)
         {
-            int num = 0;
-            bool flag = false;
+            int iZero = 0;
+            bool bReject = false;
             if (ch == ',')
             {
                 // The comma check looks at the whole text, so a second comma is refused wherever
@@ -495,7 +485,7 @@ namespace EvtaVel
                 if ((tbox.SelectionStart == 0) || tbox.Text.Contains(","))
                 {
                     this.Console_Beep();
-                    flag = true;
+                    bReject = true;
                 }
             }
             else if (ch == '+')
@@ -506,7 +496,7 @@ namespace EvtaVel
                 {
                     this.Console_Beep();
                 }
-                flag = true;
+                bReject = true;
             }
             else if (((ch != '\x0001') && (ch != '\x0003')) && ((ch != '\b') && (ch != '\x0018')) && (ch != '\x001a'))
             {
@@ -516,26 +506,25 @@ namespace EvtaVel
                 {
                     try
                     {
-                        decimal num2 = Convert.ToDecimal(Clipboard.GetText());
-                        if (num2 < ((decimal) num))
+                        if (Convert.ToDecimal(Clipboard.GetText()) < iZero)
                         {
                             this.Console_Beep();
-                            flag = true;
+                            bReject = true;
                         }
                     }
                     catch (FormatException)
                     {
                         this.Console_Beep();
-                        flag = true;
+                        bReject = true;
                     }
                 }
                 else if (!char.IsNumber(ch))
                 {
                     this.Console_Beep();
-                    flag = true;
+                    bReject = true;
                 }
             }
-            return flag;
+            return bReject;
         }
 
         private void buttonOptionsReset_Click(object sender, EventArgs e)
@@ -649,10 +638,9 @@ namespace EvtaVel
         private void buttonGebührenberechnung_Click(object sender, EventArgs e)
         {
             OptionsDetail detail = null;
-            int num;
-            int num2;
+            int iFestpreis;
             OptionsDetail detail2 = new OptionsDetail();
-            bool flag = false;
+            bool bCompleted = false;
             try
             {
                 detail = detail2;
@@ -672,13 +660,13 @@ namespace EvtaVel
                 // Inserat counts as fixed price for the dialog.
                 if (this.bFestpreis || this.bInserat)
                 {
-                    num = 1;
+                    iFestpreis = 1;
                 }
                 else
                 {
-                    num = 0;
+                    iFestpreis = 0;
                 }
-                detail.bFestpreis = num != 0;
+                detail.bFestpreis = iFestpreis != 0;
                 detail.bGewerblich = this.bGewerblich;
                 detail.bNetto = this.bNetto;
                 detail.bEbayNetto = this.bEbayNetto;
@@ -701,11 +689,11 @@ namespace EvtaVel
                     this.memUsage.EnableControl(true);
                 }
                 this.graphicBoxRefresh();
-                flag = true;
+                bCompleted = true;
             }
             finally
             {
-                if (!flag)
+                if (!bCompleted)
                 {
                     if (detail2 != null)
                         ((IDisposable)detail2).Dispose();
@@ -722,10 +710,9 @@ namespace EvtaVel
         private void buttonGebührenberechnungAustria_Click(object sender, EventArgs e)
         {
             OptionsDetail detail = null;
-            int num;
-            int num2;
+            int iFestpreis;
             OptionsDetail detail2 = new OptionsDetail();
-            bool flag = false;
+            bool bCompleted = false;
             try
             {
                 detail = detail2;
@@ -743,13 +730,13 @@ namespace EvtaVel
                 detail.bEnableEbayAustria = this.bEnableEbayAustria;
                 if (this.bFestpreis || this.bInserat)
                 {
-                    num = 1;
+                    iFestpreis = 1;
                 }
                 else
                 {
-                    num = 0;
+                    iFestpreis = 0;
                 }
-                detail.bFestpreis = num != 0;
+                detail.bFestpreis = iFestpreis != 0;
                 detail.bGewerblich = this.bGewerblich;
                 detail.bNetto = this.bNetto;
                 detail.bEbayNetto = this.bEbayNetto;
@@ -770,11 +757,11 @@ namespace EvtaVel
                     this.memUsage.EnableControl(true);
                 }
                 this.graphicBoxRefresh();
-                flag = true;
+                bCompleted = true;
             }
             finally
             {
-                if (!flag)
+                if (!bCompleted)
                 {
                     if (detail2 != null)
                         ((IDisposable)detail2).Dispose();
@@ -790,25 +777,22 @@ namespace EvtaVel
         /// </summary>
         private void buttonTabelle_Click(object sender, EventArgs e)
         {
-            int num;
-            Point point;
+            int iLeft;
             if (this.ServeUpdateRequest(true))
             {
                 this.cdlg = new Charging();
                 // (-1000, -1000) marks that no position is stored. The first opening centres the
                 // table on the form, shifted right by half of deltax when bNetto is false. That
                 // position is kept for later openings.
-                Point point2 = new Point(-1000, -1000);
-                if (this.ChargeWndLocation == point2)
+                if (this.ChargeWndLocation == new Point(-1000, -1000))
                 {
-                    num = base.Left + ((base.Width - this.cdlg.Width) / 2);
-                    int num2 = base.Top + ((base.Height - this.cdlg.Height) / 2);
+                    iLeft = base.Left + ((base.Width - this.cdlg.Width) / 2);
+                    int iTop = base.Top + ((base.Height - this.cdlg.Height) / 2);
                     if (!this.bNetto)
                     {
-                        num += this.cdlg.deltax / 2;
+                        iLeft += this.cdlg.deltax / 2;
                     }
-                    point = new Point(num, num2);
-                    this.ChargeWndLocation = point;
+                    this.ChargeWndLocation = new Point(iLeft, iTop);
                 }
                 this.cdlg.ChargeWndLocation = this.ChargeWndLocation;
                 this.LoadChargePara();
@@ -874,29 +858,22 @@ namespace EvtaVel
         {
             // The return at the lowest price is compared below with the return at a price of
             // 100000. That upper figure caps a return target that cannot be reached.
-            int by = 0x186a0;
-            int num2 = 0;
+            int iMaxPrice = 0x186a0;
+            int iZero = 0;
             StoreRequest request = null;
-            decimal num3;
-            decimal num4;
-            decimal num5;
+            decimal dRenditeMin;
+            decimal dPreisMin;
+            decimal dRenditeMax;
             DialogResult result;
-            bool flag = true;
+            bool bProceed = true;
             // Nothing is asked while the calc folder window is visible or no update is pending. A
             // calculation without a name is also skipped.
             if (this.bUpdate && ((this.cfold == null) || !this.cfold.Visible))
             {
                 if (!string.IsNullOrEmpty(this.sName))
                 {
-                    int num;
-                    decimal num6;
-                    int num7;
-                    decimal num8;
-                    decimal num9;
-                    decimal num10;
-                    decimal num11;
                     StoreRequest request2 = new StoreRequest();
-                    bool flag2 = false;
+                    bool bCompleted = false;
                     try
                     {
                         request = request2;
@@ -938,44 +915,36 @@ namespace EvtaVel
                                         // meaning neither fixed price nor Inserat, it is the
                                         // minimum price when one is set, otherwise the start
                                         // price.
-                                        decimal num12 = new decimal(0.01);
-                                        num4 = num12;
+                                        dPreisMin = new decimal(0.01);
                                         if ((this.bEnableEbay || this.bEnableEbayAustria) && !(this.bFestpreis || this.bInserat))
                                         {
-                                            num4 = this.bMindestpreis ? this.dMindestpreis : this.dStartpreis;
+                                            dPreisMin = this.bMindestpreis ? this.dMindestpreis : this.dStartpreis;
                                         }
-                                        num3 = this.Rendite(num4);
-                                        num6 = by;
-                                        num5 = this.Rendite(num6);
-                                        num9 = num2;
+                                        dRenditeMin = this.Rendite(dPreisMin);
+                                        dRenditeMax = this.Rendite(iMaxPrice);
                                         // If even the lowest price gives a negative return, only
                                         // the return at the upper probe decides. A target above it
                                         // is capped there, otherwise CalcMinReturn runs. Example:
                                         // lowest return -3, upper return 12 and target 15 give
                                         // CalcMaxReturn(12).
-                                        if (num3 < num9)
+                                        if (dRenditeMin < iZero)
                                         {
-                                            if (this.dUmsatzrendite > num5)
+                                            if (this.dUmsatzrendite > dRenditeMax)
                                             {
-                                                this.CalcMaxReturn(num5);
-                                                num7 = 0;
+                                                this.CalcMaxReturn(dRenditeMax);
                                             }
                                             else
                                             {
                                                 this.CalcMinReturn();
-                                                num7 = 0;
                                             }
                                         }
-                                        else if ((this.dUmsatzrendite > num3) && (this.dUmsatzrendite > num5))
+                                        else if ((this.dUmsatzrendite > dRenditeMin) && (this.dUmsatzrendite > dRenditeMax))
                                         {
-                                            num8 = Math.Max(num3, num5);
-                                            this.CalcMaxReturn(num8);
-                                            num = 0;
+                                            this.CalcMaxReturn(Math.Max(dRenditeMin, dRenditeMax));
                                         }
                                         else
                                         {
                                             this.CalcMinReturn();
-                                            num = 0;
                                         }
                                     }
                                 }
@@ -989,33 +958,33 @@ namespace EvtaVel
                             }
                             else
                             {
-                                flag = false;
+                                bProceed = false;
                             }
-                            flag2 = true;
+                            bCompleted = true;
                         }
                         else if (result == DialogResult.OK)
                         {
                             this.SaveDataset(this.iAngebot);
                             this.ClearUpdate();
-                            flag2 = true;
+                            bCompleted = true;
                         }
                         else if (reload)
                         {
                             this.LoadDataset((uint) this.iAngebot);
                             this.ClearUpdate();
-                            flag2 = true;
+                            bCompleted = true;
                         }
                         else
                         {
-                            flag2 = true;
+                            bCompleted = true;
                         }
                     }
                     finally
                     {
-                        // flag2 is set on every normal path, so this disposes only when an
+                        // bCompleted is set on every normal path, so this disposes only when an
                         // exception escapes. The dispose after the block covers the normal path,
                         // so the dialog is disposed exactly once either way.
-                        if (!flag2)
+                        if (!bCompleted)
                         {
                             if (request2 != null)
                                 ((IDisposable)request2).Dispose();
@@ -1025,7 +994,7 @@ namespace EvtaVel
                         ((IDisposable)request2).Dispose();
                 }
             }
-            return flag;
+            return bProceed;
         }
     }
 }
