@@ -36,27 +36,27 @@ namespace EvtaVel
 			cfold = new CalcFolder();
 			// Export is offered only when no elist exists.
 			cfold.bEnableExport = this.elist == null;
-			string text = this.toolStripAngebotsordner.Text;
-			int num = 0;
+			string sOrdnerName = this.toolStripAngebotsordner.Text;
+			int iOrdner = 0;
 			// Finds the ID of the folder selected in the toolbar by its name. If no name matches,
 			// iFolderID keeps its previous value.
-			while (num < this.Angebotsordner.Count)
+			while (iOrdner < this.Angebotsordner.Count)
 			{
-				FolderDS folderDS = (FolderDS)this.Angebotsordner[num];
-				if (folderDS.FolderName == text)
+				FolderDS folderDS = (FolderDS)this.Angebotsordner[iOrdner];
+				if (folderDS.FolderName == sOrdnerName)
 				{
 					this.iFolderID = folderDS.FolderID;
 					break;
 				}
-				num++;
+				iOrdner++;
 			}
-			int num2 = 0;
+			int iAnzahl = 0;
 			// The ordered path runs only for folders of up to 5000 names, because each name in
 			// InFolder is matched against every collected offer. The order of InFolder becomes the
 			// display order.
 			if (this.bSortList && this.InFolder != null && this.InFolder.Length <= 5000)
 			{
-				Dataset[] array = new Dataset[this.InFolder.Length];
+				Dataset[] ordnerAngebote = new Dataset[this.InFolder.Length];
 				IEnumerator enumerator = this.Angebote.GetEnumerator();
 				try
 				{
@@ -65,8 +65,8 @@ namespace EvtaVel
 						Dataset dataset = (Dataset)enumerator.Current;
 						if (dataset.FolderID == this.iFolderID)
 						{
-							array[num2] = dataset;
-							num2++;
+							ordnerAngebote[iAnzahl] = dataset;
+							iAnzahl++;
 						}
 					}
 				}
@@ -78,7 +78,7 @@ namespace EvtaVel
 						disposable.Dispose();
 					}
 				}
-				num2 = 0;
+				iAnzahl = 0;
 				this.cfold.AngeboteInOrdner = new Dataset[this.InFolder.Length];
 				string[] inFolder = this.InFolder;
 				int i = 0;
@@ -86,16 +86,15 @@ namespace EvtaVel
 				{
 					// The first offer whose Name matches wins. Later offers with the same name are
 					// not placed for that entry.
-					string text2 = inFolder[i];
-					Dataset[] array2 = array;
+					string sAngebotsname = inFolder[i];
 					int j = 0;
-					while (j < array2.Length)
+					while (j < ordnerAngebote.Length)
 					{
-						Dataset dataset2 = array2[j];
-						if (dataset2.Name == text2)
+						Dataset dataset2 = ordnerAngebote[j];
+						if (dataset2.Name == sAngebotsname)
 						{
-							this.cfold.AngeboteInOrdner[num2] = dataset2;
-							num2++;
+							this.cfold.AngeboteInOrdner[iAnzahl] = dataset2;
+							iAnzahl++;
 							break;
 						}
 						j++;
@@ -116,8 +115,8 @@ namespace EvtaVel
 						Dataset dataset3 = (Dataset)enumerator2.Current;
 						if (dataset3.FolderID == this.iFolderID)
 						{
-							this.cfold.AngeboteInOrdner[num2] = dataset3;
-							num2++;
+							this.cfold.AngeboteInOrdner[iAnzahl] = dataset3;
+							iAnzahl++;
 						}
 					}
 				}
@@ -129,7 +128,7 @@ namespace EvtaVel
 						disposable2.Dispose();
 					}
 				}
-				Array.Resize<Dataset>(ref this.cfold.AngeboteInOrdner, num2);
+				Array.Resize<Dataset>(ref this.cfold.AngeboteInOrdner, iAnzahl);
 			}
 			this.cfold.CalcFolderSize = this.CalcFolderSize;
 			this.cfold.CalcFolderLocation = this.CalcFolderLocation;
@@ -171,7 +170,7 @@ namespace EvtaVel
 				this.cfold.AmazonVersandwegMCF[m] = (string)this.cbAmazonVersandwegMCF.Items[m];
 			}
 			this.cfold.sName = this.sName;
-			this.cfold.sFolderName = text;
+			this.cfold.sFolderName = sOrdnerName;
 			this.cfold.nFilterMode = this.nFilterMode;
 			this.cfold.nFilterOp = this.nFilterOp;
 			this.cfold.dFilterLimit1 = this.dFilterLimit1;
@@ -512,7 +511,7 @@ namespace EvtaVel
 					return;
 				}
 				NewFolderDialog newFolderDialog2 = new NewFolderDialog();
-				bool flag = false;
+				bool bCompleted = false;
 				try
 				{
 					newFolderDialog = newFolderDialog2;
@@ -538,31 +537,30 @@ namespace EvtaVel
 						this.bFolderDirty = true;
 						// Add returns the index of the new entry, which is used to select the new
 						// folder.
-						int num = this.toolStripAngebotsordner.Items.Add(folderDS.FolderName);
-						this.toolStripAngebotsordner.SelectedIndex = num;
+						this.toolStripAngebotsordner.SelectedIndex = this.toolStripAngebotsordner.Items.Add(folderDS.FolderName);
 						// bLoadExtern is forced to true only for the list reload and is then
 						// restored.
-						bool bLoadExtern = this.bLoadExtern;
+						bool bSavedLoadExtern = this.bLoadExtern;
 						this.bLoadExtern = true;
 						this.toolStripAngebot.Items.Clear();
 						this.toolStripAngebot.Text = "--- Neues Angebot / Suchen ---";
 						this.LoadListBoxAngebote();
-						this.bLoadExtern = bLoadExtern;
+						this.bLoadExtern = bSavedLoadExtern;
 						this.ClearAngebot();
 					}
 					if (!this.memUsage.Visible)
 					{
-						flag = true;
+						bCompleted = true;
 					}
 					else
 					{
 						this.memUsage.EnableControl(true);
-						flag = true;
+						bCompleted = true;
 					}
 				}
 				finally
 				{
-					if (!flag)
+					if (!bCompleted)
 					{
 						((IDisposable)newFolderDialog2).Dispose();
 					}
@@ -573,16 +571,16 @@ namespace EvtaVel
 
 		private int NewFolderID()
 		{
-			int num = 1;
+			int iNewID = 1;
 			IEnumerator enumerator = this.Angebotsordner.GetEnumerator();
 			try
 			{
 				while (enumerator.MoveNext())
 				{
 					FolderDS folderDS = (FolderDS)enumerator.Current;
-					if (folderDS.FolderID >= num)
+					if (folderDS.FolderID >= iNewID)
 					{
-						num = folderDS.FolderID + 1;
+						iNewID = folderDS.FolderID + 1;
 					}
 				}
 			}
@@ -594,7 +592,7 @@ namespace EvtaVel
 					disposable.Dispose();
 				}
 			}
-			return num;
+			return iNewID;
 		}
 
 		private void contextMenuStrip_Opening(object sender, CancelEventArgs e)
@@ -619,9 +617,9 @@ namespace EvtaVel
 			{
 				// The menu item's check state is read before the menu closes, and the checkbox is
 				// set to its opposite.
-				bool @checked = this.toolStripItemTax.Checked;
+				bool bChecked = this.toolStripItemTax.Checked;
 				this.contextMenuStripPretax.Close();
-				this.pretaxCheckBox.Checked = !@checked;
+				this.pretaxCheckBox.Checked = !bChecked;
 			}
 		}
 
@@ -669,8 +667,8 @@ namespace EvtaVel
 
 		private void toolStripItemPasteDecimal_Click(object sender, EventArgs e)
 		{
-			TextBox textBox = null;
-			TextBox textBox2 = null;
+			TextBox tbScratch = null;
+			TextBox tbFocused = null;
 			if (this.bHelpFlagTextbox || this.bHelpFlagPretax || this.bHelpFlagNote)
 			{
 				this.ShowTextboxContextHelp(sender);
@@ -683,13 +681,13 @@ namespace EvtaVel
 			{
 				try
 				{
-					textBox2 = this.FocusedPretaxTextBox();
-					textBox = new TextBox();
-					textBox.Text = textBox2.Text;
-					textBox.Select(textBox2.SelectionStart, textBox2.SelectionLength);
-					textBox.Paste();
-					decimal num = Convert.ToDecimal(textBox.Text);
-					textBox2.Paste();
+					tbFocused = this.FocusedPretaxTextBox();
+					tbScratch = new TextBox();
+					tbScratch.Text = tbFocused.Text;
+					tbScratch.Select(tbFocused.SelectionStart, tbFocused.SelectionLength);
+					tbScratch.Paste();
+					Convert.ToDecimal(tbScratch.Text);
+					tbFocused.Paste();
 				}
 				catch (FormatException)
 				{
@@ -748,7 +746,7 @@ namespace EvtaVel
 		/// </summary>
 		private TextBox FocusedPretaxTextBox()
 		{
-			TextBox[] array = new TextBox[]
+			TextBox[] textBoxes = new TextBox[]
 			{
 				this.tbSonderertrag,
 				this.tbEinkaufskosten,
@@ -758,7 +756,7 @@ namespace EvtaVel
 				this.tbAngebotsgebühr,
 				this.tbOptionsgebühr
 			};
-			Label[] array2 = new Label[]
+			Label[] labels = new Label[]
 			{
 				this.lbSonderertrag,
 				this.lbEinkaufskosten,
@@ -768,7 +766,7 @@ namespace EvtaVel
 				this.lbAngebotsgebühr,
 				this.lbOptionsgebühr
 			};
-			CheckBox[] array3 = new CheckBox[]
+			CheckBox[] ustCheckBoxes = new CheckBox[]
 			{
 				this.cbUStSonderertrag,
 				this.cbUStEinkaufskosten,
@@ -781,20 +779,19 @@ namespace EvtaVel
 			// Reset first so that a checkbox from an earlier call cannot be toggled when no pretax
 			// box has focus. The method returns null in that case.
 			this.pretaxCheckBox = null;
-			TextBox[] array4 = array;
-			TextBox textBox = null;
-			for (int i = 0; i < array4.Length; i++)
+			TextBox focusedBox = null;
+			for (int i = 0; i < textBoxes.Length; i++)
 			{
-				TextBox textBox2 = array4[i];
-				if (textBox2.Focused)
+				TextBox box = textBoxes[i];
+				if (box.Focused)
 				{
-					textBox = textBox2;
-					this.contextMenuStripPretax.Text = array2[i].Text;
-					this.pretaxCheckBox = array3[i];
+					focusedBox = box;
+					this.contextMenuStripPretax.Text = labels[i].Text;
+					this.pretaxCheckBox = ustCheckBoxes[i];
 					break;
 				}
 			}
-			return textBox;
+			return focusedBox;
 		}
 
 		/// <summary>
@@ -802,7 +799,7 @@ namespace EvtaVel
 		/// </summary>
 		private TextBox FocusedTextBox()
 		{
-			TextBox[] array = new TextBox[]
+			TextBox[] textBoxes = new TextBox[]
 			{
 				this.tbLagergebühr,
 				this.tbStartpreis,
@@ -814,18 +811,17 @@ namespace EvtaVel
 				this.tbVerkaufserlös,
 				this.tbUmsatzrendite
 			};
-			TextBox[] array2 = array;
-			TextBox textBox = null;
-			for (int i = 0; i < array2.Length; i++)
+			TextBox focusedBox = null;
+			for (int i = 0; i < textBoxes.Length; i++)
 			{
-				TextBox textBox2 = array2[i];
-				if (textBox2.Focused)
+				TextBox box = textBoxes[i];
+				if (box.Focused)
 				{
-					textBox = textBox2;
+					focusedBox = box;
 					break;
 				}
 			}
-			return textBox;
+			return focusedBox;
 		}
 	}
 }
