@@ -24,32 +24,32 @@ namespace EvtaVel
 			}
 			else
 			{
-				int i2 = 0;
-				// The folder is found by the name shown in the toolbar. If no name matches, i2
-				// stays 0, and the listings are then matched against folder ID 0.
+				int iOrdnerID = 0;
+				// The folder is found by the name shown in the toolbar. If no name matches,
+				// iOrdnerID stays 0, and the listings are then matched against folder ID 0.
 				IEnumerator enumerator = Angebotsordner.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					FolderDS current = (FolderDS)enumerator.Current;
 					if (current.FolderName == toolStripAngebotsordner.Text)
 					{
-						i2 = current.FolderID;
+						iOrdnerID = current.FolderID;
 						break;
 					}
 				}
-				int num = 0;
+				int iAnzahl = 0;
 				enumerator = Angebote.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					Dataset dataset = (Dataset)enumerator.Current;
-					if (dataset.FolderID == i2)
+					if (dataset.FolderID == iOrdnerID)
 					{
-						num++;
+						iAnzahl++;
 					}
 				}
 				// A folder-wide preset is offered only when the folder holds more than one
 				// listing. With one listing or none, nothing happens.
-				if (num > 1)
+				if (iAnzahl > 1)
 				{
 					// Pending edits are committed first, unless the only pending edit is this fee
 					// box itself. Without this step, other unsaved field changes would be lost
@@ -59,42 +59,42 @@ namespace EvtaVel
 						if (!ServeUpdateRequest(true))
 							return;
 					}
-					string text2;
+					string sGebühr;
 					if (string.IsNullOrEmpty(tbAngebotsgebühr.Text))
 					{
-						text2 = "0,00";
+						sGebühr = "0,00";
 					}
 					else
 					{
-						text2 = tbAngebotsgebühr.Text + " €";
+						sGebühr = tbAngebotsgebühr.Text + " €";
 					}
-					// flag is true only for the other platform. Only there does the fee carry its
-					// own tax option, so the confirmation text mentions it. On confirm, that tax
-					// option is also written to every listing in the folder.
-					bool flag = !bEnableEbay && !bEnableEbayAustria && !bEnableAmazon;
-					if (flag && bNetto)
+					// bAnderePlattform is true only for the other platform. Only there does the fee
+					// carry its own tax option, so the confirmation text mentions it. On confirm,
+					// that tax option is also written to every listing in the folder.
+					bool bAnderePlattform = !bEnableEbay && !bEnableEbayAustria && !bEnableAmazon;
+					if (bAnderePlattform && bNetto)
 					{
-						string str = (bUStAuktionsgebühr ? "  inkl." : "  ohne");
-						text2 = text2 + str + " Umsatzsteuer";
+						string sUSt = (bUStAuktionsgebühr ? "  inkl." : "  ohne");
+						sGebühr = sGebühr + sUSt + " Umsatzsteuer";
 					}
-					string text = "Soll die Vorgabe\n\t" + lbAngebotsgebühr.Text + " = " + text2 + "\nfür alle " + num.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?";
-					if (flag && bNetto)
+					string sFrage = "Soll die Vorgabe\n\t" + lbAngebotsgebühr.Text + " = " + sGebühr + "\nfür alle " + iAnzahl.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?";
+					if (bAnderePlattform && bNetto)
 					{
-						string str = (bUStAuktionsgebühr ? "inkl." : "ohne");
+						string sUSt = (bUStAuktionsgebühr ? "inkl." : "ohne");
 						// UStAuktionsgebühr is shared by the listing fee and the option fee, which
 						// is why the text warns that the option fee changes too.
-						text = text + "\n\nAchtung:  Die Option \"" + str + " Umsatzsteuer\" gilt dann\nauch für alle " + lbOptionsgebühr.Text + "en im Ordner!";
+						sFrage = sFrage + "\n\nAchtung:  Die Option \"" + sUSt + " Umsatzsteuer\" gilt dann\nauch für alle " + lbOptionsgebühr.Text + "en im Ordner!";
 					}
-					if (MessageBox.Show(text, "Angebotsgebühr für " + sReplaceAnderePlattform, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+					if (MessageBox.Show(sFrage, "Angebotsgebühr für " + sReplaceAnderePlattform, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 					{
 						IEnumerator enumerator2 = Angebote.GetEnumerator();
 						while (enumerator2.MoveNext())
 						{
 							Dataset dataset = (Dataset)enumerator2.Current;
-							if (dataset.FolderID == i2)
+							if (dataset.FolderID == iOrdnerID)
 							{
 								dataset.Angebotsgebühr = dAngebotsgebühr;
-								if (flag && bNetto)
+								if (bAnderePlattform && bNetto)
 								{
 									dataset.UStAuktionsgebühr = bUStAuktionsgebühr;
 								}
@@ -114,8 +114,7 @@ namespace EvtaVel
 		private void contextMenuPresetOptionsgebühr_Opening(object sender, CancelEventArgs e)
 		{
 			LeaveFocusedTextbox(sender, e);
-			Cursor cursor = ((!bHelpFlag && !bHelpRequest) ? Cursors.Hand : Cursors.Help);
-			contextMenuPresetOptionsgebühr.Cursor = cursor;
+			contextMenuPresetOptionsgebühr.Cursor = ((!bHelpFlag && !bHelpRequest) ? Cursors.Hand : Cursors.Help);
 		}
 
 		/// <summary>
@@ -131,68 +130,68 @@ namespace EvtaVel
 			}
 			else
 			{
-				int i2 = 0;
+				int iOrdnerID = 0;
 				IEnumerator enumerator = Angebotsordner.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					FolderDS current = (FolderDS)enumerator.Current;
 					if (current.FolderName == toolStripAngebotsordner.Text)
 					{
-						i2 = current.FolderID;
+						iOrdnerID = current.FolderID;
 						break;
 					}
 				}
-				int num = 0;
+				int iAnzahl = 0;
 				enumerator = Angebote.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					Dataset dataset = (Dataset)enumerator.Current;
-					if (dataset.FolderID == i2)
+					if (dataset.FolderID == iOrdnerID)
 					{
-						num++;
+						iAnzahl++;
 					}
 				}
-				if (num > 1)
+				if (iAnzahl > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)tbOptionsgebühr)
 					{
 						if (!ServeUpdateRequest(true))
 							return;
 					}
-					string text2;
+					string sGebühr;
 					if (string.IsNullOrEmpty(tbOptionsgebühr.Text))
 					{
-						text2 = "0,00";
+						sGebühr = "0,00";
 					}
 					else
 					{
-						text2 = tbOptionsgebühr.Text + " €";
+						sGebühr = tbOptionsgebühr.Text + " €";
 					}
-					bool flag = !bEnableEbay && !bEnableEbayAustria && !bEnableAmazon;
-					if (flag && bNetto)
+					bool bAnderePlattform = !bEnableEbay && !bEnableEbayAustria && !bEnableAmazon;
+					if (bAnderePlattform && bNetto)
 					{
-						string str = (bUStAuktionsgebühr ? "  inkl." : "  ohne");
-						text2 = text2 + str + " Umsatzsteuer";
+						string sUSt = (bUStAuktionsgebühr ? "  inkl." : "  ohne");
+						sGebühr = sGebühr + sUSt + " Umsatzsteuer";
 					}
-					string text = "Soll die Vorgabe\n\t" + lbOptionsgebühr.Text + " = " + text2 + "\nfür alle " + num.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?";
-					if (flag && bNetto)
+					string sFrage = "Soll die Vorgabe\n\t" + lbOptionsgebühr.Text + " = " + sGebühr + "\nfür alle " + iAnzahl.ToString("n0") + " Angebote des geöffneten Ordners übernommen werden?";
+					if (bAnderePlattform && bNetto)
 					{
-						string str = (bUStAuktionsgebühr ? "inkl." : "ohne");
-						text = text + "\n\nAchtung:  Die Option \"" + str + " Umsatzsteuer\" gilt dann\nauch für alle " + lbAngebotsgebühr.Text + "en im Ordner!";
+						string sUSt = (bUStAuktionsgebühr ? "inkl." : "ohne");
+						sFrage = sFrage + "\n\nAchtung:  Die Option \"" + sUSt + " Umsatzsteuer\" gilt dann\nauch für alle " + lbAngebotsgebühr.Text + "en im Ordner!";
 					}
 					// The caption names eBay listings whenever any of eBay, eBay Austria or Amazon
 					// is enabled.
-					string caption = "Optionsgebühr für " + (flag ? sReplaceAnderePlattform : "ebay-Angebote");
-					if (MessageBox.Show(text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+					string caption = "Optionsgebühr für " + (bAnderePlattform ? sReplaceAnderePlattform : "ebay-Angebote");
+					if (MessageBox.Show(sFrage, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 					{
 						IEnumerator enumerator2 = Angebote.GetEnumerator();
 						while (enumerator2.MoveNext())
 						{
 							Dataset dataset = (Dataset)enumerator2.Current;
-							if (dataset.FolderID == i2)
+							if (dataset.FolderID == iOrdnerID)
 							{
 								dataset.Optionsgebühr = dOptionsgebühr;
-								if (flag && bNetto)
+								if (bAnderePlattform && bNetto)
 								{
 									dataset.UStAuktionsgebühr = bUStAuktionsgebühr;
 								}
@@ -214,11 +213,9 @@ namespace EvtaVel
 
 		private void contextMenuPresetPrice_Opening(object sender, CancelEventArgs e)
 		{
-			Cursor cursor = null;
 			LeaveFocusedTextbox(sender, e);
 			ContextMenuStrip contextMenuStrip = (ContextMenuStrip)sender;
-			cursor = ((!bHelpFlag && !bHelpRequest) ? Cursors.Hand : Cursors.Help);
-			contextMenuStrip.Cursor = cursor;
+			contextMenuStrip.Cursor = ((!bHelpFlag && !bHelpRequest) ? Cursors.Hand : Cursors.Help);
 		}
 
 		private void toolStripItemPresetPrice_Click(object sender, EventArgs e)
@@ -238,31 +235,31 @@ namespace EvtaVel
 			}
 			else
 			{
-				int i2 = 0;
+				int iOrdnerID = 0;
 				IEnumerator enumerator = Angebotsordner.GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					FolderDS current = (FolderDS)enumerator.Current;
 					if (current.FolderName == toolStripAngebotsordner.Text)
 					{
-						i2 = current.FolderID;
+						iOrdnerID = current.FolderID;
 						break;
 					}
 				}
-				bool flag = rbNetto.Checked;
+				bool bNettoBasis = rbNetto.Checked;
 				// On eBay only business listings are counted, and only they are mentioned in the
 				// dialog. SetCalcBaseNet still receives every listing in the folder.
-				bool flag2 = bEnableEbay || bEnableEbayAustria;
-				int num = 0;
+				bool bEbay = bEnableEbay || bEnableEbayAustria;
+				int iAnzahl = 0;
 				enumerator = Angebote.GetEnumerator();
-				if (flag2)
+				if (bEbay)
 				{
 					while (enumerator.MoveNext())
 					{
 						Dataset dataset = (Dataset)enumerator.Current;
-						if (dataset.FolderID == i2 && dataset.Gewerblich)
+						if (dataset.FolderID == iOrdnerID && dataset.Gewerblich)
 						{
-							num++;
+							iAnzahl++;
 						}
 					}
 				}
@@ -271,40 +268,40 @@ namespace EvtaVel
 					while (enumerator.MoveNext())
 					{
 						Dataset dataset = (Dataset)enumerator.Current;
-						if (dataset.FolderID == i2)
+						if (dataset.FolderID == iOrdnerID)
 						{
-							num++;
+							iAnzahl++;
 						}
 					}
 				}
-				if (num > 1)
+				if (iAnzahl > 1)
 				{
 					if (nUpdateCount > 1 || objUpdate != (object)rbNetto)
 					{
 						if (!ServeUpdateRequest(true))
 							return;
 					}
-					string text = ((!flag) ? "Brutto" : "Netto");
-					string text2 = (flag2 ? " gewerblichen Angebote\n" : " Angebote ");
-					string text3 = (flag2 ? "        " : "\t");
-					string text4 = "Soll die Vorgabe\n" + text3 + "Berechnungsbasis = " + text + "\nfür alle " + num.ToString("n0") + text2 + "des geöffneten Ordners übernommen werden?";
-					if (MessageBox.Show(text4, "EvtaVel", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+					string sBasis = ((!bNettoBasis) ? "Brutto" : "Netto");
+					string sAngebote = (bEbay ? " gewerblichen Angebote\n" : " Angebote ");
+					string sEinzug = (bEbay ? "        " : "\t");
+					string sFrage = "Soll die Vorgabe\n" + sEinzug + "Berechnungsbasis = " + sBasis + "\nfür alle " + iAnzahl.ToString("n0") + sAngebote + "des geöffneten Ordners übernommen werden?";
+					if (MessageBox.Show(sFrage, "EvtaVel", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 					{
-						// num is reused to count the listings that were actually changed. That
+						// iAnzahl is reused to count the listings that were actually changed. That
 						// count is not read afterwards.
-						num = 0;
+						iAnzahl = 0;
 						IEnumerator enumerator2 = Angebote.GetEnumerator();
 						while (enumerator2.MoveNext())
 						{
 							Dataset dataset = (Dataset)enumerator2.Current;
-							if (dataset.FolderID == i2 && SetCalcBaseNet(dataset, flag))
+							if (dataset.FolderID == iOrdnerID && SetCalcBaseNet(dataset, bNettoBasis))
 							{
-								num++;
+								iAnzahl++;
 							}
 						}
 						ClearUpdate();
 						bAngeboteDirty = true;
-						if (flag2)
+						if (bEbay)
 						{
 							ConfirmPresetFolderBusiness();
 						}
@@ -329,7 +326,7 @@ namespace EvtaVel
 		/// </summary>
 		private bool SetCalcBaseNet(Dataset ds, bool net)
 		{
-			int num = 100;
+			int iHundert = 100;
 			bool result = false;
 			if (ds.Netto != net)
 			{
@@ -373,14 +370,12 @@ namespace EvtaVel
 						// flagged as gross.
 						if (!ds.RetroCalc)
 						{
-							decimal num4 = (decimal)num;
-							decimal ustEinkaufskosten = ds.Einkaufskosten * dUStEinkaufskosten / num4;
+							decimal ustEinkaufskosten = ds.Einkaufskosten * dUStEinkaufskosten / iHundert;
 							ds.Einkaufskosten = ds.Einkaufskosten + ustEinkaufskosten;
 							// Round to cents after adding the tax so that repeated switches do not
 							// carry fractional cents. Example: 9,99 * 19 / 100 = 1,8981, which
 							// gives 11,8881 and rounds to 11,89.
-							decimal einkaufskosten = decimal.Round(ds.Einkaufskosten, 2);
-							ds.Einkaufskosten = einkaufskosten;
+							ds.Einkaufskosten = decimal.Round(ds.Einkaufskosten, 2);
 						}
 						ds.UStEinkaufskosten = true;
 					}
@@ -391,11 +386,9 @@ namespace EvtaVel
 					{
 						if (!ds.UStVersandkosten)
 						{
-							decimal num4 = (decimal)num;
-							decimal ustVersandkosten = ds.Versandkosten * dUStVersandkosten / num4;
+							decimal ustVersandkosten = ds.Versandkosten * dUStVersandkosten / iHundert;
 							ds.Versandkosten = ds.Versandkosten + ustVersandkosten;
-							decimal versandkosten = decimal.Round(ds.Versandkosten, 2);
-							ds.Versandkosten = versandkosten;
+							ds.Versandkosten = decimal.Round(ds.Versandkosten, 2);
 							ds.UStVersandkosten = true;
 						}
 					}
@@ -405,29 +398,23 @@ namespace EvtaVel
 					}
 					if (!ds.UStVerpackung)
 					{
-						decimal num4 = (decimal)num;
-						decimal ustVerpackung = ds.Verpackung * dUStVerpackung / num4;
+						decimal ustVerpackung = ds.Verpackung * dUStVerpackung / iHundert;
 						ds.Verpackung = ds.Verpackung + ustVerpackung;
-						decimal verpackung = decimal.Round(ds.Verpackung, 2);
-						ds.Verpackung = verpackung;
+						ds.Verpackung = decimal.Round(ds.Verpackung, 2);
 						ds.UStVerpackung = true;
 					}
 					if (!ds.UStSonstigeKosten)
 					{
-						decimal num4 = (decimal)num;
-						decimal ustSonstigeKosten = ds.SonstigeKosten * dUStSonstigeKosten / num4;
+						decimal ustSonstigeKosten = ds.SonstigeKosten * dUStSonstigeKosten / iHundert;
 						ds.SonstigeKosten = ds.SonstigeKosten + ustSonstigeKosten;
-						decimal sonstigeKosten = decimal.Round(ds.SonstigeKosten, 2);
-						ds.SonstigeKosten = sonstigeKosten;
+						ds.SonstigeKosten = decimal.Round(ds.SonstigeKosten, 2);
 						ds.UStSonstigeKosten = true;
 					}
 					if (!ds.UStSonderertrag)
 					{
-						decimal num4 = (decimal)num;
-						decimal ustSonderertrag = ds.Sonderertrag * dUStSonderertrag / num4;
+						decimal ustSonderertrag = ds.Sonderertrag * dUStSonderertrag / iHundert;
 						ds.Sonderertrag = ds.Sonderertrag + ustSonderertrag;
-						decimal sonderertrag = decimal.Round(ds.Sonderertrag, 2);
-						ds.Sonderertrag = sonderertrag;
+						ds.Sonderertrag = decimal.Round(ds.Sonderertrag, 2);
 						ds.UStSonderertrag = true;
 					}
 					// Listing and option fees are grossed up only on the other platform (neither
@@ -435,18 +422,12 @@ namespace EvtaVel
 					// are always converted together.
 					if (!ebay && !bEnableAmazon && !ds.UStAuktionsgebühr)
 					{
-						decimal num4 = (decimal)num;
-						decimal num5 = ds.Angebotsgebühr * dUStVerkaufsgebühr / num4;
-						decimal num6 = ds.Angebotsgebühr + num5;
-						ds.Angebotsgebühr = num6;
-						decimal angebotsgebühr = decimal.Round(ds.Angebotsgebühr, 2);
-						ds.Angebotsgebühr = angebotsgebühr;
-						decimal num7 = (decimal)num;
-						decimal num8 = ds.Optionsgebühr * dUStVerkaufsgebühr / num7;
-						decimal num9 = ds.Optionsgebühr + num8;
-						ds.Optionsgebühr = num9;
-						decimal optionsgebühr = decimal.Round(ds.Optionsgebühr, 2);
-						ds.Optionsgebühr = optionsgebühr;
+						decimal ustAngebotsgebühr = ds.Angebotsgebühr * dUStVerkaufsgebühr / iHundert;
+						ds.Angebotsgebühr = ds.Angebotsgebühr + ustAngebotsgebühr;
+						ds.Angebotsgebühr = decimal.Round(ds.Angebotsgebühr, 2);
+						decimal ustOptionsgebühr = ds.Optionsgebühr * dUStVerkaufsgebühr / iHundert;
+						ds.Optionsgebühr = ds.Optionsgebühr + ustOptionsgebühr;
+						ds.Optionsgebühr = decimal.Round(ds.Optionsgebühr, 2);
 						ds.UStAuktionsgebühr = true;
 					}
 					ds.Version = 0;
@@ -566,7 +547,7 @@ namespace EvtaVel
 
 		private void cbAmazonVersand_CheckedChanged(object sender, EventArgs e)
 		{
-			bool flag = bEnableAmazon && cbAmazonVersand.Checked;
+			bool bAmazonVersand = bEnableAmazon && cbAmazonVersand.Checked;
 			// While any of these dialogs is open, the FBA controls stay disabled even when Amazon
 			// shipping is selected.
 			bool dialogOpen = (cdlg != null && cdlg.Visible)
@@ -575,20 +556,20 @@ namespace EvtaVel
 				|| (elist != null && elist.Visible)
 				|| nStatusDlgOpen != 0;
 			SalesFeesControl();
-			bool enabled = flag && !dialogOpen;
+			bool enabled = bAmazonVersand && !dialogOpen;
 			panelGewichtFBA2.Enabled = enabled;
 			cbAmazonGewichtsbereich.Enabled = enabled;
 			cbAmazonCountry.Enabled = enabled;
 			foreach (Control control in panelFBAService.Controls)
 			{
-				control.Enabled = flag && !dialogOpen;
+				control.Enabled = bAmazonVersand && !dialogOpen;
 			}
 			foreach (Control control in panelFBAFees.Controls)
 			{
-				control.Enabled = flag && !dialogOpen;
+				control.Enabled = bAmazonVersand && !dialogOpen;
 			}
-			lbSumFeesFBAadd.Visible = flag;
-			if (flag)
+			lbSumFeesFBAadd.Visible = bAmazonVersand;
+			if (bAmazonVersand)
 			{
 				// Profile index 1 is the Amazon shipping profile. While it is active, the shipping
 				// amount is computed and cannot be edited.
@@ -609,18 +590,16 @@ namespace EvtaVel
 					tbVersandkosten.Text = StringConvert(dVersandkosten);
 				}
 				tbGewicht.ReadOnly = false;
-				string text;
+				string sToolTip;
 				if (cbVersandkostenprofil.SelectedIndex == 0)
 				{
-					string str = (cbUStVersandkosten.Checked ? "Geben Sie hier einen Bruttobetrag ein" : "Geben Sie hier einen Nettobetrag ein");
-					text = str + " oder wählen\nSie ein Versandkostenprofil zur autom. Berechnung";
+					sToolTip = (cbUStVersandkosten.Checked ? "Geben Sie hier einen Bruttobetrag ein" : "Geben Sie hier einen Nettobetrag ein") + " oder wählen\nSie ein Versandkostenprofil zur autom. Berechnung";
 				}
 				else
 				{
-					text = "Der Betrag wird automatisch berechnet,\nRechtsklick zeigt Berechnungsdetails";
+					sToolTip = "Der Betrag wird automatisch berechnet,\nRechtsklick zeigt Berechnungsdetails";
 				}
-				string formattedInstruction = text;
-				toolTip1.SetToolTip(tbVersandkosten, formattedInstruction);
+				toolTip1.SetToolTip(tbVersandkosten, sToolTip);
 			}
 			// Amazon fees must be recalculated before Berechnung runs, because the shipping amount
 			// can change with the profile.
@@ -697,8 +676,7 @@ namespace EvtaVel
 
 		private void menuButton_MouseEnter(object sender, EventArgs e)
 		{
-			Button button = null;
-			button = (Button)sender;
+			Button button = (Button)sender;
 			// The font is built from buttonEbayATon's font, so all menu buttons get its typeface.
 			// Only the style differs.
 			button.Font = new Font(buttonEbayATon.Font, FontStyle.Underline);
@@ -706,14 +684,13 @@ namespace EvtaVel
 
 		private void menuButton_MouseLeave(object sender, EventArgs e)
 		{
-			Button button = null;
-			button = (Button)sender;
+			Button button = (Button)sender;
 			button.Font = new Font(buttonEbayATon.Font, FontStyle.Regular);
 		}
 
 		private void numUpDown_MouseDown(object sender, MouseEventArgs e)
 		{
-			int num = 1;
+			int iResetValue = 1;
 			// A right click resets the focused quantity or picture counter to 1. In help mode
 			// nothing happens.
 			if (e.Button != MouseButtons.Right || bHelpRequest)
@@ -722,19 +699,19 @@ namespace EvtaVel
 			}
 			if (numArtikelUpDown.Focused)
 			{
-				numArtikelUpDown.Value = num;
+				numArtikelUpDown.Value = iResetValue;
 			}
 			else if (numBilderUpDown.Focused)
 			{
-				numBilderUpDown.Value = num;
+				numBilderUpDown.Value = iResetValue;
 			}
 			else if (numArtikelUpDownAustria.Focused)
 			{
-				numArtikelUpDownAustria.Value = num;
+				numArtikelUpDownAustria.Value = iResetValue;
 			}
 			else if (numBilderUpDownAustria.Focused)
 			{
-				numBilderUpDownAustria.Value = num;
+				numBilderUpDownAustria.Value = iResetValue;
 			}
 		}
 
@@ -766,8 +743,7 @@ namespace EvtaVel
 
 		private void contextMenuPresetStückzahl_Opening(object sender, CancelEventArgs e)
 		{
-			Cursor cursor = (bHelpFlag ? Cursors.Help : Cursors.Hand);
-			contextMenuPresetStückzahl.Cursor = cursor;
+			contextMenuPresetStückzahl.Cursor = (bHelpFlag ? Cursors.Help : Cursors.Hand);
 		}
 
 		private void lbAnzahlArtikel_MouseDown(object sender, MouseEventArgs e)
