@@ -337,20 +337,20 @@ namespace EvtaVel
     /// </summary>
     public ImportList()
     {
-      bool flag = false;
+      bool initialized = false;
       try {
         this.InitializeComponent();
         if ((this.CreateGraphics().DpiX == 120)) {
           this.splitContainer1.SplitterDistance = 228;
           this.splitContainer2.SplitterDistance = 191;
-          flag = true;
+          initialized = true;
         } else {
           this.splitContainer1.SplitterDistance = 186;
           this.splitContainer2.SplitterDistance = 156;
-          flag = true;
+          initialized = true;
         }
       } finally {
-        if ((flag == false)) {
+        if ((initialized == false)) {
           base.Dispose(true);
         }
       }
@@ -376,13 +376,9 @@ namespace EvtaVel
           } else {
             if (((this.nOverwrite > 1) 
                   && (this.nOverwrite == this.Calculation.Length))) {
-              int num;
-              num = this.nOverwrite;
-              text = ((("Es wurden folgende " + num.ToString("n0")) + " Datensätze überschrieben:"));
+              text = ((("Es wurden folgende " + this.nOverwrite.ToString("n0")) + " Datensätze überschrieben:"));
             } else {
-              int num2;
-              num2 = this.nOverwrite;
-              text = ((((("Es wurden folgende Daten importiert\n" + "und ") + num2.ToString("n0")) + " Datensätze überschrieben:")));
+              text = ((((("Es wurden folgende Daten importiert\n" + "und ") + this.nOverwrite.ToString("n0")) + " Datensätze überschrieben:")));
             }
           }
         }
@@ -391,20 +387,16 @@ namespace EvtaVel
       for (int i = 0; (i < this.Folder.Length); i = (i + 1)) {
         this.listBoxFolder.Items.Add(this.Folder[i]);
       }
-      int num3;
-      num3 = this.Folder.Length;
-      this.labelFolder.Text = ((("Angebotsordner (" + num3.ToString("n0")) + "):"));
-      int num5;
-      int num6;
-      num5 = System.Math.Min(this.Calculation.Length, 50);
-      for (int j = 0; (j < num5); j = (j + 1)) {
+      this.labelFolder.Text = ((("Angebotsordner (" + this.Folder.Length.ToString("n0")) + "):"));
+      int shownCount;
+      shownCount = System.Math.Min(this.Calculation.Length, 50);
+      for (int j = 0; (j < shownCount); j = (j + 1)) {
         this.listBoxCalc.Items.Add(this.Calculation[j]);
       }
-      if ((num5 < this.Calculation.Length)) {
+      if ((shownCount < this.Calculation.Length)) {
         this.listBoxCalc.Items.Add("und weitere...");
       }
-      num6 = this.Calculation.Length;
-      this.labelCalc.Text = ((("Angebote (" + num6.ToString("n0")) + "):"));
+      this.labelCalc.Text = ((("Angebote (" + this.Calculation.Length.ToString("n0")) + "):"));
       this.toolTip1.Active = this.bToolTips;
       this.toolTip1.IsBalloon = false;
     }
@@ -459,24 +451,14 @@ namespace EvtaVel
       backColor = button.Parent.BackColor;
       g.Clear(backColor);
       // Calculate center of text.
-      Rectangle clientRectangle;
-      Rectangle rectangle2;
-      Rectangle rectangle3;
-      Rectangle rectangle4;
       Rectangle rectangleAdjusted;
       SizeF sizeText;
-      rectangle4 = button.ClientRectangle;
-      rectangle3 = button.ClientRectangle;
-      rectangle2 = button.ClientRectangle;
-      clientRectangle = button.ClientRectangle;
-      rectangleAdjusted = new Rectangle((clientRectangle.X + 1), (rectangle2.Y + 1), (rectangle3.Width - 3), (rectangle4.Height - 3));
+      rectangleAdjusted = new Rectangle((button.ClientRectangle.X + 1), (button.ClientRectangle.Y + 1), (button.ClientRectangle.Width - 3), (button.ClientRectangle.Height - 3));
       sizeText = g.MeasureString(button.Text.Replace("&", ""), button.Font);
-      x = (float)((((float)(rectangleAdjusted.Width) - sizeText.Width) / 2 + 2));
-      y = (float)((((float)(rectangleAdjusted.Height) - sizeText.Height) / 2 + 2));
+      x = (float)(((rectangleAdjusted.Width - sizeText.Width) / 2 + 2));
+      y = (float)(((rectangleAdjusted.Height - sizeText.Height) / 2 + 2));
       // Draw rounded button.
       shift = 3;
-      int shift2;
-      shift2 = (shift * 2);
       Point p1 = new Point(rectangleAdjusted.X, (rectangleAdjusted.Y + shift));
       Point p2 = new Point(rectangleAdjusted.X, ((rectangleAdjusted.Y 
                           + (rectangleAdjusted.Height - shift))));
@@ -513,18 +495,18 @@ namespace EvtaVel
       if ((button.UseMnemonic && (iAmpersand == 0))) {
         fontMnemonic = new Font(button.Font, FontStyle.Underline);
         g.DrawString(text.Substring(1, 1), fontMnemonic, brushText, x, y);
-        SizeF strFormatUnused;
-        strFormatUnused = g.MeasureString(text.Substring(1, 1), button.Font);
-        x = (float)((x + (strFormatUnused.Width - 4)));
+        SizeF charSize;
+        charSize = g.MeasureString(text.Substring(1, 1), button.Font);
+        x = (float)((x + (charSize.Width - 4)));
         g.DrawString(text.Substring(2), button.Font, brushText, x, y);
       } else {
         if ((button.UseMnemonic && (iAmpersand > 0))) {
           fontMnemonic = new Font(button.Font, FontStyle.Underline);
           textCharacter = text.Substring(0, iAmpersand);
           g.DrawString(textCharacter, button.Font, brushText, x, y);
-          SizeF strFormatDrawn;
-          strFormatDrawn = g.MeasureString(textCharacter, button.Font);
-          x = (float)((x + (strFormatDrawn.Width - 4)));
+          SizeF prefixSize;
+          prefixSize = g.MeasureString(textCharacter, button.Font);
+          x = (float)((x + (prefixSize.Width - 4)));
           // Check whether the previous character is a space
           if ((text[(iAmpersand - 1)] == ' ')) {
             x = (float)((x + 3))   // adjust size for space
@@ -532,9 +514,9 @@ namespace EvtaVel
           }
           textCharacter = text.Substring((iAmpersand + 1), 1);
           g.DrawString(textCharacter, fontMnemonic, brushText, x, y);
-          SizeF strFormatOld;
-          strFormatOld = g.MeasureString(textCharacter, button.Font);
-          x = (float)((x + (strFormatOld.Width - 4)));
+          SizeF charSize;
+          charSize = g.MeasureString(textCharacter, button.Font);
+          x = (float)((x + (charSize.Width - 4)));
           g.DrawString(text.Substring((iAmpersand + 2)), button.Font, brushText, x, y);
         } else {
           g.DrawString(button.Text, button.Font, brushText, x, y);
@@ -547,10 +529,7 @@ namespace EvtaVel
     /// </summary>
     private void button_MouseEnter(object sender, System.EventArgs e)
     {
-      Button button;
-      
-      button = ((Button)(sender));
-      this.buttonMouseOver = button;
+      this.buttonMouseOver = ((Button)(sender));
     }
     
     /// <summary>
@@ -571,10 +550,7 @@ namespace EvtaVel
     /// <returns>A Color object representing the requested gray value.</returns>
     private Color Monochrome(int col)
     {
-      Color colReturn;
-      
-      colReturn = Color.FromArgb(col, col, col);
-      return (colReturn);
+      return Color.FromArgb(col, col, col);
     }
     
     /// <summary>
