@@ -152,10 +152,10 @@ namespace EvtaVel
 			Graphics g = e.Graphics;
 			float textX, textY;
 			System.Drawing.Color col;
-			Brush brushOutline, brushHL, brushText;
+			Brush textBrush, fillBrush, accentBrush;
 			Pen penOutline;
 			Rectangle r;
-			int inc;
+			int cornerCut;
 			Point [] points;
 			SizeF textSize;
 			string text;
@@ -169,63 +169,52 @@ namespace EvtaVel
 			else
 				bHighlightButton = false;
 
-			brushOutline = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+			textBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 			if(bHighlightButton == true)
-				brushHL = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(194, 224, 255));
+				fillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(194, 224, 255));
 			else
-				brushHL = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+				fillBrush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
 			if(bHighlightButton == true)
-				brushText = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 148, 255));
+				accentBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(0, 148, 255));
 			else
-				brushText = new System.Drawing.SolidBrush(Monochrome(128));
+				accentBrush = new System.Drawing.SolidBrush(Monochrome(128));
 			if(bHighlightButton == false && b.Focused == false)
 				col = Monochrome(128);
 			else
 				col = System.Drawing.Color.FromArgb(0, 148, 255); 
 			penOutline = new System.Drawing.Pen(col);
-			col = b.Parent.BackColor;
 			// Clearing the whole client area with the parent's colour makes the cut corners
 			// outside the polygon match the form.
-			g.Clear(col);
+			g.Clear(b.Parent.BackColor);
 
 			r = b.ClientRectangle;
 
 			// Koordinaten f. sechseckigen Button
-			Rectangle rect;
 			// Shrinks by 1 at left and top and by 2 at right and bottom, so the outline drawn at
 			// X+Width and Y+Height stays inside. A 75x23 button gives 1,1,72,20, and the outline
 			// reaches x=73, y=21.
-			rect = 	new Rectangle(r.X + 1, r.Y + 1, r.Width - 3, r.Height - 3);
-			r = rect;
+			r = new Rectangle(r.X + 1, r.Y + 1, r.Width - 3, r.Height - 3);
 			textSize = g.MeasureString(b.Text.Replace("&",""), b.Font);
 			textX = (r.Width - textSize.Width)/2f + 2;
 			textY = (r.Height - textSize.Height)/2f + 2;
 
 			// Each corner is cut by 3 px, which gives the eight polygon points below.
-			inc = 3;
+			cornerCut = 3;
 
-			Point point1, point2, point3, point4, point5, point6, point7, point8;
-			point1 = new Point(r.X, r.Y + inc);
-			point2 = new Point(r.X, r.Y + r.Height - inc);
-			point3 = new Point(r.X + inc, r.Y + r.Height);
-			point4 = new Point(r.X + r.Width - inc, r.Y + r.Height);
-			point5 = new Point(r.X + r.Width, r.Y + r.Height - inc);
-			point6 = new Point(r.X + r.Width, r.Y + inc);
-			point7 = new Point(r.X + r.Width - inc, r.Y);
-			point8 = new Point(r.X + inc, r.Y);
-
-			points = new Point[8];
-			points[0] = point1;
-			points[1] = point2;
-			points[2] = point3;
-			points[3] = point4;
-			points[4] = point5;
-			points[5] = point6;
-			points[6] = point7;
-			points[7] = point8;
+			points = new Point[]
+			{
+				new Point(r.X, r.Y + cornerCut),
+				new Point(r.X, r.Y + r.Height - cornerCut),
+				new Point(r.X + cornerCut, r.Y + r.Height),
+				new Point(r.X + r.Width - cornerCut, r.Y + r.Height),
+				new Point(r.X + r.Width, r.Y + r.Height - cornerCut),
+				new Point(r.X + r.Width, r.Y + cornerCut),
+				new Point(r.X + r.Width - cornerCut, r.Y),
+				new Point(r.X + cornerCut, r.Y)
+			};
 
 			// Zeichnen
-			g.FillPolygon(brushHL, points);
+			g.FillPolygon(fillBrush, points);
 			g.DrawPolygon(penOutline, points); 
 
 			if(b.Focused == true) {
@@ -233,7 +222,7 @@ namespace EvtaVel
 				r.Y = r.Y+2;
 				r.Width = r.Width-3;
 				r.Height = r.Height-3;
-				ControlPaint.DrawFocusRectangle(e.Graphics, (Rectangle)r);
+				ControlPaint.DrawFocusRectangle(e.Graphics, r);
 			}
 
 			// The character after '&' is drawn separately and underlined. Each piece moves textX
@@ -244,36 +233,35 @@ namespace EvtaVel
 			if(b.UseMnemonic == true && mnemonic == 0) {
 				// an Position 0 ist Mnemonic. Unterstreichen.
 				Font underlineFont = new Font(b.Font, FontStyle.Underline);
-				g.DrawString(text.Substring(1, 1), underlineFont, brushOutline, textX, textY);
+				g.DrawString(text.Substring(1, 1), underlineFont, textBrush, textX, textY);
 				textSize =   g.MeasureString(text.Substring(1, 1), b.Font);
 				textX = textX + (textSize.Width - 4);
-				g.DrawString(text.Substring(2), b.Font, brushOutline, textX, textY);
+				g.DrawString(text.Substring(2), b.Font, textBrush, textX, textY);
 			}
 			else if(b.UseMnemonic == true && mnemonic > 0) {
 				Font underlineFont = new Font(b.Font, FontStyle.Underline);
-				string s, c;
-				s = text.Substring(0, mnemonic);
-				g.DrawString(s, b.Font, brushOutline, textX, textY);
-				textSize = g.MeasureString(s, b.Font);
+				string prefix, accessKey;
+				prefix = text.Substring(0, mnemonic);
+				g.DrawString(prefix, b.Font, textBrush, textX, textY);
+				textSize = g.MeasureString(prefix, b.Font);
 				textX = textX + (textSize.Width - 4);
 				// MeasureString leaves out trailing spaces by default, so a space right before '&'
 				// is added back here as 3 px.
 				if(text[mnemonic-1] == (char)32)
 					textX = textX + 3;
-				c = text.Substring(mnemonic+1, 1);
-				g.DrawString(c, underlineFont, brushOutline, textX, textY);
-				textSize = g.MeasureString(c, b.Font);
+				accessKey = text.Substring(mnemonic+1, 1);
+				g.DrawString(accessKey, underlineFont, textBrush, textX, textY);
+				textSize = g.MeasureString(accessKey, b.Font);
 				textX = textX + (textSize.Width - 4);
-				g.DrawString(text.Substring(mnemonic+2), b.Font, brushOutline, textX, textY);
+				g.DrawString(text.Substring(mnemonic+2), b.Font, textBrush, textX, textY);
 			}
 			else
-				g.DrawString(b.Text, b.Font, brushOutline, textX, textY);
+				g.DrawString(b.Text, b.Font, textBrush, textX, textY);
 		}
 
 		void button_MouseEnter(object sender, EventArgs e) 
 		{
-			Button b = (Button)sender;
-			buttonMouseOver = b;
+			buttonMouseOver = (Button)sender;
 		}
 		
 		void button_MouseLeave(object sender, EventArgs e) 
