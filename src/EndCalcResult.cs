@@ -40,18 +40,17 @@ namespace EvtaVel
 
         private void buttonPrint_Click(object sender, System.EventArgs e)
         {
-            float fTemp;
             string sFont = "Segoe UI";
             string sTempfn;
             ProcessStartInfo psi = null;
             float fontsize = 9;
-            Graphics fltext = this.CreateGraphics();
+            Graphics screenGraphics = this.CreateGraphics();
             Font font = new Font(sFont, fontsize, FontStyle.Regular);
             RichTextBox rtbtemp = null;
             FileInfo fi = null;
             float PrinterResolutionFactor;
             // 0.8 is 96/120 and corrects for a screen at 120 dpi.
-            if (fltext.DpiX == 120)
+            if (screenGraphics.DpiX == 120)
             {
                 PrinterResolutionFactor = 0.8F;
             }
@@ -65,11 +64,10 @@ namespace EvtaVel
             Process prozess = null;
 
             PrintDocument PrintDoc = null;
-            fTemp = PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Width;
             // This is only an estimate of lines per page, used to offer a page range in the
             // dialog. pd_PrintPage works out linesPerPage again from the real page on its first
             // call. Example: width 800 and line height 15 give (800 - 120) / 15 = 45 lines.
-            linesPerPage = (int)((fTemp - (lineheight * 8F)) / lineheight);
+            linesPerPage = (int)((PrintArea.Of(printDlg.PrinterSettings.DefaultPageSettings).Width - (lineheight * 8F)) / lineheight);
             // Ceiling division. With 100 lines and 45 lines per page, 100 / 45 = 2, and the
             // remainder of 10 adds a third page.
             i = rtb.Lines.Length / linesPerPage;
@@ -142,7 +140,7 @@ namespace EvtaVel
         private void pd_PrintPage(System.Object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             string linetext;
-            int yPos2, yPos;
+            int pageStartLine, pageEndLine;
             var fbrush = new SolidBrush(Color.Black);
             var sf = new StringFormat();
             sf.Alignment = StringAlignment.Near;
@@ -159,13 +157,13 @@ namespace EvtaVel
             Font font = null;
             int linecount;
             int i;
-            SolidBrush brush = null;
-            SolidBrush brush2 = null;
-            SolidBrush brush3 = null;
-            SolidBrush brush4 = null;
-            SolidBrush brush5 = null;
-            SolidBrush brush6 = null;
-            SolidBrush brush7 = null;
+            SolidBrush defaultBrush = null;
+            SolidBrush masterOfferBrush = null;
+            SolidBrush calcBasisBrush = null;
+            SolidBrush targetFolderBrush = null;
+            SolidBrush exportFileBrush = null;
+            SolidBrush lineBrush = null;
+            SolidBrush notesBrush = null;
             byte pagebreak;
             const float sFontSize = 9;
             var sFont = "Segoe UI";
@@ -200,60 +198,60 @@ namespace EvtaVel
             float lineheight = (float)font.GetHeight(e.Graphics);
             // This is the zero-based index of the line that holds the last character.
             linecount = rtb.GetLineFromCharIndex(rtb.TextLength);
-            brush6 = new SolidBrush(Color.Black);
+            lineBrush = new SolidBrush(Color.Black);
             // Default
             if (bPrintBlack)
             {
-                brush = new SolidBrush(Color.Black);
+                defaultBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush = new SolidBrush(Color.Teal);
+                defaultBrush = new SolidBrush(Color.Teal);
             }
             // MASTERANGEBOT:
             if (bPrintBlack)
             {
-                brush2 = new SolidBrush(Color.Black);
+                masterOfferBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush2 = new SolidBrush(Color.DarkOrange);
+                masterOfferBrush = new SolidBrush(Color.DarkOrange);
             }
             // KALKULATIONSBASIS:
             if (bPrintBlack)
             {
-                brush3 = new SolidBrush(Color.Black);
+                calcBasisBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush3 = new SolidBrush(Color.Brown);
+                calcBasisBrush = new SolidBrush(Color.Brown);
             }
             // ZIELORDNER:
             if (bPrintBlack)
             {
-                brush4 = new SolidBrush(Color.Black);
+                targetFolderBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush4 = new SolidBrush(Color.DarkBlue);
+                targetFolderBrush = new SolidBrush(Color.DarkBlue);
             }
             // EXPORTDATEI: / ANZEIGE IN
             if (bPrintBlack)
             {
-                brush5 = new SolidBrush(Color.Black);
+                exportFileBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush5 = new SolidBrush(Color.Green);
+                exportFileBrush = new SolidBrush(Color.Green);
             }
             // HINWEISE
             if (bPrintBlack)
             {
-                brush7 = new SolidBrush(Color.Black);
+                notesBrush = new SolidBrush(Color.Black);
             }
             else
             {
-                brush7 = new SolidBrush(Color.MediumVioletRed);
+                notesBrush = new SolidBrush(Color.MediumVioletRed);
             }
             if (bFirstPrintPage)
             {
@@ -265,7 +263,7 @@ namespace EvtaVel
                 // The end is clamped to the last text line, so ToPage cannot run past the text.
                 printToLine = System.Math.Min(printToPage * linesPerPage, linecount);
                 bFirstPrintPage = false;
-                brushStart = brush;
+                brushStart = defaultBrush;
             }
             Pen gray;
             if (bPrintBlack)
@@ -294,13 +292,13 @@ namespace EvtaVel
             e.Graphics.DrawString("\n" + Text + "\n\n" + lbResult.Text.Replace("&", "") + "\n" + lbTime.Text.Replace("&", ""), font, fbrush, prtRect, sfeol);
             sfeol.LineAlignment = StringAlignment.Far;
             e.Graphics.DrawString("- " + printPage + " -", font, fbrush, prtRect, sfeol);
-            // yPos is the last line index for this page, clamped to printToLine. The loop below
-            // draws lines printLine up to, but not including, yPos.
-            yPos = System.Math.Min(printLine + linesPerPage - 1, printToLine);
-            yPos2 = printLine;
+            // pageEndLine is the last line index for this page, clamped to printToLine. The loop
+            // below draws lines printLine up to, but not including, pageEndLine.
+            pageEndLine = System.Math.Min(printLine + linesPerPage - 1, printToLine);
+            pageStartLine = printLine;
 
             // Box
-            e.Graphics.DrawRectangle(gray, boxRect.X, boxRect.Y, boxRect.Width, (float)(yPos - printLine + 1) * lineheight);
+            e.Graphics.DrawRectangle(gray, boxRect.X, boxRect.Y, boxRect.Width, (float)(pageEndLine - printLine + 1) * lineheight);
             // The text area is inset by a third of a line height inside the drawn frame.
             boxRect.Width = boxRect.Width -  lineheight / 3;
             boxRect.Height = boxRect.Height - lineheight;
@@ -309,8 +307,8 @@ namespace EvtaVel
             e.Graphics.DrawString(lbStatus.Text, font, fbrush, topRect2, sf);
             // brushStart carries the colour of the last line on the previous page, so a section
             // keeps its colour across a page break.
-            brush6 = brushStart;
-            for (i = printLine; i < yPos; i++)
+            lineBrush = brushStart;
+            for (i = printLine; i < pageEndLine; i++)
             {
                 int start;
                 int ende;
@@ -323,35 +321,35 @@ namespace EvtaVel
                 // A heading line switches the colour. The colour then stays for all following
                 // lines until another heading appears.
                 if (linetext.StartsWith("MASTERANGEBOT"))
-                    brush6 = brush2;
+                    lineBrush = masterOfferBrush;
                 else if (linetext.StartsWith("KALKULATIONSBASIS:"))
-                    brush6 = brush3;
+                    lineBrush = calcBasisBrush;
                 else if (linetext.StartsWith("ZIELORDNER:"))
-                    brush6 = brush4;
+                    lineBrush = targetFolderBrush;
                 else if (linetext.StartsWith("EXPORTDATEI:") || linetext.StartsWith("ANZEIGE IN"))
-                    brush6 = brush5;
+                    lineBrush = exportFileBrush;
                 else if (linetext.Contains("HINWEISE"))
-                    brush6 = brush7;
+                    lineBrush = notesBrush;
 
-                e.Graphics.DrawString(linetext, font, brush6, boxRect, sf);
+                e.Graphics.DrawString(linetext, font, lineBrush, boxRect, sf);
                 boxRect.Y = boxRect.Y + lineheight;
             }
 
             // Each page is printed printCopies times before moving on, so copies are collated per
-            // page. printLine is rewound to yPos2 for each copy. brushStart is only advanced after
-            // the last copy, so every copy starts in the same colour.
+            // page. printLine is rewound to pageStartLine for each copy. brushStart is only
+            // advanced after the last copy, so every copy starts in the same colour.
             printCopyCount += 1;
             if (printCopyCount < printCopies)
             {
-                printLine = yPos2;
+                printLine = pageStartLine;
                 e.HasMorePages = true;
             }
             else
             {
                 printCopyCount = 0;
                 printPage += 1;
-                printLine = System.Math.Min(printLine + linesPerPage, yPos);
-                brushStart = brush6;
+                printLine = System.Math.Min(printLine + linesPerPage, pageEndLine);
+                brushStart = lineBrush;
                 // Printing continues only while the page is within ToPage and text lines remain.
                 if ((printPage <= printToPage) && (printLine < linecount - 1))
                     pagebreak = 1;
@@ -458,15 +456,14 @@ namespace EvtaVel
             Brush textBrush = null;
             int ampersand;
             float offsety;
-            string s;
+            string part;
             var mouseover = buttonMouseOver == button;
             textBrush = new SolidBrush(Color.Black);
-            Brush brushBorder = new SolidBrush(mouseover == true ? Color.FromArgb(194, 224, 255) : Color.White);
+            Brush fillBrush = new SolidBrush(mouseover == true ? Color.FromArgb(194, 224, 255) : Color.White);
             Brush brushButton = new SolidBrush(mouseover == true ? Color.FromArgb(0, 148, 255) : Monochrome(128));
             // The outline is blue while the button is hovered or focused, and gray otherwise.
             Pen penButton = new Pen(!mouseover && !button.Focused ? Monochrome(128) : Color.FromArgb(0, 148, 255));
-            Color parentBackColor = button.Parent.BackColor;
-            Gfx.Clear(parentBackColor);
+            Gfx.Clear(button.Parent.BackColor);
             // Clears the entire drawing area and fills it with the specified background color..
             Rectangle refRect = button.ClientRectangle;
             // The rectangle is inset by 1 and shrunk by 3 so the polygon outline stays inside the
@@ -476,26 +473,19 @@ namespace EvtaVel
             // The text is centred in winRect and then shifted by 2 pixels.
             offsetx = (float)(((float)winRect.Width - textSize.Width) / 2d + 2d);
             offsety = (float)(((float)winRect.Height - textSize.Height) / 2d + 2d);
-            int sRoundness = roundness * 2;
             // The eight points trace a rectangle whose corners are cut off by roundness pixels.
-            var innerRect = new Point(winRect.X, winRect.Y + roundness);
-            var bottomLeftRect = new Point(winRect.X, winRect.Y + winRect.Height - roundness);
-            var bottomLeft2Rect = new Point(winRect.X + roundness, winRect.Y + winRect.Height);
-            var bottomRight2Rect = new Point(winRect.X + winRect.Width - roundness, winRect.Y + winRect.Height);
-            var bottomRight1Rect = new Point(winRect.X + winRect.Width, winRect.Y + winRect.Height - roundness);
-            var topRight1Rect = new Point(winRect.X + winRect.Width, winRect.Y + roundness);
-            var topRight2Rect = new Point(winRect.X + winRect.Width - roundness, winRect.Y);
-            var topLeftRect = new Point(winRect.X + roundness, winRect.Y);
-            shape = new Point[8];
-            shape[0] = innerRect;
-            shape[1] = bottomLeftRect;
-            shape[2] = bottomLeft2Rect;
-            shape[3] = bottomRight2Rect;
-            shape[4] = bottomRight1Rect;
-            shape[5] = topRight1Rect;
-            shape[6] = topRight2Rect;
-            shape[7] = topLeftRect;
-            Gfx.FillPolygon(brushBorder, shape);
+            shape = new Point[]
+            {
+                new Point(winRect.X, winRect.Y + roundness),
+                new Point(winRect.X, winRect.Y + winRect.Height - roundness),
+                new Point(winRect.X + roundness, winRect.Y + winRect.Height),
+                new Point(winRect.X + winRect.Width - roundness, winRect.Y + winRect.Height),
+                new Point(winRect.X + winRect.Width, winRect.Y + winRect.Height - roundness),
+                new Point(winRect.X + winRect.Width, winRect.Y + roundness),
+                new Point(winRect.X + winRect.Width - roundness, winRect.Y),
+                new Point(winRect.X + roundness, winRect.Y)
+            };
+            Gfx.FillPolygon(fillBrush, shape);
             Gfx.DrawPolygon(penButton, shape);
             if (button.Focused)
             {
@@ -515,27 +505,27 @@ namespace EvtaVel
             {
                 Font fontMnemonic = new Font(button.Font, FontStyle.Underline);
                 e.Graphics.DrawString(mytext.Substring(1, 1), fontMnemonic, textBrush, offsetx, offsety);
-                SizeF charsize = e.Graphics.MeasureString(mytext.Substring(1, 1), button.Font);
+                SizeF charSize = e.Graphics.MeasureString(mytext.Substring(1, 1), button.Font);
                 // Each measured width is reduced by 4 to remove the padding MeasureString adds, so
                 // the parts join up.
-                offsetx = (float)(offsetx + (charsize.Width - 4d));
+                offsetx = (float)(offsetx + (charSize.Width - 4d));
                 e.Graphics.DrawString(mytext.Substring(2), button.Font, textBrush, offsetx, offsety);
             }
             else if (button.UseMnemonic == true && ampersand > 0)
             {
                 Font fontMnemonic = new Font(button.Font, FontStyle.Underline);
-                s = mytext.Substring(0, ampersand);
-                e.Graphics.DrawString(s, button.Font, textBrush, offsetx, offsety);
-                SizeF charsize = e.Graphics.MeasureString(s, button.Font);
-                offsetx = (float)(offsetx + (charsize.Width - 4d));
+                part = mytext.Substring(0, ampersand);
+                e.Graphics.DrawString(part, button.Font, textBrush, offsetx, offsety);
+                SizeF prefixSize = e.Graphics.MeasureString(part, button.Font);
+                offsetx = (float)(offsetx + (prefixSize.Width - 4d));
                 // By default MeasureString leaves out trailing spaces, so 3 pixels are added back
                 // when a space comes before the '&'.
                 if (mytext[ampersand - 1] == ' ')
                     offsetx = (float)(offsetx + 3d);
-                s = mytext.Substring(ampersand + 1, 1);
-                e.Graphics.DrawString(s, fontMnemonic, textBrush, offsetx, offsety);
-                SizeF charsize2 = e.Graphics.MeasureString(s, button.Font);
-                offsetx = (float)(offsetx + (charsize2.Width - 4d));
+                part = mytext.Substring(ampersand + 1, 1);
+                e.Graphics.DrawString(part, fontMnemonic, textBrush, offsetx, offsety);
+                SizeF charSize = e.Graphics.MeasureString(part, button.Font);
+                offsetx = (float)(offsetx + (charSize.Width - 4d));
                 e.Graphics.DrawString(mytext.Substring(ampersand + 2), button.Font, textBrush, offsetx, offsety);
             }
             else
@@ -548,9 +538,7 @@ namespace EvtaVel
 
         private void button_MouseEnter(object sender, EventArgs e)
         {
-            Button button = null;
-            button = (Button)sender;
-            buttonMouseOver = button;
+            buttonMouseOver = (Button)sender;
         }
 
         private void button_MouseLeave(object sender, EventArgs e)
@@ -566,8 +554,7 @@ namespace EvtaVel
         /// </summary>
         private Color Monochrome(int col)
         {
-            Color ret = Color.FromArgb(col, col, col);
-            return ret;
+            return Color.FromArgb(col, col, col);
         }
 
         private void buttonClose_Click(object sender, System.EventArgs e)
