@@ -155,100 +155,74 @@ namespace EvtaVel
 			float startX = 0F;
 			Graphics g = null;
 			Point[] points = null;
-			int orignCoord;
+			int cornerCut;
 			string text;
-			SolidBrush buttonTextBrush = null;
+			SolidBrush textBrush = null;
 			int mnemonicIndex;
 			float startY;
-			string mnemonicText;
-			bool mouseOverButton;
-			Point[] points2 = null;
-			Color moColor;
-			Font fontMoC = null;
-			Font fontMnC = null;
-			string mnemotic = null;
+			string part;
+			bool mouseOver;
+			Color borderColor;
+			Font underlineFont = null;
 			Pen pen = null;
-			Brush myBrush = null;
-			SolidBrush myBrush2 = null;
+			Brush fillBrush = null;
+			SolidBrush accentBrush = null;
 	
 			button = (Button)sender;
 			g = e.Graphics;
-			mouseOverButton = button == buttonMouseOver;
-			buttonTextBrush = new SolidBrush(Color.Black);
+			mouseOver = button == buttonMouseOver;
+			textBrush = new SolidBrush(Color.Black);
 
-			if (mouseOverButton)
+			if (mouseOver)
 			{
-				myBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
+				fillBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
 			}
 			else
 			{
-				myBrush = new SolidBrush(Color.White);
+				fillBrush = new SolidBrush(Color.White);
 			}
 			
-			if (mouseOverButton)
+			if (mouseOver)
 			{
-				myBrush2 = new SolidBrush(Color.FromArgb(0, 148, 255));
+				accentBrush = new SolidBrush(Color.FromArgb(0, 148, 255));
 			}
 			else
 			{
-				myBrush2 = new SolidBrush(Monochrome(128));
+				accentBrush = new SolidBrush(Monochrome(128));
 			}
 
-			if (mouseOverButton || button.Focused)
+			if (mouseOver || button.Focused)
 			{
-				moColor = Color.FromArgb(0, 148, 255);
+				borderColor = Color.FromArgb(0, 148, 255);
 			}
 			else
 			{
-				moColor = Monochrome(128);
+				borderColor = Monochrome(128);
 			}
-			pen = new Pen(moColor);
-			Color backColor = button.Parent.BackColor;
+			pen = new Pen(borderColor);
 			// Background comes from the form, ControlLight here, so the corners match the dialog.
-			g.Clear(backColor);
+			g.Clear(button.Parent.BackColor);
 			Rectangle borderRect;
-			Rectangle clientRect = button.ClientRectangle;
-			Rectangle valueX = button.ClientRectangle;
-			Rectangle valueY = button.ClientRectangle;
-			Rectangle valueZ = button.ClientRectangle;
-			borderRect = new Rectangle(valueZ.X + 1, valueY.Y + 1, valueX.Width - 3, clientRect.Height - 3);
+			borderRect = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
 
-			SizeF sizef = g.MeasureString(((Button)button).Text.Replace("&", ""), button.Font);
+			SizeF textSize = g.MeasureString(button.Text.Replace("&", ""), button.Font);
 			// Example: 60 px of text in 97 px gives startX 20.5.
-			startX = ((float)borderRect.Width - sizef.Width) / 2 + 2;
-			startY = ((float)borderRect.Height - sizef.Height) / 2 + 2;
-			orignCoord = 3;
-			Point point7;
-			Point point6;
-			Point point3;
-			Point point = new Point(borderRect.X, borderRect.Y + orignCoord);
-			Point point8 = point;
-			Point point9 = new Point(borderRect.X, borderRect.Y + borderRect.Height - orignCoord);
-			Point point1 = point9;
-			Point point2 = new Point(borderRect.X + orignCoord, borderRect.Y + borderRect.Height);
-			Point point10 = point2;
-			Point point4 = new Point(borderRect.X + borderRect.Width - orignCoord, borderRect.Y + borderRect.Height);
-			Point point5 = point4;
-			Point point11 = new Point(borderRect.X + borderRect.Width, borderRect.Y + borderRect.Height - orignCoord);
-			Point point15 = point11;
-			Point point12 = new Point(borderRect.X + borderRect.Width, borderRect.Y + orignCoord);
-			Point point16 = point12;
-			Point point13 = new Point(borderRect.X + borderRect.Width - orignCoord, borderRect.Y);
-			Point point17 = point13;
-			Point point14 = new Point(borderRect.X + orignCoord, borderRect.Y);
-			point6 = point14;
-			points = new Point[8];
-			points[0] = point8;
-			points[1] = point1;
-			points[2] = point10;
-			points[3] = point5;
-			points[4] = point15;
-			points[5] = point16;
-			points[6] = point17;
-			points[7] = point6;
-			points2 = points;
-			g.FillPolygon(myBrush, points2);
-			g.DrawPolygon(pen, points2);
+			startX = ((float)borderRect.Width - textSize.Width) / 2 + 2;
+			startY = ((float)borderRect.Height - textSize.Height) / 2 + 2;
+			cornerCut = 3;
+			points = new Point[]
+			{
+				new Point(borderRect.X, borderRect.Y + cornerCut),
+				new Point(borderRect.X, borderRect.Y + borderRect.Height - cornerCut),
+				new Point(borderRect.X + cornerCut, borderRect.Y + borderRect.Height),
+				new Point(borderRect.X + borderRect.Width - cornerCut, borderRect.Y + borderRect.Height),
+				new Point(borderRect.X + borderRect.Width, borderRect.Y + borderRect.Height - cornerCut),
+				new Point(borderRect.X + borderRect.Width, borderRect.Y + cornerCut),
+				new Point(borderRect.X + borderRect.Width - cornerCut, borderRect.Y),
+				new Point(borderRect.X + cornerCut, borderRect.Y)
+			};
+			g.FillPolygon(fillBrush, points);
+			g.DrawPolygon(pen, points);
 			// Only the focused button gets the dotted rectangle, inset to (3,3,94,17).
 			if (button.Focused)
 			{
@@ -258,39 +232,39 @@ namespace EvtaVel
 				borderRect.Height -= 3;
 				ControlPaint.DrawFocusRectangle(e.Graphics, borderRect);
 			}
-			mnemonicIndex = ((Button)button).Text.IndexOf('&');
-			text = ((Button)button).Text;
+			mnemonicIndex = button.Text.IndexOf('&');
+			text = button.Text;
 			// Both "&CSV - Datei" and "&XML - Datei" take this branch, with the first letter
 			// underlined.
 			if (button.UseMnemonic && mnemonicIndex == 0)
 			{
-				fontMnC = new Font(button.Font, FontStyle.Underline);
-				g.DrawString(text.Substring(1, 1), fontMnC, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(text.Substring(1, 1), button.Font);
+				underlineFont = new Font(button.Font, FontStyle.Underline);
+				g.DrawString(text.Substring(1, 1), underlineFont, textBrush, startX, startY);
+				textSize = g.MeasureString(text.Substring(1, 1), button.Font);
 				// Subtracting 4 offsets the padding MeasureString adds around the single letter.
-				startX += sizef.Width - 4;
-				g.DrawString(text.Substring(2), button.Font, buttonTextBrush, startX, startY);
+				startX += textSize.Width - 4;
+				g.DrawString(text.Substring(2), button.Font, textBrush, startX, startY);
 			}
 			else if (button.UseMnemonic && mnemonicIndex > 0)
 			{
-				fontMoC = new Font(button.Font, FontStyle.Underline);
-				mnemonicText = text.Substring(0, mnemonicIndex);
-				g.DrawString(mnemonicText, button.Font, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(mnemonicText, button.Font);
-				startX += sizef.Width - 4;
+				underlineFont = new Font(button.Font, FontStyle.Underline);
+				part = text.Substring(0, mnemonicIndex);
+				g.DrawString(part, button.Font, textBrush, startX, startY);
+				textSize = g.MeasureString(part, button.Font);
+				startX += textSize.Width - 4;
 				if (text[mnemonicIndex - 1] == ' ')
 				{
 					startX += 3;
 				}
-				mnemonicText = text.Substring(mnemonicIndex + 1, 1);
-				g.DrawString(mnemonicText, fontMoC, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(mnemonicText, button.Font);
-				startX += sizef.Width - 4;
-				g.DrawString(text.Substring(mnemonicIndex + 2), button.Font, buttonTextBrush, startX, startY);
+				part = text.Substring(mnemonicIndex + 1, 1);
+				g.DrawString(part, underlineFont, textBrush, startX, startY);
+				textSize = g.MeasureString(part, button.Font);
+				startX += textSize.Width - 4;
+				g.DrawString(text.Substring(mnemonicIndex + 2), button.Font, textBrush, startX, startY);
 			}
 			else
 			{
-				g.DrawString(((Button)button).Text, button.Font, buttonTextBrush, startX, startY);
+				g.DrawString(button.Text, button.Font, textBrush, startX, startY);
 			}
 		}
 		
@@ -301,10 +275,7 @@ namespace EvtaVel
 		/// </summary>
 		private void button_MouseEnter(object sender, EventArgs e)
 		{
-			Button myButton = null;
-		
-			myButton = (Button)sender;
-			buttonMouseOver = myButton;
+			buttonMouseOver = (Button)sender;
 		}
 
 		private void button_MouseLeave(object sender, EventArgs e)
@@ -322,10 +293,8 @@ namespace EvtaVel
 		/// <returns>Monochrom-Farbe</returns>
 		private Color Monochrome(int col)
 		{
-			Color tempcolor;
 			// Values outside 0-255 make FromArgb throw ArgumentException.
-			tempcolor = Color.FromArgb(col, col, col);
-			return tempcolor;
+			return Color.FromArgb(col, col, col);
 		}
 		#endregion
 	}
