@@ -189,7 +189,7 @@ namespace EvtaVel
 
 		private void ScaleTableExport_Load(object sender, System.EventArgs e)
 		{
-			String temp;
+			String itemText;
 
 			// A caller passing "Einstellpreis" still sees "Verkaufspreis" in the list.
 			if (sReplaceEinstellpreis == "Einstellpreis")
@@ -199,11 +199,11 @@ namespace EvtaVel
 			// therefore mode keep their meaning.
 			for (int i = 0; i < cbScaleTables.Items.Count; i++)
 			{
-				temp = (String)cbScaleTables.Items[i];
-				temp = temp.Replace("Verkaufspreis", sReplaceEinstellpreis);
-				temp = temp.Replace("Umsatzrendite", sReplaceUmsatzrendite);
-				temp = temp.Replace("Verkaufserlös", sReplaceVerkaufserlös);
-				cbScaleTables.Items[i] = temp;
+				itemText = (String)cbScaleTables.Items[i];
+				itemText = itemText.Replace("Verkaufspreis", sReplaceEinstellpreis);
+				itemText = itemText.Replace("Umsatzrendite", sReplaceUmsatzrendite);
+				itemText = itemText.Replace("Verkaufserlös", sReplaceVerkaufserlös);
+				cbScaleTables.Items[i] = itemText;
 			}
 			// With DropDownList the user cannot clear the selection, so SelectedIndex stays within
 			// 0 to 5.
@@ -230,107 +230,81 @@ namespace EvtaVel
 			float startX = 0F;
 			Graphics g = null;
 			Point[] points = null;
-			int orignCoord;
+			int cornerCut;
 			string text;
-			SolidBrush buttonTextBrush = null;
+			SolidBrush textBrush = null;
 			int mnemonicIndex;
 			float startY;
-			string mnemonicText;
-			bool mouseOverButton;
-			Point[] points2 = null;
-			Color moColor;
-			Font fontMoC = null;
-			Font fontMnC = null;
-			string mnemotic = null;
+			string part;
+			bool mouseOver;
+			Color borderColor;
+			Font underlineFont = null;
 			Pen pen = null;
-			Brush myBrush = null;
-			SolidBrush myBrush2 = null;
+			Brush fillBrush = null;
+			SolidBrush accentBrush = null;
 	
 			button = (Button)sender;
 			g = e.Graphics;
-			mouseOverButton = button == buttonMouseOver;
-			buttonTextBrush = new SolidBrush(Color.Black);
+			mouseOver = button == buttonMouseOver;
+			textBrush = new SolidBrush(Color.Black);
 
-			if (mouseOverButton)
+			if (mouseOver)
 			{
-				myBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
+				fillBrush = new SolidBrush(Color.FromArgb(194, 224, 255));
 			}
 			else
 			{
-				myBrush = new SolidBrush(Color.White);
+				fillBrush = new SolidBrush(Color.White);
 			}
 			
-			if (mouseOverButton)
+			if (mouseOver)
 			{
-				myBrush2 = new SolidBrush(Color.FromArgb(0, 148, 255));
+				accentBrush = new SolidBrush(Color.FromArgb(0, 148, 255));
 			}
 			else
 			{
-				myBrush2 = new SolidBrush(Monochrome(128));
+				accentBrush = new SolidBrush(Monochrome(128));
 			}
 
 			// The border turns blue for hover or keyboard focus. The fill turns blue only on
 			// hover.
-			if (mouseOverButton || button.Focused)
+			if (mouseOver || button.Focused)
 			{
-				moColor = Color.FromArgb(0, 148, 255);
+				borderColor = Color.FromArgb(0, 148, 255);
 			}
 			else
 			{
-				moColor = Monochrome(128);
+				borderColor = Monochrome(128);
 			}
-			pen = new Pen(moColor);
-			Color backColor = button.Parent.BackColor;
+			pen = new Pen(borderColor);
 			// Clearing with the parent colour lets the cut-off corners blend into the dialog.
-			g.Clear(backColor);
+			g.Clear(button.Parent.BackColor);
 			Rectangle borderRect;
-			Rectangle clientRect = button.ClientRectangle;
-			Rectangle valueX = button.ClientRectangle;
-			Rectangle valueY = button.ClientRectangle;
-			Rectangle valueZ = button.ClientRectangle;
 			// Inset by 1 and shrunk by 3 so the polygon's right and bottom edges stay inside. A
 			// 72x23 button gives (1,1,69,20), drawn over x 1..71 and y 1..21.
-			borderRect = new Rectangle(valueZ.X + 1, valueY.Y + 1, valueX.Width - 3, clientRect.Height - 3);
+			borderRect = new Rectangle(button.ClientRectangle.X + 1, button.ClientRectangle.Y + 1, button.ClientRectangle.Width - 3, button.ClientRectangle.Height - 3);
 
-			SizeF sizef = g.MeasureString(((Button)button).Text.Replace("&", ""), button.Font);
+			SizeF textSize = g.MeasureString(button.Text.Replace("&", ""), button.Font);
 			// Centres the text as measured without '&'. Example: 40 px of text in 69 px gives
 			// startX 16.5.
-			startX = ((float)borderRect.Width - sizef.Width) / 2 + 2;
-			startY = ((float)borderRect.Height - sizef.Height) / 2 + 2;
-			orignCoord = 3;
-			Point point7;
-			Point point6;
-			Point point3;
-			Point point = new Point(borderRect.X, borderRect.Y + orignCoord);
-			Point point8 = point;
-			Point point9 = new Point(borderRect.X, borderRect.Y + borderRect.Height - orignCoord);
-			Point point1 = point9;
-			Point point2 = new Point(borderRect.X + orignCoord, borderRect.Y + borderRect.Height);
-			Point point10 = point2;
-			Point point4 = new Point(borderRect.X + borderRect.Width - orignCoord, borderRect.Y + borderRect.Height);
-			Point point5 = point4;
-			Point point11 = new Point(borderRect.X + borderRect.Width, borderRect.Y + borderRect.Height - orignCoord);
-			Point point15 = point11;
-			Point point12 = new Point(borderRect.X + borderRect.Width, borderRect.Y + orignCoord);
-			Point point16 = point12;
-			Point point13 = new Point(borderRect.X + borderRect.Width - orignCoord, borderRect.Y);
-			Point point17 = point13;
-			Point point14 = new Point(borderRect.X + orignCoord, borderRect.Y);
-			point6 = point14;
+			startX = ((float)borderRect.Width - textSize.Width) / 2 + 2;
+			startY = ((float)borderRect.Height - textSize.Height) / 2 + 2;
+			cornerCut = 3;
 			// Points run down the left edge, along the bottom, up the right and back along the
 			// top, which closes the octagon.
-			points = new Point[8];
-			points[0] = point8;
-			points[1] = point1;
-			points[2] = point10;
-			points[3] = point5;
-			points[4] = point15;
-			points[5] = point16;
-			points[6] = point17;
-			points[7] = point6;
-			points2 = points;
-			g.FillPolygon(myBrush, points2);
-			g.DrawPolygon(pen, points2);
+			points = new Point[]
+			{
+				new Point(borderRect.X, borderRect.Y + cornerCut),
+				new Point(borderRect.X, borderRect.Y + borderRect.Height - cornerCut),
+				new Point(borderRect.X + cornerCut, borderRect.Y + borderRect.Height),
+				new Point(borderRect.X + borderRect.Width - cornerCut, borderRect.Y + borderRect.Height),
+				new Point(borderRect.X + borderRect.Width, borderRect.Y + borderRect.Height - cornerCut),
+				new Point(borderRect.X + borderRect.Width, borderRect.Y + cornerCut),
+				new Point(borderRect.X + borderRect.Width - cornerCut, borderRect.Y),
+				new Point(borderRect.X + cornerCut, borderRect.Y)
+			};
+			g.FillPolygon(fillBrush, points);
+			g.DrawPolygon(pen, points);
 			// Example: (1,1,69,20) becomes (3,3,66,17).
 			if (button.Focused)
 			{
@@ -341,39 +315,39 @@ namespace EvtaVel
 				ControlPaint.DrawFocusRectangle(e.Graphics, borderRect);
 			}
 			// Only the first '&' is looked at. The character after it is drawn underlined.
-			mnemonicIndex = ((Button)button).Text.IndexOf('&');
-			text = ((Button)button).Text;
+			mnemonicIndex = button.Text.IndexOf('&');
+			text = button.Text;
 			if (button.UseMnemonic && mnemonicIndex == 0)
 			{
-				fontMnC = new Font(button.Font, FontStyle.Underline);
-				g.DrawString(text.Substring(1, 1), fontMnC, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(text.Substring(1, 1), button.Font);
+				underlineFont = new Font(button.Font, FontStyle.Underline);
+				g.DrawString(text.Substring(1, 1), underlineFont, textBrush, startX, startY);
+				textSize = g.MeasureString(text.Substring(1, 1), button.Font);
 				// Subtracting 4 pulls the next piece back over the padding MeasureString adds.
-				startX += sizef.Width - 4;
-				g.DrawString(text.Substring(2), button.Font, buttonTextBrush, startX, startY);
+				startX += textSize.Width - 4;
+				g.DrawString(text.Substring(2), button.Font, textBrush, startX, startY);
 			}
 			else if (button.UseMnemonic && mnemonicIndex > 0)
 			{
-				fontMoC = new Font(button.Font, FontStyle.Underline);
-				mnemonicText = text.Substring(0, mnemonicIndex);
-				g.DrawString(mnemonicText, button.Font, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(mnemonicText, button.Font);
-				startX += sizef.Width - 4;
+				underlineFont = new Font(button.Font, FontStyle.Underline);
+				part = text.Substring(0, mnemonicIndex);
+				g.DrawString(part, button.Font, textBrush, startX, startY);
+				textSize = g.MeasureString(part, button.Font);
+				startX += textSize.Width - 4;
 				// MeasureString by default leaves out trailing spaces, so 3 px are added back when
 				// a space precedes the mnemonic.
 				if (text[mnemonicIndex - 1] == ' ')
 				{
 					startX += 3;
 				}
-				mnemonicText = text.Substring(mnemonicIndex + 1, 1);
-				g.DrawString(mnemonicText, fontMoC, buttonTextBrush, startX, startY);
-				sizef = g.MeasureString(mnemonicText, button.Font);
-				startX += sizef.Width - 4;
-				g.DrawString(text.Substring(mnemonicIndex + 2), button.Font, buttonTextBrush, startX, startY);
+				part = text.Substring(mnemonicIndex + 1, 1);
+				g.DrawString(part, underlineFont, textBrush, startX, startY);
+				textSize = g.MeasureString(part, button.Font);
+				startX += textSize.Width - 4;
+				g.DrawString(text.Substring(mnemonicIndex + 2), button.Font, textBrush, startX, startY);
 			}
 			else
 			{
-				g.DrawString(((Button)button).Text, button.Font, buttonTextBrush, startX, startY);
+				g.DrawString(button.Text, button.Font, textBrush, startX, startY);
 			}
 		}
 		
@@ -384,10 +358,7 @@ namespace EvtaVel
 		/// </summary>
 		private void button_MouseEnter(object sender, EventArgs e)
 		{
-			Button myButton = null;
-		
-			myButton = (Button)sender;
-			buttonMouseOver = myButton;
+			buttonMouseOver = (Button)sender;
 		}
 
 		private void button_MouseLeave(object sender, EventArgs e)
@@ -405,10 +376,8 @@ namespace EvtaVel
 		/// <returns>Monochrom-Farbe</returns>
 		private Color Monochrome(int col)
 		{
-			Color tempcolor;
 			// Color.FromArgb throws ArgumentException for values outside 0-255.
-			tempcolor = Color.FromArgb(col, col, col);
-			return tempcolor;
+			return Color.FromArgb(col, col, col);
 		}
 		#endregion
 	}
