@@ -428,9 +428,8 @@ namespace EvtaVel
 			else
 				penBorder = new Pen(Color.FromArgb(0,148, 255));
 // Elevationkorrektur:
-			Color colElevatCor = button.Parent.BackColor;
 			// Button leeren Hintergrundbild zeichnen
-			g.Clear(colElevatCor);
+			g.Clear(button.Parent.BackColor);
 			Rectangle recBtnClientRecangle = button.ClientRectangle;
 			// The frame is inset by 1 and shrunk by 3 so the polygon border stays inside the
 			// client area. For example, 75x23 gives 72x20 at (1,1), with the right edge at x = 73.
@@ -444,38 +443,22 @@ namespace EvtaVel
 // abzuschränende Ecke:
 			int cut = 3;
 // alle Punkte vom Abschrägungsdreieck errechnen:
-			Point point1 = new Point(recCookierahmen.X,
-					recCookierahmen.Y+cut);
-			Point point2 = new Point(recCookierahmen.X,
-					recCookierahmen.Y+recCookierahmen.Height-cut);
-			Point point3 = new Point(recCookierahmen.X+cut,
-					recCookierahmen.Y+recCookierahmen.Height);
-			Point point4 = new Point(recCookierahmen.X+recCookierahmen.Width-cut,
-					recCookierahmen.Y+recCookierahmen.Height);
-			Point point5 = new Point(recCookierahmen.X+recCookierahmen.Width,
-					recCookierahmen.Y+recCookierahmen.Height-cut);
-			Point point6 = new Point(recCookierahmen.X+recCookierahmen.Width,
-					recCookierahmen.Y+cut);
-			Point point7 = new Point(recCookierahmen.X+recCookierahmen.Width-cut,
-					recCookierahmen.Y);
-			Point point8 = new Point(recCookierahmen.X+cut,
-					recCookierahmen.Y);
 			// Eight points run round the frame with each corner cut off by 3 px, which gives an
 			// octagon.
-			Point[] Dreieck = new Point[]
+			Point[] points = new Point[]
 			{
-			point1,
-			point2,
-			point3,
-			point4,
-			point5,
-			point6,
-			point7,
-			point8
+			new Point(recCookierahmen.X, recCookierahmen.Y+cut),
+			new Point(recCookierahmen.X, recCookierahmen.Y+recCookierahmen.Height-cut),
+			new Point(recCookierahmen.X+cut, recCookierahmen.Y+recCookierahmen.Height),
+			new Point(recCookierahmen.X+recCookierahmen.Width-cut, recCookierahmen.Y+recCookierahmen.Height),
+			new Point(recCookierahmen.X+recCookierahmen.Width, recCookierahmen.Y+recCookierahmen.Height-cut),
+			new Point(recCookierahmen.X+recCookierahmen.Width, recCookierahmen.Y+cut),
+			new Point(recCookierahmen.X+recCookierahmen.Width-cut, recCookierahmen.Y),
+			new Point(recCookierahmen.X+cut, recCookierahmen.Y)
 			};
 			// The border is drawn after the fill so the fill does not cover it.
-			g.FillPolygon(bBack, Dreieck);
-			g.DrawPolygon(penBorder, Dreieck);
+			g.FillPolygon(bBack, points);
+			g.DrawPolygon(penBorder, points);
 // Focusrechteck zeichnen:
 			if (button.Focused) 
 				{
@@ -486,40 +469,40 @@ namespace EvtaVel
 				recCookierahmen.Height = recCookierahmen.Height-3;
 				ControlPaint.DrawFocusRectangle(e.Graphics, recCookierahmen);
 				}
-			int iPos = button.Text.IndexOf('&');
-			string sMerk = button.Text;
+			int ampersandIndex = button.Text.IndexOf('&');
+			string text = button.Text;
 			// The text needs a character after a leading '&', otherwise Substring(1, 1) throws.
-			if (button.UseMnemonic == true && iPos == 0)
+			if (button.UseMnemonic == true && ampersandIndex == 0)
 				{
 				Font fontUnderline = new Font(button.Font, FontStyle.Underline);
-				g.DrawString(sMerk.Substring(1, 1), fontUnderline, bFore, xstart, ystart);
-				SizeF sizMnemonic = g.MeasureString(sMerk.Substring(1, 1), button.Font);
+				g.DrawString(text.Substring(1, 1), fontUnderline, bFore, xstart, ystart);
+				SizeF charSize = g.MeasureString(text.Substring(1, 1), button.Font);
 				// The -4 takes off the padding MeasureString adds, so the pieces join without a
 				// gap.
-				xstart = xstart + sizMnemonic.Width-4;
-				g.DrawString(sMerk.Substring(2), button.Font, bFore, xstart, ystart);
+				xstart = xstart + charSize.Width-4;
+				g.DrawString(text.Substring(2), button.Font, bFore, xstart, ystart);
 				}
-			else if (button.UseMnemonic == true && iPos > 0)
+			else if (button.UseMnemonic == true && ampersandIndex > 0)
 			//Das "wegzulassende" Zeichen wird als letzter Buchstabe gezeichnet und verschiebt damit
 			//auf unbemerkte Weise die Schreibstartposition. Aufgrund dieser Tatsache muss die Positionsverrechnung
 			//anhand von "inkorrekten" Daten erfolgen. Deswegen "length - 1".
 				{
 				Font fontUnderline = new Font(button.Font, FontStyle.Underline);
-				string sText = sMerk.Substring(0, iPos);
-				g.DrawString(sText, button.Font, bFore, xstart, ystart);
-				sizText = g.MeasureString(sText, button.Font);
+				string part = text.Substring(0, ampersandIndex);
+				g.DrawString(part, button.Font, bFore, xstart, ystart);
+				sizText = g.MeasureString(part, button.Font);
 				xstart = xstart + sizText.Width-4;
-				if (sMerk[iPos-1] == ' ') 
+				if (text[ampersandIndex-1] == ' ') 
 					{
 					// MeasureString leaves out trailing spaces, so a space before the '&' has to
 					// be added back by hand.
 					xstart = xstart + 3;
 					}
-				sText = sMerk.Substring(iPos+1, 1);
-				g.DrawString(sText, fontUnderline, bFore, xstart, ystart);
-				SizeF sizMnemonic = g.MeasureString(sText, button.Font);
-				xstart = xstart + sizMnemonic.Width-4;
-				g.DrawString(sMerk.Substring(iPos+2), button.Font, bFore, xstart, ystart);//Mnemonic
+				part = text.Substring(ampersandIndex+1, 1);
+				g.DrawString(part, fontUnderline, bFore, xstart, ystart);
+				SizeF charSize = g.MeasureString(part, button.Font);
+				xstart = xstart + charSize.Width-4;
+				g.DrawString(text.Substring(ampersandIndex+2), button.Font, bFore, xstart, ystart);//Mnemonic
 				}
 			else
 				{
@@ -529,8 +512,7 @@ namespace EvtaVel
 
 		private void button_MouseEnter(object sender, System.EventArgs e)
 			{
-			Button button = (Button)sender;
-			buttonMouseOver = button;
+			buttonMouseOver = (Button)sender;
 			}
 
 		private void button_MouseLeave(object sender, System.EventArgs e)
@@ -545,8 +527,7 @@ namespace EvtaVel
 		/// </summary>
 		private Color Monochrome(int col)
 			{
-			Color colBack = Color.FromArgb(col, col, col);
-			return (colBack);
+			return Color.FromArgb(col, col, col);
 			}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
