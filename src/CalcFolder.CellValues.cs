@@ -444,7 +444,7 @@ namespace EvtaVel
                 case 12:	// Sonstige Kosten
                     decimal dMult3 = 1;
                     if (dataset.Netto && dataset.UStSonstigeKosten)
-                        dMult3 = dHundred / (dHundred + dUStVerpackung);
+                        dMult3 = dHundred / (dHundred + dUStSonstigeKosten);
                     decimal dVal3 = dataset.SonstigeKosten * dMult3;
                     e.Value = EuroConvert(dVal3);
                     break;

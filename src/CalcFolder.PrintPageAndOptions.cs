@@ -551,7 +551,7 @@ namespace EvtaVel
                                 else if (perm[c] == ColumnSonstigeKosten.Index)
                                 {
                                     if (ads.Netto && ads.UStSonstigeKosten)
-                                        uStFactor = (decimal)100 / (100 + dUStVerpackung);
+                                        uStFactor = (decimal)100 / (100 + dUStSonstigeKosten);
                                     else
                                         uStFactor = (decimal)1;
 

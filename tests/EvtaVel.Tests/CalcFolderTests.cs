@@ -145,6 +145,17 @@ namespace EvtaVel.Tests
 			// category 3, 10 % of the price: 35 / 0,9
 			Assert.Equal("38,89", grid[TestApp.Control<DataGridViewColumn>(list, "ColumnBreakEven").Index, 0].FormattedValue);
 			Close(list);
+
+			// net, other costs with tax at their own rate (7 %, packaging 19 %): 10,70 are 10,00
+			EbayCalculationTests.Platform(form, "rbVerkaufskanalEbayDe", "19", d => TestApp.Control<ComboBox>(d, "cbUStSonstigeKosten").Text = "7");
+			TestApp.Control<RadioButton>(form, "rbGewerblich").Checked = true;
+			TestApp.Control<RadioButton>(form, "rbNetto").Checked = true;
+			Type(form, "tbSonstigeKosten", "10,70");
+			using (TestApp.Answer<StoreRequest>(r => TestApp.Control<Button>(r, "buttonStoreOK").PerformClick()))
+				list = Open(form);
+			grid = TestApp.Control<DataGridView>(list, "dataGridView1");
+			Assert.Equal("10,00", grid[TestApp.Control<DataGridViewColumn>(list, "ColumnSonstigeKosten").Index, 0].FormattedValue);
+			Close(list);
 			TestApp.Close(form);
 		}
 
