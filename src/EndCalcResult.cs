@@ -351,7 +351,7 @@ namespace EvtaVel
                 printLine = System.Math.Min(printLine + linesPerPage, pageEndLine);
                 brushStart = lineBrush;
                 // Printing continues only while the page is within ToPage and text lines remain.
-                if ((printPage <= printToPage) && (printLine < linecount - 1))
+                if ((printPage <= printToPage) && (printLine < linecount))
                     pagebreak = 1;
                 else
                     pagebreak = 0;

@@ -464,7 +464,7 @@ namespace EvtaVel
                 this.printCopyCount = 0;
                 this.printPage++;
                 this.printLine = Math.Min((int) (this.printLine + this.linesPerPage), endLine);
-                e.HasMorePages = (this.printPage <= this.printToPage) && (this.printLine < (lastLine - 1));
+                e.HasMorePages = (this.printPage <= this.printToPage) && (this.printLine < lastLine);
             }
         }
 

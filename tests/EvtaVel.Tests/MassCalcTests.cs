@@ -76,6 +76,9 @@ namespace EvtaVel.Tests
 			Assert.Contains("ZIELORDNER:  Massen", text);
 			Assert.Contains("falsches Format", text);
 			Assert.Contains("Glas; abc; 200; 3,00", text);
+			// printed, a last line that falls alone onto the next page gets that page
+			int[] printed = TestApp.PrintOnePageOfLines(report, "rtb");
+			Assert.Equal(new[] { 2, printed[2] }, new[] { printed[0], printed[1] });
 			TestApp.Close(form);
 		}
 

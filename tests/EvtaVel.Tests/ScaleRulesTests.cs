@@ -362,6 +362,9 @@ namespace EvtaVel.Tests
 			}
 			Assert.NotNull(report);
 			Assert.Contains("Versandkostenfreie Lieferung ab 50,00 €", TestApp.Control<RichTextBox>(report, "rtb").Text);
+			// printed, a last line that falls alone onto the next page gets that page
+			int[] printed = TestApp.PrintOnePageOfLines(report, "rtbPrint");
+			Assert.Equal(new[] { 2, printed[2] }, new[] { printed[0], printed[1] });
 			report.Close();
 
 			Assert.Equal(4.90m, Offer(form, "S1").KäuferVersandkosten);

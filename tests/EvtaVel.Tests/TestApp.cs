@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -131,6 +133,62 @@ namespace EvtaVel.Tests
 				}
 			}
 			throw new MissingMethodException(name);
+		}
+
+		/// <summary>
+		/// Prints a report dialog (EndPriceRule, EndCalcResult) whose text box holds as many lines
+		/// as a page takes, ending in a line break as the reports do, page by page as the print
+		/// document calls the page handler, on A4 into a picture. Returns the pages and the line
+		/// after the last one printed; the text's lines are 0 to linesPerPage - 1.
+		/// </summary>
+		public static int[] PrintOnePageOfLines(Form report, string box)
+		{
+			// Mono reads page settings only for an installed printer and the test machine has
+			// none: a name is entered in Mono's printer list for the time of the call.
+			Type unix = typeof(PageSettings).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix");
+			FieldInfo cups = unix.GetField("cups_installed", BindingFlags.Static | BindingFlags.NonPublic);
+			System.Collections.Hashtable printers = (System.Collections.Hashtable)unix.GetField("installed_printers", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			object cupsBefore = cups.GetValue(null);
+			cups.SetValue(null, true);
+			printers["EvtaVel-Test"] = null;
+			PrinterSettings printer = new PrinterSettings();
+			Set(printer, "printer_name", "EvtaVel-Test");
+			PageSettings settings = new PageSettings(printer);
+			settings.PaperSize = new PaperSize("A4", 827, 1169);
+			settings.Landscape = false;
+			try
+			{
+				using (Bitmap page = new Bitmap(827, 1169))
+				using (Graphics g = Graphics.FromImage(page))
+				{
+					Func<string, int> print = text =>
+					{
+						Control<RichTextBox>(report, box).Text = text;
+						Set(report, "printFromPage", 1);
+						Set(report, "printToPage", 9);
+						Set(report, "printCopies", 1);
+						Set(report, "bFirstPrintPage", true);
+						int pages = 0;
+						PrintPageEventArgs e;
+						do
+						{
+							e = new PrintPageEventArgs(g, new Rectangle(0, 0, 827, 1169), new Rectangle(0, 0, 827, 1169), settings);
+							Call(report, "pd_PrintPage", report, e);
+							pages++;
+						} while (e.HasMorePages && pages < 9);
+						return pages;
+					};
+					print("Zeile\n");
+					int lines = Get<int>(report, "linesPerPage");
+					int printed = print(string.Concat(System.Linq.Enumerable.Repeat("Zeile\n", lines)));
+					return new[] { printed, Get<int>(report, "printLine"), lines };
+				}
+			}
+			finally
+			{
+				printers.Remove("EvtaVel-Test");
+				cups.SetValue(null, cupsBefore);
+			}
 		}
 
 		/// <summary>The control field of the given name, e.g. a text box of the main window.</summary>
