@@ -109,7 +109,7 @@ namespace EvtaVel
                 decimal cost = nullDecimal;
 
                 //falls Zelle nicht leer
-                if (dataGridView1[0, i].Value != null && dataGridView1[1, i].Value != null)
+                if (dataGridView1[0, i].Value != null)
                 {
                     // Fractional weights are cut to whole grams by the int cast, e.g. 1500.7
                     // becomes 1500.
@@ -411,6 +411,9 @@ namespace EvtaVel
         /// </summary>
         private void buttonSaveAs_Click(object sender, System.EventArgs e)
         {
+            if (bProfileDirty)
+                StoreTable();
+
             ShipCostProfile sourcescp = null;
             // The source is looked up by name in the whole array, including the two entries hidden
             // from the list.
@@ -836,7 +839,7 @@ namespace EvtaVel
         }
         /// <summary>
         /// Rejects bad input and keeps the user in the cell through e.Cancel. Empty cells are
-        /// always accepted, and StoreTable skips such rows.
+        /// always accepted: StoreTable skips a row without weight and reads an empty cost as 0.
         /// </summary>
         private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {

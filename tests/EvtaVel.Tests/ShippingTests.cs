@@ -71,6 +71,46 @@ namespace EvtaVel.Tests
 		}
 
 		[Fact]
+		public void AStepWithoutCostAndAnUnsavedEditAreKeptInTheProfileAndInItsCopy()
+		{
+			TestApp.NewHome();
+			Form1 form = TestApp.Start();
+			using (AnswerEditor(d =>
+			{
+				using (TestApp.Answer<SaveShipProfileAs>(s =>
+				{
+					TestApp.Control<TextBox>(s, "tbName").Text = "Brief";
+					TestApp.Call(s, "buttonOK_Click", s, EventArgs.Empty);
+				}))
+					TestApp.Call(d, "buttonNewProfile_Click", d, EventArgs.Empty);
+				DataGridView grid = TestApp.Control<DataGridView>(d, "dataGridView1");
+				string[] input = { "20", "0", "500", "1,55" };
+				for (int i = 0; i < input.Length; i++)
+					Assert.True(TypeCell(grid, i % 2, i / 2, input[i]));
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}))
+				TestApp.Call(form, "toolStripItemVersandprofil_Click", form, EventArgs.Empty);
+
+			// opened again (the free step shows an empty cost), 500 g edited and saved as a copy
+			using (AnswerEditor(d =>
+			{
+				TestApp.Control<ComboBox>(d, "cbProfile").Text = "Brief";
+				Assert.True(TypeCell(TestApp.Control<DataGridView>(d, "dataGridView1"), 1, 1, "1,60"));
+				using (TestApp.Answer<SaveShipProfileAs>(s =>
+				{
+					TestApp.Control<TextBox>(s, "tbName").Text = "Brief 2";
+					TestApp.Call(s, "buttonOK_Click", s, EventArgs.Empty);
+				}))
+					TestApp.Call(d, "buttonSaveAs_Click", d, EventArgs.Empty);
+				TestApp.Call(d, "buttonOK_Click", d, EventArgs.Empty);
+			}))
+				TestApp.Call(form, "toolStripItemVersandprofil_Click", form, EventArgs.Empty);
+			Assert.StartsWith("Brief 2: 20=0,00 500=1,60 ", Steps(Profile(form, "Brief 2")));
+			Assert.StartsWith("Brief: 20=0,00 500=1,60 ", Steps(Profile(form, "Brief")));
+			TestApp.Close(form);
+		}
+
+		[Fact]
 		public void TheCostIsTheNextHeavierStepWithTollOverweightAndSurchargesAndNoneAboveTheLastStep()
 		{
 			TestApp.NewHome();
